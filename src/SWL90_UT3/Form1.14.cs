@@ -11,15 +11,6 @@ namespace SWL90_UT3
 {
     public partial class Form1 : Form
     {
-        /// <summary>
-        /// ファイルチェック結果
-        /// </summary>
-        private enum ENUM_FILE_CHECK_RESULT
-        {
-            ENUM_FILE_CHECK_OK,                 // OK。処理続行。
-            ENUM_FILE_MD5_ERROR,                // MD5値の検査エラー
-        }
-
         private void button7_Click(object sender, EventArgs e)
         {
             try

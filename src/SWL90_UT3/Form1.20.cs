@@ -2135,7 +2135,63 @@ namespace SWL90_UT3{
 				/// ENUM_WRITTEN_TIME. Adding a member anywhere means raising this value by one as
 				/// well.
 				/// </summary>
-				ENUM_PARAMETER_NUMBER = 1556
+				ENUM_PARAMETER_NUMBER = 1556,
+
+				// 以下は別名（値は上の項目と重なる）
+				// 異常記録ブロック（P201～P264）の範囲
+				ENUM_SIZE_ERROR_FIRST = ENUM_P201_Unid,
+				ENUM_SIZE_ERROR_END = ENUM_P263_ET,
+
+				// レジスタ機器ブロック（P501～P508）の1台目の項目（CSV書込み用）
+				ENUM_1361_INCNO1 = ENUM_P501_Un,
+				ENUM_1361_INCNO2 = 1362,
+				ENUM_1361_INCNO3 = 1363,
+				ENUM_1362_ADTYPE_1 = 1364,
+				ENUM_1363_ADNUM_1 = 1365,
+				ENUM_1364_ADXMIN_1 = 1366,
+				ENUM_1365_ADXMAX_1 = 1367,
+				ENUM_1366_ADYMIN_1 = 1368,
+				ENUM_1367_ADTYPE_2 = 1369,
+				ENUM_1368_ADNUM_2 = 1370,
+				ENUM_1369_ADXMIN_2 = 1371,
+				ENUM_1370_ADXMAX_2 = 1372,
+				ENUM_1371_ADYMIN_2 = 1373,
+				ENUM_1372_ADTYPE_3 = 1374,
+				ENUM_1373_ADNUM_3 = 1375,
+				ENUM_1374_ADXMIN_3 = 1376,
+				ENUM_1375_ADXMAX_3 = 1377,
+				ENUM_1376_ADYMIN_3 = 1378,
+				ENUM_1377_ADTYPE_4 = 1379,
+				ENUM_1378_ADNUM_4 = 1380,
+				ENUM_1379_ADXMIN_4 = 1381,
+				ENUM_1380_ADXMAX_4 = 1382,
+				ENUM_1381_ADYMIN_4 = 1383,
+				ENUM_1545_ADYMAX_4 = ENUM_P507_ch4_oG,
+
+				// レジスタ機器ブロックの1台目の項目（CSV読込み用）
+				ENUM_P3n3_no = 1361,
+				ENUM_P3n3_ev = 1362,
+				ENUM_P3n3_Av = 1363,
+				ENUM_P3n3_U1 = 1364,
+				ENUM_P3n3_Dg = 1365,
+				ENUM_P3n3_U2 = 1366,
+				ENUM_P3n3_E2 = 1367,
+				ENUM_P3n3_U3 = 1368,
+				ENUM_P3n3_I1 = 1369,
+				ENUM_P3n3_Jg = 1370,
+				ENUM_P3n3_I2 = 1371,
+				ENUM_P3n3_F2 = 1372,
+				ENUM_P3n3_I3 = 1373,
+				ENUM_P3n3_GC = 1374,
+				ENUM_P3n3_H1 = 1375,
+				ENUM_P3n3_H2 = 1376,
+				ENUM_P3n3_E3 = 1377,
+				ENUM_P3n3_H3 = 1378,
+				ENUM_P3n3_OC = 1379,
+				ENUM_P3n3_O1 = 1380,
+				ENUM_P3n3_O2 = 1381,
+				ENUM_P3n3_E4 = 1382,
+				ENUM_P3n3_O3 = 1383
 			}
 			
 		}

@@ -93,5 +93,42 @@ namespace SWL90_UT3
             /// </summary>
             EN_SC02_NUM
         }
+        /// <summary>
+        /// CSVの項目を読み書きするグリッドの行番号
+        /// </summary>
+        enum DataGridViewColumnEnum
+        {
+            ENUM_FTID = 6,                  //シリアルNo
+            ENUM_SENSOR_NAME = 7,           //センサ名称
+            ENUM_ENTRY = 8,                 //ユニットID
+            ENUM_ERROR1SYSTEM_NAME = 8,     //ユニットID（異常記録）
+            ENUM_SENSOR_NO = 9,             //機種名
+        }
+        /// <summary>
+        /// 異常記録ブロックの1件目（P201）の項目
+        /// </summary>
+        enum ENUM_SIZE_ERROR_RECORD
+        {
+            ENUM_1ER_TITLE = ENUM_PARAMETER.ENUM_P201_Unid,
+            ENUM_1ER_ADDRESS = ENUM_PARAMETER.ENUM_P201_id1,
+            ENUM_1ER_GROUP = ENUM_PARAMETER.ENUM_P201_id2,
+            ENUM_1ER_BITDATA = ENUM_PARAMETER.ENUM_P201_b,
+            ENUM_1ER_WORDDATA = ENUM_PARAMETER.ENUM_P201_d,
+            ENUM_1ER_OPERATION = ENUM_PARAMETER.ENUM_P201_C,
+            ENUM_1ER_REMOTE01 = ENUM_PARAMETER.ENUM_P201_HoP1,
+            ENUM_1ER_REMOTE02 = ENUM_PARAMETER.ENUM_P201_HoP2,
+            ENUM_1ER_REMOTE03 = ENUM_PARAMETER.ENUM_P201_HoP3,
+            ENUM_1ER_REMOTE04 = ENUM_PARAMETER.ENUM_P201_HoP4,
+            ENUM_1ER_REMOTE05 = ENUM_PARAMETER.ENUM_P201_HoP5,
+            ENUM_1ER_RESERVED = ENUM_PARAMETER.ENUM_P201_r,
+            ENUM_1ER_AMOUNT = ENUM_PARAMETER.ENUM_P201_rT,
+            ENUM_1ER_TRANS_INTERVAL = ENUM_PARAMETER.ENUM_P201SA,
+            ENUM_1ER_SENSOR_NO = ENUM_PARAMETER.ENUM_P201TP,
+            ENUM_1ER_OFFSET1 = ENUM_PARAMETER.ENUM_P201oF1,
+            ENUM_1ER_OFFSET2 = ENUM_PARAMETER.ENUM_P201oF2,
+            ENUM_1ER_OFFSET3 = ENUM_PARAMETER.ENUM_P201oF3,
+            ENUM_1ER_OFFSET4 = ENUM_PARAMETER.ENUM_P201oF4,
+            ENUM_1ER_TIMEOUT = ENUM_PARAMETER.ENUM_P201_ET,
+        }
     }
 }

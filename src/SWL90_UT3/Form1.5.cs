@@ -157,56 +157,56 @@ namespace SWL90_UT3
                 this.m_ComboBoxMode[iTab].SelectedIndex = (int)array[7];
             }
             // Channels outside 24 to 38 are left as they are in the combo box.
-            if (24 <= array[this.m_iRowIndividualSet] && array[this.m_iRowIndividualSet] <= 38)
+            if (24 <= array[m_iRowIndividualSet] && array[m_iRowIndividualSet] <= 38)
             {
-                this.m_ComboBoxUsedFreq[iTab, 0].Text = array[this.m_iRowIndividualSet].ToString();
+                this.m_ComboBoxUsedFreq[iTab, 0].Text = array[m_iRowIndividualSet].ToString();
             }
-            if (24 <= array[this.m_iRowOperation] && array[this.m_iRowOperation] <= 38)
+            if (24 <= array[m_iRowOperation] && array[m_iRowOperation] <= 38)
             {
-                this.m_ComboBoxUsedFreq[iTab, 1].Text = array[this.m_iRowOperation].ToString();
+                this.m_ComboBoxUsedFreq[iTab, 1].Text = array[m_iRowOperation].ToString();
             }
-            if (24 <= array[this.m_iRowBitNumber] && array[this.m_iRowBitNumber] <= 38)
+            if (24 <= array[m_iRowBitNumber] && array[m_iRowBitNumber] <= 38)
             {
-                this.m_ComboBoxUsedFreq[iTab, 2].Text = array[this.m_iRowBitNumber].ToString();
+                this.m_ComboBoxUsedFreq[iTab, 2].Text = array[m_iRowBitNumber].ToString();
             }
             // The power level word is used as an index into the 1mW, 10mW and 20mW list, so only 0
             // to 2 are shown.
-            if (array[this.m_iRowBitInputAddress] < (ushort)source.Length)
+            if (array[m_iRowBitInputAddress] < (ushort)source.Length)
             {
-                this.m_DataGridView[iTab][0, this.m_iRowOutputErec].Value = source[(int)array[this.m_iRowBitInputAddress]];
+                this.m_DataGridView[iTab][0, m_iRowOutputErec].Value = source[(int)array[m_iRowBitInputAddress]];
             }
-            if (array[this.m_iRowBitOutputAddress] <= 5)
+            if (array[m_iRowBitOutputAddress] <= 5)
             {
-                this.m_ComboBoxMaxRelay[iTab].Text = array[this.m_iRowBitOutputAddress].ToString();
+                this.m_ComboBoxMaxRelay[iTab].Text = array[m_iRowBitOutputAddress].ToString();
             }
             if (array[16] < (ushort)source2.Length)
             {
-                this.m_DataGridView[iTab][0, this.m_iRowErrorData].Value = source2[(int)array[16]];
+                this.m_DataGridView[iTab][0, m_iRowErrorData].Value = source2[(int)array[16]];
             }
-            if (array[this.m_iRowWordOutputAddress] <= 9999)
+            if (array[m_iRowWordOutputAddress] <= 9999)
             {
                 // The timeout is stored in tenths of a second, so 125 shows as 12.5.
-                this.m_DataGridView[iTab][0, this.m_iRowErrorTimeout].Value = ((double)array[this.m_iRowWordOutputAddress] / 10.0).ToString("F1");
+                this.m_DataGridView[iTab][0, m_iRowErrorTimeout].Value = ((double)array[m_iRowWordOutputAddress] / 10.0).ToString("F1");
             }
-            this.m_strSelfIPAddress[iTab, 0] = array[this.m_iRowErrorTimeout].ToString();
-            this.m_strSelfIPAddress[iTab, 1] = array[this.m_iRowError2Timeout].ToString();
-            this.m_strSelfIPAddress[iTab, 2] = array[this.m_iRowEtherNet].ToString();
-            this.m_strSelfIPAddress[iTab, 3] = array[this.m_iRowRootSet].ToString();
-            this.m_strSelfPortNumber[iTab] = array[this.m_iRowTempOffset].ToString();
-            this.m_strSubnetMask[iTab, 0] = array[this.m_iRowPurseCount].ToString();
-            this.m_strSubnetMask[iTab, 1] = array[this.m_iRowDeviceLayout].ToString();
-            this.m_strSubnetMask[iTab, 2] = array[this.m_iRowGPS_Set].ToString();
-            this.m_strSubnetMask[iTab, 3] = array[this.m_iRowIncNumber].ToString();
-            this.m_usP121_Ad[iTab, 0] = array[this.m_iRowOutputErec];
-            this.m_usP121_Ad[iTab, 1] = array[this.m_iRowErrorData];
-            this.m_usP121_Ad[iTab, 2] = array[this.m_iRowErrorOutput];
-            this.m_NumericUpDownSendRetry[iTab].Value = (decimal)array[this.m_iRowIODelay];
-            this.m_NumericUpDownParentSendInterval[iTab, 1].Value = (decimal)array[this.m_iRowWrittenTimer];
-            this.m_usP198[iTab] = array[this.m_iRowHumidOffset];
-            this.m_usP199[iTab, 0] = array[this.m_iRowSendInterval];
+            this.m_strSelfIPAddress[iTab, 0] = array[m_iRowErrorTimeout].ToString();
+            this.m_strSelfIPAddress[iTab, 1] = array[m_iRowError2Timeout].ToString();
+            this.m_strSelfIPAddress[iTab, 2] = array[m_iRowEtherNet].ToString();
+            this.m_strSelfIPAddress[iTab, 3] = array[m_iRowRootSet].ToString();
+            this.m_strSelfPortNumber[iTab] = array[m_iRowTempOffset].ToString();
+            this.m_strSubnetMask[iTab, 0] = array[m_iRowPurseCount].ToString();
+            this.m_strSubnetMask[iTab, 1] = array[m_iRowDeviceLayout].ToString();
+            this.m_strSubnetMask[iTab, 2] = array[m_iRowGPS_Set].ToString();
+            this.m_strSubnetMask[iTab, 3] = array[m_iRowIncNumber].ToString();
+            this.m_usP121_Ad[iTab, 0] = array[m_iRowOutputErec];
+            this.m_usP121_Ad[iTab, 1] = array[m_iRowErrorData];
+            this.m_usP121_Ad[iTab, 2] = array[m_iRowErrorOutput];
+            this.m_NumericUpDownSendRetry[iTab].Value = (decimal)array[m_iRowIODelay];
+            this.m_NumericUpDownParentSendInterval[iTab, 1].Value = (decimal)array[m_iRowWrittenTimer];
+            this.m_usP198[iTab] = array[m_iRowHumidOffset];
+            this.m_usP199[iTab, 0] = array[m_iRowSendInterval];
             // System type 1 to 3 picks a named type; 0 and any unknown value fall back to the
             // legacy type.
-            ushort num2 = array[this.m_iRowOffset3];
+            ushort num2 = array[m_iRowOffset3];
             switch (num2)
             {
                 case 1:
@@ -222,7 +222,7 @@ namespace SWL90_UT3
                     this.m_comboBoxSystemType[iTab].Text = this.m_strLegacyType;
                     break;
             }
-            this.m_numericUpDownConnectCount[iTab].Value = (decimal)array[this.m_iRowOffset4];
+            this.m_numericUpDownConnectCount[iTab].Value = (decimal)array[m_iRowOffset4];
             this.m_usSC02[iTab, 0, 0] = array4[0];
             this.m_usSC02[iTab, 0, 1] = array4[1];
             this.m_usSC02[iTab, 0, 2] = array4[2];
@@ -556,11 +556,11 @@ namespace SWL90_UT3
             // I/O number is shown as three hex digits and network, PC and unit numbers as two, so
             // 0x3E0 shows as 3E0.
             this.m_strRequestIONumber[iTab] = array3[9].ToString("X3");
-            this.m_strRequestUnitNumber[iTab] = array3[this.m_iRowIndividualSet].ToString("X2");
-            this.m_strCPUManageTimer[iTab] = array3[this.m_iRowOperation].ToString();
-            this.m_strEthernetTimeOut[iTab] = array3[this.m_iRowErrorTimeout].ToString();
-            this.m_strProtocol[iTab] = array3[this.m_iRowError2Timeout].ToString();
-            ushort num29 = array3[this.m_iRowBitNumber];
+            this.m_strRequestUnitNumber[iTab] = array3[m_iRowIndividualSet].ToString("X2");
+            this.m_strCPUManageTimer[iTab] = array3[m_iRowOperation].ToString();
+            this.m_strEthernetTimeOut[iTab] = array3[m_iRowErrorTimeout].ToString();
+            this.m_strProtocol[iTab] = array3[m_iRowError2Timeout].ToString();
+            ushort num29 = array3[m_iRowBitNumber];
             // Device kind code 1 means M and 10 means D, both with a decimal number; any other
             // code means X or Y with a four-digit hex number.
             if (num29 != 1)
@@ -568,48 +568,48 @@ namespace SWL90_UT3
                 if (num29 != 10)
                 {
                     this.m_strBitInputKind[iTab] = "X";
-                    this.m_strBitInputNo[iTab] = array3[this.m_iRowWordNumber].ToString("X4");
+                    this.m_strBitInputNo[iTab] = array3[m_iRowWordNumber].ToString("X4");
                 }
                 else
                 {
                     this.m_strBitInputKind[iTab] = "D";
-                    this.m_strBitInputNo[iTab] = array3[this.m_iRowWordNumber].ToString();
+                    this.m_strBitInputNo[iTab] = array3[m_iRowWordNumber].ToString();
                 }
             }
             else
             {
                 this.m_strBitInputKind[iTab] = "M";
-                this.m_strBitInputNo[iTab] = array3[this.m_iRowWordNumber].ToString();
+                this.m_strBitInputNo[iTab] = array3[m_iRowWordNumber].ToString();
             }
-            num29 = array3[this.m_iRowBitInputAddress];
+            num29 = array3[m_iRowBitInputAddress];
             if (num29 != 1)
             {
                 if (num29 != 10)
                 {
                     this.m_strBitOutputKind[iTab] = "Y";
-                    this.m_strBitOutputNo[iTab] = array3[this.m_iRowBitOutputAddress].ToString("X4");
+                    this.m_strBitOutputNo[iTab] = array3[m_iRowBitOutputAddress].ToString("X4");
                 }
                 else
                 {
                     this.m_strBitOutputKind[iTab] = "D";
-                    this.m_strBitOutputNo[iTab] = array3[this.m_iRowBitOutputAddress].ToString();
+                    this.m_strBitOutputNo[iTab] = array3[m_iRowBitOutputAddress].ToString();
                 }
             }
             else
             {
                 this.m_strBitOutputKind[iTab] = "M";
-                this.m_strBitOutputNo[iTab] = array3[this.m_iRowBitOutputAddress].ToString();
+                this.m_strBitOutputNo[iTab] = array3[m_iRowBitOutputAddress].ToString();
             }
-            this.m_strWordInputNo[iTab] = array3[this.m_iRowWordOutputAddress].ToString();
-            this.m_strWordOutputNo[iTab] = array3[this.m_iRowErrorData].ToString();
-            this.m_strRouteOutputNo[iTab] = array3[this.m_iRowRootSet].ToString();
-            this.m_strSystemRegionOutputNo[iTab] = array3[this.m_iRowIncNumber].ToString();
-            this.m_strSystemRegionInputNo[iTab] = array3[this.m_iRowDeviceLayout].ToString();
-            this.m_dCommunicationPeriod[iTab] = (decimal)array3[this.m_iRowSendInterval];
+            this.m_strWordInputNo[iTab] = array3[m_iRowWordOutputAddress].ToString();
+            this.m_strWordOutputNo[iTab] = array3[m_iRowErrorData].ToString();
+            this.m_strRouteOutputNo[iTab] = array3[m_iRowRootSet].ToString();
+            this.m_strSystemRegionOutputNo[iTab] = array3[m_iRowIncNumber].ToString();
+            this.m_strSystemRegionInputNo[iTab] = array3[m_iRowDeviceLayout].ToString();
+            this.m_dCommunicationPeriod[iTab] = (decimal)array3[m_iRowSendInterval];
             // The interval is stored in seconds and split into minutes and seconds, so 135 gives 2
             // and 15.
-            this.m_dCommunicationIntervalMinute[iTab] = (decimal)(array3[this.m_iRowTempOffset] / 60);
-            this.m_dCommunicationIntervalSecond[iTab] = (decimal)(array3[this.m_iRowTempOffset] % 60);
+            this.m_dCommunicationIntervalMinute[iTab] = (decimal)(array3[m_iRowTempOffset] / 60);
+            this.m_dCommunicationIntervalSecond[iTab] = (decimal)(array3[m_iRowTempOffset] % 60);
         }
 
         /// <summary>

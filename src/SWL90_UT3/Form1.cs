@@ -1582,6 +1582,7 @@ namespace SWL90_UT3
                 m_ConstString_P510,
                 m_ConstString_PL1,
                 m_ConstString_PL2,
+                m_ConstString_PL3,
                 m_ConstString_SC02_Lv_T,
                 m_ConstString_SC02_Lv_n,
                 m_ConstString_SC02_Sn_A,
