@@ -113,6 +113,11 @@ namespace SWL90_UT3.Tests
             foreach (Form f in forms) yield return f;
         }
 
+        public static IEnumerable<object> Cast(this ComboBox.ObjectCollection items)
+        {
+            foreach (object o in items) yield return o;
+        }
+
         /// <summary>Reads or calls a private member of the window.</summary>
         public static object Field(object target, string name)
         {
