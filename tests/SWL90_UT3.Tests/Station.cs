@@ -12,7 +12,8 @@ namespace SWL90_UT3.Tests
     /// </summary>
     public sealed class Station : IDisposable
     {
-        private static int s_next = 40;
+        // Each test process takes its own range of port numbers, so parallel runs don't collide.
+        private static int s_next = 100 + Process.GetCurrentProcess().Id % 1000 * 20;
         private readonly Process m_process;
         public readonly string Port;
         public readonly string MemoryFile;
