@@ -171,6 +171,7 @@ namespace SWL90_UT3
                     {
                         dlgDeviceLayout = new DeviceLayout();
                         dlgDeviceLayout.FormClosed += DeviceLayout_FormClosed;
+                        dlgDeviceLayout.btnAddressMap.Click += btnAddressMap_Click;
                     }
                     setDeviceLayout(iTab);
                     dlgDeviceLayout.Show();
