@@ -19,7 +19,7 @@ namespace SWL90_UT3.Tests
         }
 
         [Fact]
-        public void TestButtonReachesMasterAndSlave()
+        public void TestAndResetButtonsReachMasterAndSlave()
         {
             Form1 form = Ui.OpenMainWindow();
             try
@@ -29,13 +29,15 @@ namespace SWL90_UT3.Tests
                     ChoosePort(form, master);
                     Ui.TakeMessages();
                     Ui.ClickCell(form, 0, 4);
-                    Assert.Equal(new[] { SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_41") }, Ui.TakeMessages());
+                    Ui.ClickCell(form, 0, 3);
+                    Assert.Equal(new[] { SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_41"), SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_41") }, Ui.TakeMessages());
                 }
                 using (Station slave = new Station("slave"))
                 {
                     ChoosePort(form, slave);
                     Ui.ClickCell(form, 1, 4);
-                    Assert.Equal(new[] { SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_41") }, Ui.TakeMessages());
+                    Ui.ClickCell(form, 1, 3);
+                    Assert.Equal(new[] { SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_41"), SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_41") }, Ui.TakeMessages());
                 }
                 // The stand-in is gone: the test reports failure instead of crashing.
                 Ui.ClickCell(form, 1, 4);
