@@ -470,7 +470,7 @@ namespace SWL90_UT3
                 m_strProtocol[idx] = "0"; //<m0524>
 
                 //運用モードを強制的に端末にする
-                for (int i = 1; i < 64; i++)    //<m0445>
+                for (int i = 1; i < m_iMaxChildNumber; i++)    //<m0445>
                 {
                     DataGridViewComboBoxCell cell1 = new DataGridViewComboBoxCell();
                     cell1.Items.AddRange(new object[] 
@@ -525,7 +525,7 @@ namespace SWL90_UT3
                 try
                 {
                     //運用モードを強制的に端末にする
-                    for (int i = 1; i < 64; i++)   
+                    for (int i = 1; i < m_iMaxChildNumber; i++)   
                     {
                         DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
                         cell.Items.AddRange(new object[] 
