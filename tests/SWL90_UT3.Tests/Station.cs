@@ -15,18 +15,25 @@ namespace SWL90_UT3.Tests
         // Each test process takes its own range of port numbers, so parallel runs don't collide.
         private static int s_next = 100 + Process.GetCurrentProcess().Id % 1000 * 20;
         private readonly Process m_process;
+        private readonly string m_byId;
         public readonly string Port;
         public readonly string MemoryFile;
 
         /// <param name="kind">master, slave or pl3</param>
         /// <param name="preset">memory file lines such as "P10@4=0003", loaded at start</param>
-        public Station(string kind, params string[] preset)
+        public Station(string kind, params string[] preset) : this(kind, null, preset)
         {
+        }
+
+        /// <param name="byId">also lists the port as /dev/serial/by-id/byId</param>
+        public Station(string kind, string byId, string[] preset)
+        {
+            m_byId = byId;
             Port = "/dev/ttyUSB" + Interlocked.Increment(ref s_next);
             MemoryFile = Path.GetTempFileName();
             File.WriteAllLines(MemoryFile, preset);
             string exe = Path.Combine(Root(), "stubs", "RadioStation", "bin", "Debug", "net48", "RadioStation.exe");
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" --quiet --kind " + kind + " --port " + Port + " --mem \"" + MemoryFile + "\"");
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" --quiet --kind " + kind + " --port " + Port + " --mem \"" + MemoryFile + "\"" + (byId != null ? " --by-id " + byId : ""));
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             info.EnvironmentVariables.Remove("LD_PRELOAD");
@@ -72,6 +79,7 @@ namespace SWL90_UT3.Tests
                 m_process.WaitForExit();
             }
             try { File.Delete(Port); } catch (IOException) { }
+            if (m_byId != null) File.Delete("/dev/serial/by-id/" + m_byId);
             File.Delete(MemoryFile);
         }
     }
