@@ -754,8 +754,8 @@ namespace SWL31_UT
                     break;
                 }
             }else if(1485 <= iOffset){
-                if(1487 < iOffset && iOffset <= 1985){
-                    iOffset -= 1487;
+                if(1490 <= iOffset && iOffset <= 1985){
+                    iOffset -= 1490;
                     iOut = iOffset / 5 + 1;
                     if(iOut <= 64){
                         strIndex = "P2" + iOut.ToString("D2");

@@ -754,7 +754,7 @@ namespace SWL90_UT3
 
         /// <summary>
         /// Writes one measurement offset from grid column iChild + 1 into the parent command block.
-        /// Each child owns five words starting at 1487 + iChild * 5, and uiIndex picks the word
+        /// Each child owns five words starting at 1490 + iChild * 5, and uiIndex picks the word
         /// within that group. An empty or non-numeric cell leaves the word unchanged.
         /// </summary>
         private void vMeasurementOffset2(int iTab, int iChild, ushort[] usParentCommandP2, int iRow, ushort uiIndex)
@@ -774,7 +774,7 @@ namespace SWL90_UT3
                     iiii += 1000;
                 }
                 pvData = (ushort)iiii;
-                usParentCommandP2[1487 + iChild * 5 + uiIndex] = pvData;
+                usParentCommandP2[1490 + iChild * 5 + uiIndex] = pvData;
             }
         }
 
