@@ -132,9 +132,9 @@ namespace SWL90_UT3
                 return;
             }
             DataGridViewCell cell = m_DataGridView[iTab][e.ColumnIndex, e.RowIndex];
-            // グレーアウトしたボタンは無効（個別設定と機器一覧は常にグレー表示、書込み行は行ごと読取専用）
+            // セルごとにグレーアウトしたボタンは無効（個別設定と機器一覧は常にグレー表示）
             if (!(cell is DataGridViewButtonCell) ||
-                (cell.ReadOnly && e.RowIndex != 0 && e.RowIndex != m_iRowIndividualSet && e.RowIndex != m_iRowDeviceLayout))
+                ((cell.State & DataGridViewElementStates.ReadOnly) != 0 && e.RowIndex != m_iRowIndividualSet && e.RowIndex != m_iRowDeviceLayout))
             {
                 return;
             }
