@@ -57,6 +57,11 @@ namespace SWL90_UT3
 
             usReturistrS[0] = us_string2ushort( m_DataGridView[iTab][iChild, m_iRowBitNumber].Value.ToString() );
             usReturistrS[1] = us_string2ushort( m_DataGridView[iTab][iChild, m_iRowWordNumber].Value.ToString() );
+            if ((m_DataGridView[iTab][iChild, 6].Value != null)&&(""!=m_DataGridView[iTab][iChild, 6].Value.ToString()))
+            {
+                usReturistrS[2] = us_string2ushort(m_DataGridView[iTab][iChild, 6].Value.ToString().Substring(0,4));
+                usReturistrS[3] = us_string2ushort(m_DataGridView[iTab][iChild, 6].Value.ToString().Substring(4,4));
+            }
 
             usReturistrS[4] = us_string2ushort( m_ComboBoxGroupNumber[iTab].Text );
             usReturistrS[7] = (ushort)m_ComboBoxMode[iTab].SelectedIndex;
@@ -260,12 +265,12 @@ namespace SWL90_UT3
 
               int iTab = tabControl1.SelectedIndex;
 
-              // The unit whose position equals the stored increase number gets type 0. Any other
-              // unmatched type gets 1.
+              // Units from the stored increase number on are unused and get type 0, as the writer
+              // sends them. Any other unmatched type gets 1.
               int iNum = System.Convert.ToInt32( m_strIncreaseNumber[iTab, iColumn] );
               for( int i = 0; i < 8; ++i ){
 
-                  if( i == iNum ){
+                  if( i >= iNum ){
                       usReturistrS[i * m_iRowErrorData + 0 ]  = 0;
                    }else if( m_strIncreaseDetail[iTab,iColumn,i,0] == ResourcesDat.Instance.GetResource("AD4_POINT_UNIT") ){
                       usReturistrS[i * m_iRowErrorData + 0 ]  = (ushort)m_iRowOperation;

@@ -126,8 +126,10 @@ namespace SWL90_UT3.Tests
             }
         }
 
-        [Fact]
-        public void VerifyListsOnlyTheChangedValue()
+        [Theory]
+        [InlineData("pl3", "SWL90_PL3_SLAVE_RELAY_STATION")]
+        [InlineData("slave", "SWL90_PL3_SLAVE_RELAY_STATION", "SWL90_R4ML_SLAVE_RELAY_STATION")]
+        public void VerifyListsOnlyTheChangedValue(string kind, params string[] types)
         {
             Form1 form = Ui.OpenMainWindow();
             int rows = -1;
@@ -144,14 +146,14 @@ namespace SWL90_UT3.Tests
             };
             try
             {
-                using (Station pl3 = new Station("pl3"))
+                using (Station station = new Station(kind))
                 {
-                    RadioTests.ChoosePort(form, pl3);
+                    RadioTests.ChoosePort(form, station);
                     // Greyed at load: the click does nothing.
                     Ui.ClickCell(form, 1, 2);
                     Assert.Equal(-1, rows);
 
-                    ChooseType(form, 1, "SWL90_PL3_SLAVE_RELAY_STATION");
+                    foreach (string type in types) ChooseType(form, 1, type);
                     Ui.Run(() => Ui.Grid(form)[1, 21].Value = "3.5");
                     Ui.ClickCell(form, 1, 0);
                     Ui.ClickCell(form, 1, 2);
