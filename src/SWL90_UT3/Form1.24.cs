@@ -132,9 +132,11 @@ namespace SWL90_UT3
                 return;
             }
             DataGridViewCell cell = m_DataGridView[iTab][e.ColumnIndex, e.RowIndex];
-            // グレーアウトしたボタンは無効（個別設定と機器一覧は常にグレー表示）
+            // グレーアウトしたボタンは無効（個別設定と機器一覧は常にグレー表示、
+            // ルーティング・パルスカウント・拡張局は行ごと読取専用で、使えない局はボタンでない）
             if (!(cell is DataGridViewButtonCell) ||
-                (cell.ReadOnly && e.RowIndex != m_iRowIndividualSet && e.RowIndex != m_iRowDeviceLayout))
+                (cell.ReadOnly && e.RowIndex != m_iRowIndividualSet && e.RowIndex != m_iRowDeviceLayout &&
+                 e.RowIndex != m_iRowRootSet && e.RowIndex != m_iRowPurseCount && e.RowIndex != m_iRowIncNumber))
             {
                 return;
             }
@@ -165,6 +167,21 @@ namespace SWL90_UT3
                     break;
                 case 4:
                     vTestButtonClicked(iTab, e.ColumnIndex);
+                    break;
+                case m_iRowIndividualSet:
+                    vIndividualSetting(iTab, e.ColumnIndex);
+                    break;
+                case m_iRowEtherNet:
+                    vEthernetSetting(iTab);
+                    break;
+                case m_iRowRootSet:
+                    vRoutingSetting(iTab, e.ColumnIndex);
+                    break;
+                case m_iRowPurseCount:
+                    vPulseCountSetting(iTab, e.ColumnIndex);
+                    break;
+                case m_iRowIncNumber:
+                    vExpansionSetting(iTab, e.ColumnIndex);
                     break;
                 case m_iRowDeviceLayout:
                     if (dlgDeviceLayout == null)
