@@ -166,6 +166,21 @@ namespace SWL90_UT3
                 case 4:
                     vTestButtonClicked(iTab, e.ColumnIndex);
                     break;
+                case m_iRowIndividualSet:
+                    vIndividualSetting(iTab, e.ColumnIndex);
+                    break;
+                case m_iRowEtherNet:
+                    vEthernetSetting(iTab);
+                    break;
+                case m_iRowRootSet:
+                    vRoutingSetting(iTab, e.ColumnIndex);
+                    break;
+                case m_iRowPurseCount:
+                    vPulseCountSetting(iTab, e.ColumnIndex);
+                    break;
+                case m_iRowIncNumber:
+                    vExpansionSetting(iTab, e.ColumnIndex);
+                    break;
                 case m_iRowDeviceLayout:
                     if (dlgDeviceLayout == null)
                     {
