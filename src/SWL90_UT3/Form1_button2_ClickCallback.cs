@@ -54,13 +54,13 @@ namespace SWL90_UT3
                 result = sfd.ShowDialog();
                 if (System.Windows.Forms.DialogResult.OK == result)
                 {
-                    // When a different file is chosen, attributes are reset on the previous path
-                    // again; the newly chosen path is not changed here.
+                    // When a different file is chosen, its attributes (e.g. read-only from an
+                    // earlier save) are reset too, so it can be overwritten.
                     if (sfd.FileName != m_strUserFile)
                     {
                         try
                         {
-                            File.SetAttributes(m_strUserFile, FileAttributes.Normal);
+                            File.SetAttributes(sfd.FileName, FileAttributes.Normal);
                         }
                         catch (Exception)
                         {
@@ -84,8 +84,9 @@ namespace SWL90_UT3
                         sfd.FileName, false, Encoding.GetEncoding("shift_jis")))
                     {
                         // The header line comes before everything else, and each row follows in
-                        // enum order.
-                        sw.WriteLine(m_strFileHeader);
+                        // enum order. The CRLF is written explicitly (WriteLine gives LF only
+                        // under Mono), as the stamp overwrites exactly the header, CRLF and one byte.
+                        sw.Write(m_strFileHeader + "\r\n");
                         // Only tab 0 is exported, and every per-tab array below is indexed with
                         // this value.
                         for (int iTabNo = 0; iTabNo < 1; iTabNo++)
