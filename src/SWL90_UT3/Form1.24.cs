@@ -72,7 +72,8 @@ namespace SWL90_UT3
                 // 1行目はMD5値、シート名の行が2回目に現れたらシートの終わり
                 for (int iLine = 1; iLine < strLines.Length; iLine++)
                 {
-                    string[] strCells = strLines[iLine].Split(',');
+                    // 各項目は "値", の形（シート名はカンマを含むことがある）
+                    string[] strCells = strLines[iLine].Split(new string[] { "\"," }, StringSplitOptions.None);
                     for (int i = 0; i < strCells.Length; i++)
                     {
                         strCells[i] = strCells[i].Replace("\"", "");
