@@ -353,6 +353,9 @@ namespace SWL90_UT3
                                     {
                                         strOrigin += strActiveFiles[i] + " ";
                                     }
+                                    // The space after the last argument is not part of the path (Windows drops
+                                    // it, other systems don't).
+                                    strOrigin = strOrigin.TrimEnd();
                                     // Clears read-only and other attributes so the delete and the
                                     // move of the temporary file can replace it.
                                     File.SetAttributes(strOrigin, FileAttributes.Normal);
