@@ -87,8 +87,8 @@ namespace SWL90_UT3
                 }
                 listView1.Items.Add(new ListViewItem(new string[] {
                     ResourcesDat.Instance.GetResource("SLAVE_STATION") + (i + 1).ToString(), strUnitNumber[i], strUnitName[i], strChildType[i], strOperation, strPurseCount[i], strExpansion,
-                    intBitNumber[i].ToString(), strAddress(BitInputKind, ref iBitIn, intBitNumber[i]), strAddress(BitOutputKind, ref iBitOut, intBitNumber[i]),
-                    intWordNumber[i].ToString(), strAddress(WordInputKind, ref iWordIn, intWordNumber[i]), strAddress(WordOutputKind, ref iWordOut, intWordNumber[i]) }));
+                    intBitNumber[i].ToString(), strAddress(BitInputKind, ref iBitIn, intBitNumber[i], i, true), strAddress(BitOutputKind, ref iBitOut, intBitNumber[i], i, true),
+                    intWordNumber[i].ToString(), strAddress(WordInputKind, ref iWordIn, intWordNumber[i], i, false), strAddress(WordOutputKind, ref iWordOut, intWordNumber[i], i, false) }));
                 iBit += intBitNumber[i];
                 iWord += intWordNumber[i];
             }
@@ -108,16 +108,53 @@ namespace SWL90_UT3
             }
         }
 
-        // 子機の先頭アドレス（点数が0なら空欄）、アドレスを点数分進める
-        private string strAddress(string strKind, ref int x, int iCount)
+        // 子機の先頭アドレス（点数が0か、アドレスマップが何も割り付けなければ空欄）、アドレスを割付分進める
+        private string strAddress(string strKind, ref int x, int iCount, int iChild, bool bBit)
         {
-            if (iCount <= 0)
+            int iSize = iMapSize(strKind, iChild, bBit);
+            if (iCount <= 0 || iSize <= 0)
             {
                 return "";
             }
             string s = strKind + x.ToString(("X" == strKind || "Y" == strKind) ? "X4" : "D4");
-            x += iCount;
+            x += iSize;
             return s;
+        }
+
+        // アドレスマップ（Form1.strMakeAddressMap）が子機に割り付けるアドレス数
+        private int iMapSize(string strKind, int iChild, bool bBit)
+        {
+            if (bIsType(strChildType[iChild], "SWL90_TH1_RELAY_STATION", "SWL90_TH1E_SLAVE", "SWL90_TH1_RELAY_STATION_SYS_INFO", "SWL90_TH1_SLAVE_STATION_SYS_INFO"))
+            {
+                // 温度・湿度の2点（X/Yは1点ごとに16進める）
+                return ("X" == strKind || "Y" == strKind) ? 32 : 2;
+            }
+            if (!bIsType(strChildType[iChild], "SWL90_R4ML_SLAVE_RELAY_STATION", "SWL90_PL3_SLAVE_RELAY_STATION", "SWL90_PL3_SLAVE"))
+            {
+                return 0;
+            }
+            // ビットは基本16点＋DIO16点ユニット、ワードはパルスカウント（1ch:2、2ch:4）＋AD4点ユニット
+            int iSize = bBit ? 16 : "1" == strPurseCount[iChild] ? 2 : "2" == strPurseCount[iChild] ? 4 : 0;
+            for (int j = 0; j < intIncreaseConnectCount[iChild]; j++)
+            {
+                if (ResourcesDat.Instance.GetResource(bBit ? "DIO16_POINT_UNIT" : "AD4_POINT_UNIT") == strIncreaseDetail[iChild, j, 0])
+                {
+                    iSize += bBit ? 16 : 4;
+                }
+            }
+            return iSize;
+        }
+
+        private static bool bIsType(string strType, params string[] strKeys)
+        {
+            foreach (string strKey in strKeys)
+            {
+                if (ResourcesDat.Instance.GetResource(strKey) == strType)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }

@@ -53,8 +53,8 @@ namespace SWL90_UT3
 
         /// <summary>親機＋子機の列数</summary>
         private const int m_iMaxChildNumber = 65;
-        /// <summary>ビット総数の上限</summary>
-        private const int m_iMaxBitNumber = 1024;
+        /// <summary>ビット総数の上限：子機64台 ×（基本16点 ＋ DIO16点ユニット16点 × 増設8台）</summary>
+        private const int m_iMaxBitNumber = 64 * (16 + 16 * 8);
         /// <summary>ワード総数の上限（子機のEEPブロックのバイト数）</summary>
         private const int m_iMaxWordNumber = 64;
         /// <summary>受信タイムアウトの上限</summary>

@@ -1039,6 +1039,12 @@ namespace SWL90_UT3
                             m_strADSetting[j, iIndex, iLoop, iAD, 3] = "0";
                         }
                     }
+                    // 出力・入力ビット数とワード数（表示していない子機も、設定の初期化と同じく）
+                    if (0 < iIndex)
+                    {
+                        m_DataGridView[j][iIndex, m_iRowBitNumber].Value = iNumOfBitEX(j, iIndex).ToString();
+                        m_DataGridView[j][iIndex, m_iRowWordNumber].Value = iNumOfWordEX(j, iIndex).ToString();
+                    }
                 }
             }
             // ItemSize sets tab width only when SizeMode is Fixed, so this line must come first.

@@ -45,6 +45,12 @@ namespace SWL90_UT3.Tests
                 .Select(item => string.Join("|", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToList();
         }
 
+        /// <summary>Each row's bits | X in | Y out | words | D in | D out.</summary>
+        private static List<string> Alloc(DeviceLayout layout)
+        {
+            return Ui.Get(() => Lines(layout).Select(l => string.Join("|", l.Split('|').Skip(7))).ToList());
+        }
+
         [Fact]
         public void DeviceListShowsAllocationAndFollowsCountChange()
         {
@@ -53,21 +59,58 @@ namespace SWL90_UT3.Tests
             try
             {
                 layout = OpenLayout(form);
-                // bits | X in | Y out | words | D in | D out
-                System.Func<List<string>> alloc = () => Ui.Get(() => Lines(layout).Select(l => string.Join("|", l.Split('|').Skip(7))).ToList());
-                Assert.Equal(new[] { "16|X1000|Y1000|0||", "0|||4|D0300|D0600" }, alloc());
+                Assert.Equal(new[] { "16|X1000|Y1000|0||", "0|||4|D0300|D0600" }, Alloc(layout));
                 Assert.Contains(R("SWL90_TH1_RELAY_STATION_SYS_INFO"), Ui.Get(() => Lines(layout)[1]));
-                Assert.Equal(R("BIT_TOTAL_POINT") + " 16 / 1024    " + R("WORD_TOTAL_POINT") + " 4 / 64", Ui.Get(() => ((Label)Ui.Field(layout, "labelTotal")).Text));
+                Assert.Equal(R("BIT_TOTAL_POINT") + " 16 / 9216    " + R("WORD_TOTAL_POINT") + " 4 / 64", Ui.Get(() => ((Label)Ui.Field(layout, "labelTotal")).Text));
 
-                // Slave 1 becomes PL3 while the window is open: its bits go, its words come before slave 2's.
+                // Slave 1 becomes PL3 while the window is open: its bits go; without pulse count the map gives its words no address.
                 Ui.Run(() => SetType(form, 1, "m_strPL3_Router"));
-                Assert.Equal(new[] { "0|||4|D0300|D0600", "0|||4|D0304|D0604" }, alloc());
+                Assert.Equal(new[] { "0|||4||", "0|||4|D0300|D0600" }, Alloc(layout));
 
                 Ui.Run(() => layout.Close());
                 Assert.Null(Ui.Get(() => Ui.Field(form, "dlgDeviceLayout")));
             }
             finally
             {
+                Close(form, layout);
+            }
+        }
+
+        [Fact]
+        public void DeviceListOpensWithAnExpansionUnitAfterAFileReadBackAndAfterReset()
+        {
+            string path = SettingsFileTests.NewPath("layout.csv");
+            Form1 saved = Ui.OpenMainWindow();
+            SettingsFileTests.ClickFileButton(saved, "button2", path);
+            Ui.Close(saved);
+            Form1 form = Ui.OpenMainWindow();
+            DeviceLayout layout = null;
+            try
+            {
+                SettingsFileTests.ClickFileButton(form, "button1", path);
+                string units = "1";
+                Ui.OnDialog = f =>
+                {
+                    if (f is ExpansionSetting) ((ExpansionSetting)f).cmbIncreaseNumber.Text = units;
+                    return DialogResult.OK;
+                };
+                Ui.ClickCell(form, 1, 28);
+                Ui.ClickCell(form, 0, 26);
+                layout = Ui.Get(() => (DeviceLayout)Ui.Field(form, "dlgDeviceLayout"));
+                System.Func<string> total = () => Ui.Get(() => ((Label)Ui.Field(layout, "labelTotal")).Text);
+                Assert.Equal(new[] { "32|X1000|Y1000|0||" }, Alloc(layout));
+                Assert.StartsWith(R("BIT_TOTAL_POINT") + " 32 / ", total());
+
+                // After Reset settings (16 bits in every slave column) the open list follows two units.
+                Ui.Run(() => ((Button)Ui.Field(form, "button5")).PerformClick());
+                units = "2";
+                Ui.ClickCell(form, 1, 28);
+                Assert.Equal(new[] { "48|X1000|Y1000|0||" }, Alloc(layout));
+                Assert.StartsWith(R("BIT_TOTAL_POINT") + " 48 / ", total());
+            }
+            finally
+            {
+                Ui.OnDialog = null;
                 Close(form, layout);
             }
         }

@@ -16,7 +16,7 @@ namespace SWL90_UT3.Tests
             return SWL31_UT.ResourcesDat.Instance.GetResource(key);
         }
 
-        private static string NewPath(string name)
+        internal static string NewPath(string name)
         {
             string dir = Path.Combine(Path.GetTempPath(), "settingsfile" + System.Diagnostics.Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(dir);
@@ -43,7 +43,7 @@ namespace SWL90_UT3.Tests
         }
 
         /// <summary>Clicks a file button of the window and answers its file dialog with the path.</summary>
-        private static void ClickFileButton(Form1 form, string button, string path)
+        internal static void ClickFileButton(Form1 form, string button, string path)
         {
             Ui.OnDialog = f => TypePath(f, path, DialogResult.OK);
             try { Ui.Run(() => ((Button)Ui.Field(form, button)).PerformClick()); }
