@@ -435,7 +435,7 @@ namespace SWL31_UT
 			strIODelay = (String.IsNullOrEmpty(strIODelay)) ? "01" : strIODelay;
 			// An int of 0 selects the first text. Any nonzero value selects the second, so values
 			// above 1 are not kept distinct.
-			strUnitOperateSet = (intUnitOperateSet == 0) ? ResourcesDat.Instance.GetResource("SLAVE_STATION") : ResourcesDat.Instance.GetResource("SWL90_R4ML_SLAVE_RELAY_STATION");//"子局"
+			strUnitOperateSet = (intUnitOperateSet == 0) ? ResourcesDat.Instance.GetResource("SLAVE_STATION") : ResourcesDat.Instance.GetResource("SLAVE_RELAY_STATION");//"子局"
 			strBatteryDriveMeshSystem = (intBatteryDriveMeshSystem == 0) ? ResourcesDat.Instance.GetResource("START_UP_MESH") : ResourcesDat.Instance.GetResource("MOTION_MESH");//"起動メッシュ"
 			strOutputFunctionSwich = (intOutputFunctionSwich == 0) ? ResourcesDat.Instance.GetResource("ERROR_OUTPUT") : ResourcesDat.Instance.GetResource("ALARM_OUTPUT_TRANSIENT");//"エラー出力"
 			strTempOffset = (String.IsNullOrEmpty(strTempOffset)) ? "0" : strTempOffset; 
@@ -560,7 +560,6 @@ namespace SWL31_UT
 				//エラー端子の出力
 				dgvIndividual.Rows[(int)enumRow.EN_ERROR_OUTPUT].Visible = !boParent;
 				//バッテリー駆動時メッシュ方式
-				dgvIndividual.Rows[(int)enumRow.EN_UNIT_OPERATE_SET].Visible = false;
 				dgvIndividual.Rows[(int)enumRow.EN_BATTERY_DRIVEMESH_SYSTEM].Visible = (boMesh && boPL3);
 				dgvIndividual.Rows[(int)enumRow.EN_OUTPUT_FUNCTION_SWICH].Visible = (strChildType == m_strPL3_Router);
 

@@ -34,20 +34,24 @@ namespace SWL31_UT {
             Regex regex = new Regex("CDC USB for Utility");
 
             //Win32_PnPEntity から名前が一致するデバイスを取得
-            ManagementClass mc = new ManagementClass("Win32_PnPEntity");
+            using (ManagementClass mc = new ManagementClass("Win32_PnPEntity"))
             // Lists every Plug and Play device on the machine, so a scan can be slow. The list is
             // empty when nothing matches.
-            ManagementObjectCollection moc = mc.GetInstances();
-
-            foreach (ManagementObject mo in moc)
+            using (ManagementObjectCollection moc = mc.GetInstances())
             {
-                object value = mo.GetPropertyValue("Name");
-                // Some devices have no Name, and these are skipped.
-                if (value == null) continue;
-                string dev = value.ToString();
-                if (regex.IsMatch(dev))
+                foreach (ManagementObject mo in moc)
                 {
-                    devs.Add(dev);
+                    using (mo)
+                    {
+                        object value = mo.GetPropertyValue("Name");
+                        // Some devices have no Name, and these are skipped.
+                        if (value == null) continue;
+                        string dev = value.ToString();
+                        if (regex.IsMatch(dev))
+                        {
+                            devs.Add(dev);
+                        }
+                    }
                 }
             }
 

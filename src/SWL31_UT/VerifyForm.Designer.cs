@@ -966,7 +966,7 @@ namespace SWL31_UT
             
             iOut = iOffset / 19 + 501;
             strIndex = "P" + iOut.ToString("D3");
-            iCH = (iOffset%19-3) / 16 + 1;
+            iCH = (iOffset%19-3) / 4 + 1;
             strCh = "_CH" + iCH.ToString();
             if(iOut <= 508){
                 switch(iOffset % 19){

@@ -9,7 +9,7 @@ using System.IO;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         private readonly string m_strClassName;
 
@@ -43,9 +43,14 @@ namespace System.Management
             int len = readlink(path, buf, buf.Length);
             return len > 0 ? System.Text.Encoding.UTF8.GetString(buf, 0, len) : path;
         }
+
+        // Holds nothing to release; the real classes release their WMI objects here.
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> m_list;
 
@@ -58,9 +63,13 @@ namespace System.Management
         {
             return m_list.GetEnumerator();
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObject
+    public class ManagementObject : IDisposable
     {
         private readonly string m_strName;
 
@@ -72,6 +81,10 @@ namespace System.Management
         public object GetPropertyValue(string propertyName)
         {
             return propertyName == "Name" ? m_strName : null;
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

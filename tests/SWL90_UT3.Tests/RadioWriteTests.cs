@@ -140,7 +140,7 @@ namespace SWL90_UT3.Tests
                 {
                     DataGridView result = (DataGridView)Ui.Field(f, "dataGridView1");
                     rows = result.RowCount;
-                    if (rows > 0) difference = new[] { (string)result[1, 0].Value, (string)result[2, 0].Value };
+                    if (rows > 0) difference = new[] { (string)result.Rows[0].HeaderCell.Value, (string)result[1, 0].Value, (string)result[2, 0].Value };
                 }
                 return DialogResult.OK;
             };
@@ -162,7 +162,24 @@ namespace SWL90_UT3.Tests
                     Ui.Run(() => Ui.Grid(form)[1, 21].Value = "4.5");
                     Ui.ClickCell(form, 1, 2);
                     Assert.Equal(1, rows);
-                    Assert.Equal(new[] { "45", "35" }, difference);
+                    Assert.Equal(new[] { "P111", "45", "35" }, difference);
+
+                    if (kind == "slave")
+                    {
+                        // An AD4 expansion unit whose channel 2 range differs is listed under channel 2.
+                        string[,,,,] ad = (string[,,,,])Ui.Field(form, "m_strADSetting");
+                        Ui.Run(() =>
+                        {
+                            Ui.Grid(form)[1, 21].Value = "3.5";
+                            ((string[,])Ui.Field(form, "m_strIncreaseNumber"))[0, 1] = "1";
+                            ((string[,,,])Ui.Field(form, "m_strIncreaseDetail"))[0, 1, 0, 0] = ResourcesDat.Instance.GetResource("AD4_POINT_UNIT");
+                            ad[0, 1, 0, 1, 1] = "0-5V";
+                        });
+                        Ui.ClickCell(form, 1, 0);
+                        Ui.Run(() => ad[0, 1, 0, 1, 1] = "1-5V");
+                        Ui.ClickCell(form, 1, 2);
+                        Assert.Equal(new[] { "P501_CH2_rA", "2", "1" }, difference);
+                    }
                 }
             }
             finally

@@ -57,6 +57,38 @@ namespace SWL90_UT3.Tests
         }
 
         [Fact]
+        public void IndividualSettingShowsAndKeepsASensorSlavesUnitOperation()
+        {
+            Form1 form = Ui.OpenMainWindow();
+            try
+            {
+                Ui.Run(() => ((ComboBox)F(form, "comboBoxSystemType1")).SelectedIndex = 2);
+                string shown = null;
+                foreach (bool change in new[] { true, false })
+                {
+                    Ui.OnDialog = f =>
+                    {
+                        if (!(f is IndividualSetting)) return DialogResult.OK;
+                        DataGridView dgv = (DataGridView)Ui.Field(f, "dgvIndividual");
+                        shown = dgv.Rows[10].Visible + " " + ((DataGridViewComboBoxCell)dgv[0, 10]).Items.IndexOf(dgv[0, 10].Value);
+                        if (!change) return DialogResult.Cancel;
+                        dgv[0, 10].Value = R("SLAVE_RELAY_STATION");
+                        ((Button)Ui.Field(f, "btnOk")).PerformClick();
+                        return DialogResult.None;
+                    };
+                    Ui.ClickCell(form, 1, 10);
+                }
+                // Opened again, the relay choice shows as its own item.
+                Assert.Equal("True 1", shown);
+            }
+            finally
+            {
+                Ui.OnDialog = null;
+                Ui.Close(form);
+            }
+        }
+
+        [Fact]
         public void IndividualSettingRefusesASendIntervalOfZero()
         {
             bool typed = false, clicked = false;
