@@ -388,7 +388,7 @@ namespace SWL90_UT3
             try
             {
                 serialPort1.ReadByte();				// STX
-                n = serialPort1.Read(btReceive, 0, m_iRowIndividualSet);
+                while (n < m_iRowIndividualSet) n += serialPort1.Read(btReceive, n, m_iRowIndividualSet - n);
                 serialPort1.ReadByte();				// ETX
             }
             catch

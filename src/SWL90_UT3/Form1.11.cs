@@ -201,10 +201,9 @@ namespace SWL90_UT3
                     {
                         string strTestInt = e.FormattedValue.ToString();
                         // The PL time is checked only when the column's service type equals
-                        // m_strR4ML. For any other service type the value is not checked and the
-                        // form is not marked as changed. This line does not check for null before
-                        // reading the service-type cell.
-                        if (m_strR4ML == m_DataGridView[tabControl1.SelectedIndex][e.ColumnIndex, m_iRowServiceType].Value.ToString())
+                        // m_strR4ML. For any other service type, an empty one included, the value
+                        // is not checked and the form is not marked as changed.
+                        if (m_strR4ML == Convert.ToString(m_DataGridView[tabControl1.SelectedIndex][e.ColumnIndex, m_iRowServiceType].Value))
                         {
                             // For this service type the value is whole seconds from 0 to 60.
                             if (!(bCheckMinute_Second2(strTestInt)))

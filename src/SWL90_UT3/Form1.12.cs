@@ -60,7 +60,8 @@ namespace SWL90_UT3
 
             // Drops the leading start byte, so the reply body lands at index 0 of the buffer.
             serialPort1.ReadByte();
-            int iLen = serialPort1.Read(bRecieveBuffer, 0, m_iRowIndividualSet);
+            int iLen = 0;
+            while (iLen < m_iRowIndividualSet) iLen += serialPort1.Read(bRecieveBuffer, iLen, m_iRowIndividualSet - iLen);
 
             // Consumes the trailing byte so it is not left in the input buffer.
             serialPort1.ReadByte();
@@ -600,7 +601,8 @@ namespace SWL90_UT3
             if (0x02 == bRecieveBuffer[0])
             {
                 // Fills the rest of the buffer after the start byte.
-                serialPort1.Read(bRecieveBuffer, 1, bRecieveBuffer.Length - 1);
+                int iLen = 1;
+                while (iLen < bRecieveBuffer.Length) iLen += serialPort1.Read(bRecieveBuffer, iLen, bRecieveBuffer.Length - iLen);
                 if (m_iMaxChildNumber == bRecieveBuffer[2] && 0x43 == bRecieveBuffer[3] && 0x4b == bRecieveBuffer[4])
                 {
                     bRet = true;

@@ -151,10 +151,9 @@ namespace SWL90_UT3
 				}
 				// 増設局数
 				dgvTextBoxCellTemp = new DataGridViewTextBoxCell();
-				// ReadOnly and the colours are set on the cell currently in the grid. That cell is
-				// then replaced on the next lines, and the new cell's own grey style is what
-				// remains on screen.
-				m_DataGridView[iTabNumber][iColumnNumber, m_iRowIncNumber].ReadOnly = true;
+				// The colours are set on the cell currently in the grid. That cell is then
+				// replaced on the next lines: the new cell's own grey style is what remains on
+				// screen, and it is made read-only once it is in the grid.
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowIncNumber].Style.BackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowIncNumber].Style.SelectionBackColor = Color.LightGray;
 				dgvTextBoxCellTemp.Style.BackColor = Color.LightGray;
@@ -162,77 +161,78 @@ namespace SWL90_UT3
 				// Assigning a new DataGridViewTextBoxCell drops any button or combo box that was
 				// in this row. This greys the row out for SN001 types.
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowIncNumber] = dgvTextBoxCellTemp;
+				m_DataGridView[iTabNumber][iColumnNumber, m_iRowIncNumber].ReadOnly = true;
 				// パルスカウント設定
 				dgvTextBoxCellTemp2 = new DataGridViewTextBoxCell();
 				// The pulse count row becomes plain grey text for SN001, replacing the setting
 				// button that PL3 and R4ML put here.
-				m_DataGridView[iTabNumber][iColumnNumber, m_iRowPurseCount].ReadOnly = true;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowPurseCount].Style.BackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowPurseCount].Style.SelectionBackColor = Color.LightGray;
 				dgvTextBoxCellTemp2.Style.BackColor = Color.LightGray;
 				dgvTextBoxCellTemp2.Style.SelectionBackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowPurseCount] = dgvTextBoxCellTemp2;
+				m_DataGridView[iTabNumber][iColumnNumber, m_iRowPurseCount].ReadOnly = true;
 				// ラジオに書込
 				dgvTextBoxCellTemp3 = new DataGridViewTextBoxCell();
 				// Rows 0, 1 and 2 hold the write, read and collation buttons. For SN001 all three
 				// become grey text cells.
-				m_DataGridView[iTabNumber][iColumnNumber, 0].ReadOnly = true;
 				m_DataGridView[iTabNumber][iColumnNumber, 0].Style.BackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, 0].Style.SelectionBackColor = Color.LightGray;
 				dgvTextBoxCellTemp3.Style.BackColor = Color.LightGray;
 				dgvTextBoxCellTemp3.Style.SelectionBackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, 0] = dgvTextBoxCellTemp3;
+				m_DataGridView[iTabNumber][iColumnNumber, 0].ReadOnly = true;
 				// ラジオから読出
 				dgvTextBoxCellTemp4 = new DataGridViewTextBoxCell();
-				m_DataGridView[iTabNumber][iColumnNumber, 1].ReadOnly = true;
 				m_DataGridView[iTabNumber][iColumnNumber, 1].Style.BackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, 1].Style.SelectionBackColor = Color.LightGray;
 				dgvTextBoxCellTemp4.Style.BackColor = Color.LightGray;
 				dgvTextBoxCellTemp4.Style.SelectionBackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, 1] = dgvTextBoxCellTemp4;
+				m_DataGridView[iTabNumber][iColumnNumber, 1].ReadOnly = true;
 				// 照合
 				dgvTextBoxCellTemp5 = new DataGridViewTextBoxCell();
-				m_DataGridView[iTabNumber][iColumnNumber, 2].ReadOnly = true;
 				m_DataGridView[iTabNumber][iColumnNumber, 2].Style.BackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, 2].Style.SelectionBackColor = Color.LightGray;
 				dgvTextBoxCellTemp5.Style.BackColor = Color.LightGray;
 				dgvTextBoxCellTemp5.Style.SelectionBackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, 2] = dgvTextBoxCellTemp5;
+				m_DataGridView[iTabNumber][iColumnNumber, 2].ReadOnly = true;
 				// 出力ERECの行番号
 				dgvTextBoxCellTemp6 = new DataGridViewTextBoxCell();
 				// The output, error-data and error-output rows lose their combo boxes for SN001.
 				// Their option lists are rebuilt only when PL3 or R4ML is chosen.
-				m_DataGridView[iTabNumber][iColumnNumber, m_iRowOutputErec].ReadOnly = true;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowOutputErec].Style.BackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowOutputErec].Style.SelectionBackColor = Color.LightGray;
 				dgvTextBoxCellTemp6.Style.BackColor = Color.LightGray;
 				dgvTextBoxCellTemp6.Style.SelectionBackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowOutputErec] = dgvTextBoxCellTemp6;
+				m_DataGridView[iTabNumber][iColumnNumber, m_iRowOutputErec].ReadOnly = true;
 				// エラー時のデータ制御の行番号
 				dgvTextBoxCellTemp7 = new DataGridViewTextBoxCell();
-				m_DataGridView[iTabNumber][iColumnNumber, m_iRowErrorData].ReadOnly = true;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowErrorData].Style.BackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowErrorData].Style.SelectionBackColor = Color.LightGray;
 				dgvTextBoxCellTemp7.Style.BackColor = Color.LightGray;
 				dgvTextBoxCellTemp7.Style.SelectionBackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowErrorData] = dgvTextBoxCellTemp7;
+				m_DataGridView[iTabNumber][iColumnNumber, m_iRowErrorData].ReadOnly = true;
 				// エラー時の出力制御の行番号
 				dgvTextBoxCellTemp8 = new DataGridViewTextBoxCell();
-				m_DataGridView[iTabNumber][iColumnNumber, m_iRowErrorOutput].ReadOnly = true;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowErrorOutput].Style.BackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowErrorOutput].Style.SelectionBackColor = Color.LightGray;
 				dgvTextBoxCellTemp8.Style.BackColor = Color.LightGray;
 				dgvTextBoxCellTemp8.Style.SelectionBackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowErrorOutput] = dgvTextBoxCellTemp8;
+				m_DataGridView[iTabNumber][iColumnNumber, m_iRowErrorOutput].ReadOnly = true;
 				// 信号線テスト
 				dgvTextBoxCellTemp9 = new DataGridViewTextBoxCell();
 				// Row 4 holds the TEST button, which is replaced by grey text for SN001.
-				m_DataGridView[iTabNumber][iColumnNumber, 4].ReadOnly = true;
 				m_DataGridView[iTabNumber][iColumnNumber, 4].Style.BackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, 4].Style.SelectionBackColor = Color.LightGray;
 				dgvTextBoxCellTemp9.Style.BackColor = Color.LightGray;
 				dgvTextBoxCellTemp9.Style.SelectionBackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, 4] = dgvTextBoxCellTemp9;
+				m_DataGridView[iTabNumber][iColumnNumber, 4].ReadOnly = true;
 				// 入出力信号遅延時間
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowIODelay].Value = "";
 				// パルスカウント設定ボタン
@@ -288,12 +288,12 @@ namespace SWL90_UT3
 				// 増設局数
 				dgvTextBoxCellTemp = new DataGridViewTextBoxCell();
 				// PL3 has no expansion stations, so this row is greyed exactly as it is for SN001.
-				m_DataGridView[iTabNumber][iColumnNumber, m_iRowIncNumber].ReadOnly = true;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowIncNumber].Style.BackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowIncNumber].Style.SelectionBackColor = Color.LightGray;
 				dgvTextBoxCellTemp.Style.BackColor = Color.LightGray;
 				dgvTextBoxCellTemp.Style.SelectionBackColor = Color.LightGray;
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowIncNumber] = dgvTextBoxCellTemp;
+				m_DataGridView[iTabNumber][iColumnNumber, m_iRowIncNumber].ReadOnly = true;
 				// パルスカウント設定
 				dgvButtonCellTemp = new DataGridViewButtonCell();
 				// Button captions come from the resource table. The back colour is copied from

@@ -40,75 +40,75 @@ namespace SWL90_UT3
                 }
                 
                 // Replacing a cell drops the old cell's ReadOnly flag, style and value. The new
-                // cell is therefore styled grey before it goes in, so the row still looks disabled
-                // after the swap.
+                // cell is therefore styled grey before it goes in and made read-only once it is
+                // in, so the row is still disabled after the swap.
                 DataGridViewTextBoxCell cell2 = new DataGridViewTextBoxCell();
-                m_DataGridView[idx][iColumn, m_iRowIncNumber].ReadOnly = true;
                 m_DataGridView[idx][iColumn, m_iRowIncNumber].Style.BackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, m_iRowIncNumber].Style.SelectionBackColor = Color.LightGray;
                 cell2.Style.BackColor = Color.LightGray;
                 cell2.Style.SelectionBackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, m_iRowIncNumber] = cell2;
+                m_DataGridView[idx][iColumn, m_iRowIncNumber].ReadOnly = true;
 
                 DataGridViewTextBoxCell cell11 = new DataGridViewTextBoxCell();
-                m_DataGridView[idx][iColumn, m_iRowPurseCount].ReadOnly = true;
                 m_DataGridView[idx][iColumn, m_iRowPurseCount].Style.BackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, m_iRowPurseCount].Style.SelectionBackColor = Color.LightGray;
                 cell11.Style.BackColor = Color.LightGray;
                 cell11.Style.SelectionBackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, m_iRowPurseCount] = cell11;
+                m_DataGridView[idx][iColumn, m_iRowPurseCount].ReadOnly = true;
                 
                 DataGridViewTextBoxCell cell14 = new DataGridViewTextBoxCell();
                 // Rows 0 and 1 hold the write-to-radio and read-from-radio buttons in the other
                 // branches. Here they become blank grey cells.
-                m_DataGridView[idx][iColumn, 0].ReadOnly = true;
                 m_DataGridView[idx][iColumn, 0].Style.BackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, 0].Style.SelectionBackColor = Color.LightGray;
                 cell14.Style.BackColor = Color.LightGray;
                 cell14.Style.SelectionBackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, 0] = cell14;
+                m_DataGridView[idx][iColumn, 0].ReadOnly = true;
                     
                 DataGridViewTextBoxCell cell15 = new DataGridViewTextBoxCell();
-                m_DataGridView[idx][iColumn, 1].ReadOnly = true;
                 m_DataGridView[idx][iColumn, 1].Style.BackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, 1].Style.SelectionBackColor = Color.LightGray;
                 cell15.Style.BackColor = Color.LightGray;
                 cell15.Style.SelectionBackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, 1] = cell15;
+                m_DataGridView[idx][iColumn, 1].ReadOnly = true;
                 
                 DataGridViewTextBoxCell cell6 = new DataGridViewTextBoxCell();
-                m_DataGridView[idx][iColumn, m_iRowOutputErec].ReadOnly = true;
                 m_DataGridView[idx][iColumn, m_iRowOutputErec].Style.BackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, m_iRowOutputErec].Style.SelectionBackColor = Color.LightGray;
                 cell6.Style.BackColor = Color.LightGray;
                 cell6.Style.SelectionBackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, m_iRowOutputErec] = cell6;
+                m_DataGridView[idx][iColumn, m_iRowOutputErec].ReadOnly = true;
                 
                 DataGridViewTextBoxCell cell7 = new DataGridViewTextBoxCell();
-                m_DataGridView[idx][iColumn, m_iRowErrorData].ReadOnly = true;
                 m_DataGridView[idx][iColumn, m_iRowErrorData].Style.BackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, m_iRowErrorData].Style.SelectionBackColor = Color.LightGray;
                 cell7.Style.BackColor = Color.LightGray;
                 cell7.Style.SelectionBackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, m_iRowErrorData] = cell7;
+                m_DataGridView[idx][iColumn, m_iRowErrorData].ReadOnly = true;
                 
                 DataGridViewTextBoxCell cell8 = new DataGridViewTextBoxCell();
-                m_DataGridView[idx][iColumn, m_iRowErrorOutput].ReadOnly = true;
                 m_DataGridView[idx][iColumn, m_iRowErrorOutput].Style.BackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, m_iRowErrorOutput].Style.SelectionBackColor = Color.LightGray;
                 cell8.Style.BackColor = Color.LightGray;
                 cell8.Style.SelectionBackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, m_iRowErrorOutput] = cell8;
+                m_DataGridView[idx][iColumn, m_iRowErrorOutput].ReadOnly = true;
                 
                 
                 DataGridViewTextBoxCell cell10 = new DataGridViewTextBoxCell();
                 // Row 4 holds the TEST button in the other branches.
-                m_DataGridView[idx][iColumn, 4].ReadOnly = true;
                 m_DataGridView[idx][iColumn, 4].Style.BackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, 4].Style.SelectionBackColor = Color.LightGray;
                 cell10.Style.BackColor = Color.LightGray;
                 cell10.Style.SelectionBackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, 4] = cell10;
+                m_DataGridView[idx][iColumn, 4].ReadOnly = true;
                 
                 // The I/O delay and row 6 are cleared so that no value from a previous device type
                 // stays in the column.
@@ -159,12 +159,12 @@ namespace SWL90_UT3
                 m_DataGridView[idx][iColumn, 9].Value = strType;
 
                 DataGridViewTextBoxCell cell2 = new DataGridViewTextBoxCell();
-                m_DataGridView[idx][iColumn, m_iRowIncNumber].ReadOnly = true;
                 m_DataGridView[idx][iColumn, m_iRowIncNumber].Style.BackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, m_iRowIncNumber].Style.SelectionBackColor = Color.LightGray;
                 cell2.Style.BackColor = Color.LightGray;
                 cell2.Style.SelectionBackColor = Color.LightGray;
                 m_DataGridView[idx][iColumn, m_iRowIncNumber] = cell2;
+                m_DataGridView[idx][iColumn, m_iRowIncNumber].ReadOnly = true;
                 
                 // The PL3 types get a pulse-count button but no expansion-station setting, so row
                 // m_iRowIncNumber stays a grey text cell.

@@ -1033,13 +1033,13 @@ namespace SWL90_UT3
             ushort[] iValue = new ushort[153];
             int iCh;
             iCh = tabControl1.SelectedIndex;
-            // The slot whose number equals the extension count is marked unused (0), and every
-            // other slot is counted in byUseCount.
+            // Slots from the extension count on are marked unused (0), and every other slot is
+            // counted in byUseCount.
             int byIndex = Convert.ToInt32(m_strIncreaseNumber[iCh, iColumn]);
             ushort byUseCount = 0;
             for (int i = 0; i < 8; i++)
             {
-                if (i == byIndex)
+                if (i >= byIndex)
                 {
                     iValue[i * m_iRowErrorData] = 0;
                 }

@@ -300,7 +300,7 @@ namespace SWL90_UT3
                         {
                             if (SWL31_UT.ResourcesDat.Instance.GetResource("DIO16_POINT_UNIT") == this.m_strIncreaseDetail[iTab, i + 1, j, 0])
                             {
-                                for (int num7 = num5 - 1; j + 1 < num7; num7--)
+                                for (int num7 = j + 2; num7 < num5; num7++)
                                 {
                                     this.m_strIncreaseDetail[iTab, i + 1, num7 - 1, 0] = this.m_strIncreaseDetail[iTab, i + 1, num7, 0];
                                     this.m_strIncreaseDetail[iTab, i + 1, num7 - 1, 1] = this.m_strIncreaseDetail[iTab, i + 1, num7, 1];
@@ -379,7 +379,7 @@ namespace SWL90_UT3
                         {
                             if (SWL31_UT.ResourcesDat.Instance.GetResource("AD4_POINT_UNIT") == this.m_strIncreaseDetail[iTab, i + 1, n, 0])
                             {
-                                for (int num16 = num9 - 1; n + 1 < num16; num16--)
+                                for (int num16 = n + 2; num16 < num9; num16++)
                                 {
                                     this.m_strIncreaseDetail[iTab, i + 1, num16 - 1, 0] = this.m_strIncreaseDetail[iTab, i + 1, num16, 0];
                                     this.m_strIncreaseDetail[iTab, i + 1, num16 - 1, 1] = this.m_strIncreaseDetail[iTab, i + 1, num16, 1];

@@ -371,12 +371,14 @@ namespace SWL90_UT3
                                     }
                                     catch
                                     {
+                                        throw;
                                     }
                                 }
                                 catch
                                 {
-                                    // If rebuilding or deleting the joined path fails, the
-                                    // temporary file is moved to the first argument alone.
+                                    // If rebuilding, deleting or moving to the joined path fails,
+                                    // the temporary file is moved to the first argument alone; if
+                                    // that fails too, the write reports the error.
                                     File.Move(m_strTemporary, strActiveFiles[1]);
 
                                     this.Text = strActiveFiles[1] + " - " + m_TitleString;
@@ -471,9 +473,9 @@ namespace SWL90_UT3
             if (bFalse)
             {
                 ushort uiOffset = uiConvertToUShort(bParentCommandP2, 1490 + iChild * 5 + uiIndex);
-                // Reinterprets the stored 16 bits as signed before scaling back to tenths for
-                // display.
-                short sOffset = (short)uiOffset;
+                // Decodes the stored value as it was written: 1000 and above is a negative
+                // magnitude plus 1000, so 1025 shows as -2.5.
+                short sOffset = (short)(1000 <= uiOffset ? 1000 - uiOffset : uiOffset);
                 float fValue = (float)sOffset; /* 符号付き整数から浮動小数点に変換 */
                 m_DataGridView[iTab][iChild + 1, iRow].Value = (fValue / 10d).ToString();
             }

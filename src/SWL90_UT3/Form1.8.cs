@@ -123,7 +123,7 @@ namespace SWL90_UT3
 			}
 
 			//モード・受信もする
-			if (m_ComboBoxMode[iTab].SelectedIndex <= 1)
+			if (0 <= m_ComboBoxMode[iTab].SelectedIndex && m_ComboBoxMode[iTab].SelectedIndex <= 1)
 			{
 				vConvertTobyte(rbuf1, ((ushort)m_ComboBoxMode[iTab].SelectedIndex), 7);
 			}
@@ -186,12 +186,11 @@ namespace SWL90_UT3
 			if (double.TryParse(m_DataGridView[iTab][0, m_iRowErrorTimeout].Value.ToString(), out dTemp))
 			{
 				// The timeout is entered in seconds and stored in tenths. 2.5 becomes 25, and
-				// values above 999.9 are not written. The cast truncates, and it wraps past
-				// 6553.5.
+				// values above 999.9 are not written. The cast truncates.
 				dTemp = dTemp * 10;
 
 				ushort usTemp3 = (ushort)dTemp;
-				if (usTemp3 <= 9999)
+				if (usTemp3 <= 9999 && dTemp < 10000)
 				{
 					vConvertTobyte(rbuf1, usTemp3, 17);
 				}

@@ -168,10 +168,9 @@ namespace SWL90_UT3
             if (Double.TryParse(m_DataGridView[iTab][iColumn, m_iRowErrorTimeout].Value.ToString(), out Double iDataTimer))// Data timer
             {
                 iDataTimer *= 10;
-                // The cast truncates. A value of 6553.6 s or more wraps before the range check, so
-                // it could pass as a small number.
+                // The cast truncates.
                 UInt16 iDataTimer2 = (UInt16)iDataTimer;
-                if (iDataTimer2 <= 9999)
+                if (iDataTimer2 <= 9999 && iDataTimer < 10000)
                 {
                     vConvertTobyte(YN31_DataWrite, iDataTimer2, m_iRowWordOutputAddress);
                 }

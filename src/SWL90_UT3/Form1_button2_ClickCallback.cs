@@ -542,13 +542,9 @@ namespace SWL90_UT3
                                                                     if (null != m_DataGridView[iTabNo][iRec, (int)DataGridViewColumnEnum.ENUM_FTID].Value)
                                                                     {
                                                                         strAddr2 = m_DataGridView[iTabNo][iRec, (int)DataGridViewColumnEnum.ENUM_FTID].Value.ToString();
-                                                                        // Characters 4 to 7 of the ID are taken only when
-                                                                        // there are at least 8. Shorter IDs are written
-                                                                        // whole.
-                                                                        if (8 <= strAddr2.Length)
-                                                                        {
-                                                                            strAddr2 = strAddr2.Substring(4, 4);
-                                                                        }
+                                                                        // Characters 4 to 7 of the ID, as many as a shorter
+                                                                        // ID has; the read appends them to the first 4.
+                                                                        strAddr2 = (4 < strAddr2.Length) ? strAddr2.Substring(4, Math.Min(4, strAddr2.Length - 4)) : "";
                                                                     }
                                                                     vNullCheckAndWrite(strAddr2, sw);
                                                                     break;
@@ -899,11 +895,10 @@ namespace SWL90_UT3
                                                 switch (iRow)
                                                 {
                                                     case Form1.ENUM_PARAMETER.ENUM_P102_id1:
-                                                        // Substring(0, 4) needs at least 4 characters; a
-                                                        // shorter ID throws and ends the save.
+                                                        // The first 4 characters, or all of a shorter ID.
                                                         if (0 < m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Length)
                                                         {
-                                                            string strAddr1 = m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Substring(0, 4);
+                                                            string strAddr1 = m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Substring(0, Math.Min(4, m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Length));
                                                             sw.Write(strForCsv(strAddr1));
                                                         }
                                                         else
@@ -912,10 +907,10 @@ namespace SWL90_UT3
                                                         }
                                                         break;
                                                     case Form1.ENUM_PARAMETER.ENUM_P102_id2:
-                                                        if (0 < m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Length)
+                                                        if (4 < m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Length)
                                                         {
-                                                            // Substring(4, 4) needs at least 8 characters.
-                                                            string strAddr2 = m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Substring(4, 4);
+                                                            // The next 4 characters, or the rest of a shorter ID.
+                                                            string strAddr2 = m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Substring(4, Math.Min(4, m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Length - 4));
                                                             sw.Write(strForCsv(strAddr2));
                                                         }
                                                         else

@@ -17,7 +17,7 @@
 // that opens the pty through Mono's SerialPort needs stubs/ptyfix/ptyfix.so.
 //
 // Usage: mono RadioStation.exe --kind master|slave|pl3 --port /dev/ttyUSB<n>
-//                              [--by-id NAME] [--mem FILE] [--eep-bytes N] [--quiet]
+//                              [--by-id NAME] [--mem FILE] [--eep-bytes N] [--split-ms N] [--quiet]
 // Prints "ready <port> -> <pty>" on stdout once it answers. Logs one line per frame on stderr.
 //
 // Memory file (--mem): one line per block, "ID=HEX" (ID is P10, P20, P40, SC, P50, EEP, PEN;
@@ -93,6 +93,7 @@ namespace RadioStation
         static char stationFlag;
         static string kind, port, byIdLink, memPath, ptyPath, lastSavedText;
         static bool quiet;
+        static int splitMs;
         static volatile bool stopRequested;
         static int cleanedUp;
         static readonly List<object> unixSignals = new List<object>();
@@ -115,6 +116,7 @@ namespace RadioStation
                         case "--mem": memPath = Path.GetFullPath(next()); break;
                         case "--eep-bytes": eepBytes = int.Parse(next()); break;
                         case "--quiet": quiet = true; break;
+                        case "--split-ms": splitMs = int.Parse(next()); break;
                         case "-h": case "--help": Usage(); return 0;
                         default: throw new ArgumentException("unknown argument " + a);
                     }
@@ -173,7 +175,7 @@ namespace RadioStation
 
         static void Usage()
         {
-            Console.Error.WriteLine("usage: mono RadioStation.exe --kind master|slave|pl3 --port /dev/ttyUSB<n> [--by-id NAME] [--mem FILE] [--eep-bytes N] [--quiet]");
+            Console.Error.WriteLine("usage: mono RadioStation.exe --kind master|slave|pl3 --port /dev/ttyUSB<n> [--by-id NAME] [--mem FILE] [--eep-bytes N] [--split-ms N] [--quiet]");
         }
 
         static void Log(string s)
@@ -442,6 +444,15 @@ namespace RadioStation
 
         static void Flush(int master, List<byte> outbuf)
         {
+            // --split-ms: the first 4 bytes go out alone and the rest after a pause, as a serial
+            // line may deliver a reply in pieces.
+            if (splitMs > 0 && outbuf.Count > 4)
+            {
+                long h = (long)Native.write(master, outbuf.GetRange(0, 4).ToArray(), (UIntPtr)4);
+                if (h <= 0) return;
+                outbuf.RemoveRange(0, (int)h);
+                Thread.Sleep(splitMs);
+            }
             while (outbuf.Count > 0)
             {
                 byte[] chunk = outbuf.ToArray();

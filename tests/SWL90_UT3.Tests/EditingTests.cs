@@ -97,6 +97,15 @@ namespace SWL90_UT3.Tests
                     Assert.IsType<DataGridViewTextBoxCell>(grid[1, 28]);
                     Assert.Equal(new object[] { "0", "4" }, new[] { grid[1, 12].Value, grid[1, 13].Value });
                 });
+                // A sensor unit's read, verify and TEST buttons become grey text cells that take no typing.
+                Ui.Run(() => Ctl<ComboBox>(form, "comboBoxSystemType1").SelectedIndex = 2);
+                Pick(form, 1, 9, Ctl<string>(form, "m_strSN001_RouterSystem"));
+                Ui.Run(() =>
+                {
+                    DataGridView grid = Ui.Grid(form);
+                    Assert.IsType<DataGridViewTextBoxCell>(grid[1, 1]);
+                    Assert.True(grid[1, 1].ReadOnly && grid[1, 2].ReadOnly && grid[1, 4].ReadOnly);
+                });
             });
         }
 

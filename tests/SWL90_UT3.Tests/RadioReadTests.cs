@@ -24,6 +24,22 @@ namespace SWL90_UT3.Tests
                     "P10@14=0002", "P20@0=000B", "P20@3=0020", "P20@15=000C", "P20@18=0010", "P20@29=000B"))
                 {
                     RadioTests.ChoosePort(form, master);
+                    // Slave 1 has a DIO16 unit and three AD4 units with different channel 1 ranges
+                    // (as the expansion dialog keeps them); the station's 32 bits keep one unit
+                    // before them, and the units after it move down one place.
+                    string[,,,,] ad = (string[,,,,])Ui.Field(form, "m_strADSetting");
+                    Ui.Run(() =>
+                    {
+                        ((string[,])Ui.Field(form, "m_strIncreaseNumber"))[0, 1] = "4";
+                        string[,,,] units = (string[,,,])Ui.Field(form, "m_strIncreaseDetail");
+                        units[0, 1, 0, 0] = Res("DIO16_POINT_UNIT");
+                        string[] ranges = { "0-5V", "1-5V", "0-20mA" };
+                        for (int unit = 1; unit < 4; unit++)
+                        {
+                            units[0, 1, unit, 0] = Res("AD4_POINT_UNIT");
+                            ad[0, 1, unit, 0, 1] = ranges[unit - 1];
+                        }
+                    });
                     Ui.TakeMessages();
                     Ui.Run(() => Ui.Call(form, "button3_Click", form, EventArgs.Empty));
                     Assert.Equal(new[] { Res("MESSAGE_25"), Res("MESSAGE_42") }, Ui.TakeMessages());
@@ -40,6 +56,7 @@ namespace SWL90_UT3.Tests
                         Assert.Equal(Ui.Field(form, "m_strPL3_Router"), grid[2, 9].Value);
                         Assert.Equal("32", grid[0, 12].Value);
                         Assert.Equal("4", grid[0, 13].Value);
+                        Assert.Equal(new[] { "1", "1-5V", "0-20mA" }, new[] { ((string[,])Ui.Field(form, "m_strIncreaseNumber"))[0, 1], ad[0, 1, 1, 0, 1], ad[0, 1, 2, 0, 1] });
                     });
                 }
                 // No station on the port: the program's failure message, not a crash.

@@ -32,12 +32,15 @@ namespace SWL90_UT3.Tests
                     Ui.ClickCell(form, 0, 3);
                     Assert.Equal(new[] { SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_41"), SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_41") }, Ui.TakeMessages());
                 }
-                using (Station slave = new Station("slave"))
+                // This one sends each reply in two pieces, as a serial line may deliver it.
+                using (Station slave = new Station("slave --split-ms 10"))
                 {
                     ChoosePort(form, slave);
                     Ui.ClickCell(form, 1, 4);
                     Ui.ClickCell(form, 1, 3);
                     Assert.Equal(new[] { SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_41"), SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_41") }, Ui.TakeMessages());
+                    Ui.ClickCell(form, 1, 0);
+                    Assert.Equal(SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_29"), Ui.TakeMessages()[1]);
                 }
                 // The stand-in is gone: the test reports failure instead of crashing.
                 Ui.ClickCell(form, 1, 4);

@@ -33,7 +33,8 @@ namespace SWL90_UT3.Tests
             Form1 form = Ui.OpenMainWindow();
             try
             {
-                using (Station master = new Station("master"))
+                // The station holds slave 1's switching time (hidden row 32) as -2.5: 25 + 1000.
+                using (Station master = new Station("master", "P20@1492=0401"))
                 {
                     RadioTests.ChoosePort(form, master);
                     Ui.Run(() =>
@@ -45,6 +46,8 @@ namespace SWL90_UT3.Tests
                     Ui.ClickCell(form, 0, 0);
                     Assert.Equal(ResourcesDat.Instance.GetResource("MESSAGE_29"), Ui.TakeMessages()[1]);
                     Assert.Equal(25, master.Word("P10", 17));
+                    // The empty cell shows the value the station keeps.
+                    Assert.Equal("-2.5", Ui.Get(() => Ui.Grid(form)[1, 32].Value));
                     // SC words 7-10 hold the last four bytes of the saved file's MD5 as hex characters.
                     string hash = File.ReadAllLines(Environment.GetCommandLineArgs()[1])[0].Substring(1, 32);
                     string sc = "";

@@ -50,7 +50,7 @@ namespace SWL90_UT3.Tests
             finally { Ui.OnDialog = null; }
         }
 
-        /// <summary>A window with a sheet name, group number, two slaves with names and IDs, and a slave's send interval.</summary>
+        /// <summary>A window with a sheet name, group number, two slaves with names and IDs (slave 2's shorter than 8 characters), and a slave's send interval.</summary>
         private static Form1 OpenWithValues()
         {
             Form1 form = Ui.OpenMainWindow();
@@ -63,7 +63,7 @@ namespace SWL90_UT3.Tests
                 grid[0, 7].Value = "Master";
                 grid[1, 7].Value = "Slave1";
                 grid[1, 6].Value = "12345678";
-                grid[2, 6].Value = "87654321";
+                grid[2, 6].Value = "876543";
                 grid[2, 29].Value = "7";
             });
             Ui.TakeMessages();
@@ -98,7 +98,7 @@ namespace SWL90_UT3.Tests
             Assert.Equal(1 + 1556 + 1 + 3, lines.Length);
             Assert.StartsWith("\"P_SENSOR_NAME\",\"Master\",\"Slave1\",", lines[2]);
             Assert.StartsWith("\"P102_id1\",\"\",\"1234\",\"8765\",", lines[5]);
-            Assert.StartsWith("\"P102_id2\",\"\",\"5678\",\"4321\",", lines[6]);
+            Assert.StartsWith("\"P102_id2\",\"\",\"5678\",\"43\",", lines[6]);
             Assert.StartsWith("\"P103\",\"2\",\"2\",\"2\",", lines[7]);
             Assert.StartsWith("\"P115\",\"NOT_USE\",\"1:00\",\"7\",", lines[20]);
             Assert.StartsWith("\"P201_id1\",\"1234\",", lines[53]);
