@@ -43,8 +43,7 @@ namespace SWL31_UT
 			EN_OUTPUT_FUNCTION_SWICH,       /*!< 出力機能切り替え           */
 			EN_TEMP_OFFSET,                 /*!< 温度オフセット             */
 			/// <summary>
-			/// The last member. Its index 14 is also the last row index used directly in Load and
-			/// btnOk_Click.
+			/// The last member, index 14.
 			/// </summary>
 			EN_HUMID_OFFSET                 /*!< 湿度オフセット             */
 		}
@@ -345,9 +344,7 @@ namespace SWL31_UT
 
 			//DataGridViewを行数で初期化
 			dgvIndividual.Columns.Add("", "");
-			// One row is added per enumRow member, so the enum order is the row order. The fixed
-			// indices 0 to 14 used in Load and btnOk_Click rely on that order, so inserting a
-			// member shifts every later row.
+			// One row is added per enumRow member, so the enum order is the row order.
 			dgvIndividual.Rows.Add(Enum.GetValues(typeof(enumRow)).Length);
 
 			// boPulse is reset here, and nothing else in this class reads it.
@@ -464,7 +461,7 @@ namespace SWL31_UT
 				operation.Items.AddRange(ResourcesDat.Instance.GetResource("NORMAL_STATION"), ResourcesDat.Instance.GetResource("RELAY_STATION"), ResourcesDat.Instance.GetResource("RESERVED_STATION"));
 				// Replaces the default text cell with a combo box. Its Value must later be one of
 				// these items, or the grid raises a DataError when it displays the cell.
-				dgvIndividual[0, 0] = operation;	//動作(正常局,中継局,予備局)
+				dgvIndividual[0, (int)enumRow.EN_OPERATION] = operation;	//動作(正常局,中継局,予備局)
 			}
 
 			//4.行エラー時データ
@@ -483,41 +480,41 @@ namespace SWL31_UT
 			{
 				errData.Items.AddRange(ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE"), ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE"));//半角クリア, 半角保持
 			}
-			dgvIndividual[0, 4] = errData; //エラー時データ(ビット消去,保持)
+			dgvIndividual[0, (int)enumRow.EN_ERROR_DATA] = errData; //エラー時データ(ビット消去,保持)
 			// Rows with long combo texts use 11-point type instead of the 14-point font set for
 			// all rows above.
-			dgvIndividual.Rows[4].DefaultCellStyle.Font = new Font(dgvIndividual.Font.Name, 11);
+			dgvIndividual.Rows[(int)enumRow.EN_ERROR_DATA].DefaultCellStyle.Font = new Font(dgvIndividual.Font.Name, 11);
 
 			//5.行エラー端子
 			if (!boParent)
 			{
 				DataGridViewComboBoxCell errOutput = new DataGridViewComboBoxCell();
 				errOutput.Items.AddRange(ResourcesDat.Instance.GetResource("LIVE_SIGNAL"), ResourcesDat.Instance.GetResource("A_CONTACT"), ResourcesDat.Instance.GetResource("B_CONTACT"));//無電圧信号//a接点//b接点
-				dgvIndividual[0, 5] = errOutput; //エラー時IO出力(無電圧信号,a接点,b接点)
+				dgvIndividual[0, (int)enumRow.EN_ERROR_OUTPUT] = errOutput; //エラー時IO出力(無電圧信号,a接点,b接点)
 			}
 
 			//6.行無線出力電力
 			DataGridViewComboBoxCell outElec = new DataGridViewComboBoxCell();
 			outElec.Items.AddRange("1mW", "10mW", "20mW");
-			dgvIndividual[0, 6] = outElec; //無線出力電力
-			dgvIndividual.Rows[6].DefaultCellStyle.Font = new Font(dgvIndividual.Font.Name, 11);
+			dgvIndividual[0, (int)enumRow.EN_OUTPUT_ELEC] = outElec; //無線出力電力
+			dgvIndividual.Rows[(int)enumRow.EN_OUTPUT_ELEC].DefaultCellStyle.Font = new Font(dgvIndividual.Font.Name, 11);
 
 			//10.行
 			DataGridViewComboBoxCell operateSetting = new DataGridViewComboBoxCell();
 			operateSetting.Items.AddRange(ResourcesDat.Instance.GetResource("SLAVE_STATION"), ResourcesDat.Instance.GetResource("SLAVE_RELAY_STATION"));
-			dgvIndividual[0, 10] = operateSetting;  //ユニット動作設定
+			dgvIndividual[0, (int)enumRow.EN_UNIT_OPERATE_SET] = operateSetting;  //ユニット動作設定
 			dgvIndividual.Rows[(int)enumRow.EN_UNIT_OPERATE_SET].DefaultCellStyle.Font = new Font(dgvIndividual.Font.Name, 11);
 
 			//11.行
 			DataGridViewComboBoxCell batteryDriveMeshSystem = new DataGridViewComboBoxCell();
 			batteryDriveMeshSystem.Items.AddRange(ResourcesDat.Instance.GetResource("START_UP_MESH"), ResourcesDat.Instance.GetResource("MOTION_MESH"));
-			dgvIndividual[0, 11] = batteryDriveMeshSystem;  //バッテリー駆動時メッシュ方式
+			dgvIndividual[0, (int)enumRow.EN_BATTERY_DRIVEMESH_SYSTEM] = batteryDriveMeshSystem;  //バッテリー駆動時メッシュ方式
 			dgvIndividual.Rows[(int)enumRow.EN_BATTERY_DRIVEMESH_SYSTEM].DefaultCellStyle.Font = new Font(dgvIndividual.Font.Name, 11);
 
 			//12行
 			DataGridViewComboBoxCell outputFunctionSwich = new DataGridViewComboBoxCell();
 			outputFunctionSwich.Items.AddRange(ResourcesDat.Instance.GetResource("ERROR_OUTPUT"), ResourcesDat.Instance.GetResource("ALARM_OUTPUT_TRANSIENT"));
-			dgvIndividual[0, 12] = outputFunctionSwich;   //出力機能切り替え
+			dgvIndividual[0, (int)enumRow.EN_OUTPUT_FUNCTION_SWICH] = outputFunctionSwich;   //出力機能切り替え
 			dgvIndividual.Rows[(int)enumRow.EN_OUTPUT_FUNCTION_SWICH].DefaultCellStyle.Font = new Font(dgvIndividual.Font.Name, 11);
 
 			//表示/非表示
@@ -607,58 +604,58 @@ namespace SWL31_UT
 			txtParameter.Text = strParameter;
 
 			//1
-			dgvIndividual[0, 1].Value = strSendInterval;
+			dgvIndividual[0, (int)enumRow.EN_SEND_INTERVAL].Value = strSendInterval;
 
 			//2
 			if (boSensorType)
 			{
 				// Sensor types show the timeout in row 2 and other types in row 3. btnOk_Click
 				// reads it back from the same row using the same test.
-				dgvIndividual[0, 2].Value = strErrorTimeout;
+				dgvIndividual[0, (int)enumRow.EN_ERROR_TIMEOUT_SENSOR].Value = strErrorTimeout;
 			}
 			else
 			{
-				dgvIndividual[0, 3].Value = strErrorTimeout;
+				dgvIndividual[0, (int)enumRow.EN_ERROR_TIMEOUT_LEGACY].Value = strErrorTimeout;
 			}
 
 			//0
 			if (!boParent)
 			{
-				dgvIndividual[0, 0].Value = strOperation;
+				dgvIndividual[0, (int)enumRow.EN_OPERATION].Value = strOperation;
 			}
 
 			//4
-			dgvIndividual[0, 4].Value = strErrorData;
+			dgvIndividual[0, (int)enumRow.EN_ERROR_DATA].Value = strErrorData;
 
 			//5
-			dgvIndividual[0, 5].Value = strErrorOutput;
+			dgvIndividual[0, (int)enumRow.EN_ERROR_OUTPUT].Value = strErrorOutput;
 
 			//6
-			dgvIndividual[0, 6].Value = strOutputElec;
+			dgvIndividual[0, (int)enumRow.EN_OUTPUT_ELEC].Value = strOutputElec;
 
 			//7
-			dgvIndividual[0, 7].Value = strParentSendInterval;
+			dgvIndividual[0, (int)enumRow.EN_PARENT_SEND_INTERVAL].Value = strParentSendInterval;
 
 			//8
-			dgvIndividual[0, 8].Value = strDelayTimer;
+			dgvIndividual[0, (int)enumRow.EN_DELAY_TIMER].Value = strDelayTimer;
 
 			//9
-			dgvIndividual[0, 9].Value = strIODelay;
+			dgvIndividual[0, (int)enumRow.EN_IO_DELAY].Value = strIODelay;
 
 			//10
-			dgvIndividual[0, 10].Value = strUnitOperateSet;
+			dgvIndividual[0, (int)enumRow.EN_UNIT_OPERATE_SET].Value = strUnitOperateSet;
 
 			//バッテリー駆動時メッシュ方式
-			dgvIndividual[0, 11].Value = strBatteryDriveMeshSystem;
+			dgvIndividual[0, (int)enumRow.EN_BATTERY_DRIVEMESH_SYSTEM].Value = strBatteryDriveMeshSystem;
 
 			//出力機能の切り替え
-			dgvIndividual[0, 12].Value = strOutputFunctionSwich;
+			dgvIndividual[0, (int)enumRow.EN_OUTPUT_FUNCTION_SWICH].Value = strOutputFunctionSwich;
 
 			//温度オフセット
-			dgvIndividual[0, 13].Value = strTempOffset;
+			dgvIndividual[0, (int)enumRow.EN_TEMP_OFFSET].Value = strTempOffset;
 
 			//湿度オフセット
-			dgvIndividual[0, 14].Value = strHumidOffset;
+			dgvIndividual[0, (int)enumRow.EN_HUMID_OFFSET].Value = strHumidOffset;
 
 			// Runs after all other visibility rules, so for PL3 stations other than the router
 			// this hide overrides the earlier setting of the error-output row.
@@ -793,14 +790,14 @@ namespace SWL31_UT
 				case (int)enumRow.EN_IO_DELAY:
 					// Only R4ML stations are range-checked here. For every other type the delay
 					// text passes unchecked.
-					string strTemp1 = e.FormattedValue.ToString();
+					string strDelay = e.FormattedValue.ToString();
 
 					// Ver.3.5.1 動作テストエラー対応
 					// 子局入力監視遅延時間
 					// R4ML子局の場合
 					if (strR4ML == strChildType)
 					{
-						if (bCheckMinute_Second3(strTemp1))
+						if (bCheckSecond(strDelay))
 						{
 							return;
 						}
@@ -824,10 +821,10 @@ namespace SWL31_UT
 						try
 						{
 							string strTemp = e.FormattedValue.ToString();
-							float nTemp = float.Parse(strTemp);
+							float fTemp = float.Parse(strTemp);
 							// Range is -99.9 to 99.9 inclusive. Text that does not parse,
 							// including empty text, throws and is reported with the same message.
-							if ((nTemp < float.Parse("-99.9")) || (float.Parse("99.9") < nTemp))
+							if ((fTemp < float.Parse("-99.9")) || (float.Parse("99.9") < fTemp))
 							{
 								MessageBox.Show(ResourcesDat.Instance.GetResource("MESSAGE_18"), strDialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 								e.Cancel = true;
@@ -849,8 +846,8 @@ namespace SWL31_UT
 						try
 						{
 							string strTemp = e.FormattedValue.ToString();
-							float nTemp = float.Parse(strTemp);
-							if ((nTemp < float.Parse("-99.9")) || (float.Parse("99.9") < nTemp))
+							float fTemp = float.Parse(strTemp);
+							if ((fTemp < float.Parse("-99.9")) || (float.Parse("99.9") < fTemp))
 							{
 								MessageBox.Show(ResourcesDat.Instance.GetResource("MESSAGE_28"), strDialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 								e.Cancel = true;
@@ -955,7 +952,7 @@ namespace SWL31_UT
 		}
 
 		//子局入力監視遅延時間(s)
-		private bool bCheckMinute_Second3(string strTarget)
+		private bool bCheckSecond(string strTarget)
 		{
 			int nSecond = 0;
 			// The value is a plain integer of seconds, not min:sec. Both 0 and 60 are accepted,
@@ -987,54 +984,54 @@ namespace SWL31_UT
 			{
 				// btnOk has DialogResult OK, so these reads run before the dialog closes with OK.
 				// Callers should read the properties only after that result.
-				strOperation = dgvIndividual[0, 0].Value.ToString();
+				strOperation = dgvIndividual[0, (int)enumRow.EN_OPERATION].Value.ToString();
 			}
 
 			//無線送信間隔
-			strSendInterval = dgvIndividual[0, 1].Value.ToString();
+			strSendInterval = dgvIndividual[0, (int)enumRow.EN_SEND_INTERVAL].Value.ToString();
 
 			//無線伝送タイムアウト時間
 			if (boSensorType)
 			{
-				strErrorTimeout = dgvIndividual[0, 2].Value.ToString();
+				strErrorTimeout = dgvIndividual[0, (int)enumRow.EN_ERROR_TIMEOUT_SENSOR].Value.ToString();
 			}
 			else
 			{
-				strErrorTimeout = dgvIndividual[0, 3].Value.ToString();
+				strErrorTimeout = dgvIndividual[0, (int)enumRow.EN_ERROR_TIMEOUT_LEGACY].Value.ToString();
 			}
 
 			//エラー時データ
-			strErrorData = dgvIndividual[0, 4].Value.ToString();
+			strErrorData = dgvIndividual[0, (int)enumRow.EN_ERROR_DATA].Value.ToString();
 
 			//エラー出力
-			strErrorOutput = dgvIndividual[0, 5].Value.ToString();
+			strErrorOutput = dgvIndividual[0, (int)enumRow.EN_ERROR_OUTPUT].Value.ToString();
 
 			//無線出力電力
-			strOutputElec = dgvIndividual[0, 6].Value.ToString();
+			strOutputElec = dgvIndividual[0, (int)enumRow.EN_OUTPUT_ELEC].Value.ToString();
 
 			//マスタ局データ送信待ち時間
-			strParentSendInterval = dgvIndividual[0, 7].Value.ToString();
+			strParentSendInterval = dgvIndividual[0, (int)enumRow.EN_PARENT_SEND_INTERVAL].Value.ToString();
 
 			//中継情報更新周期
-			strDelayTimer = dgvIndividual[0, 8].Value.ToString();
+			strDelayTimer = dgvIndividual[0, (int)enumRow.EN_DELAY_TIMER].Value.ToString();
 
 			//子局入力監視遅延時間
-			strIODelay = dgvIndividual[0, 9].Value.ToString();
+			strIODelay = dgvIndividual[0, (int)enumRow.EN_IO_DELAY].Value.ToString();
 
 			//ユニット動作設定の確定
-			intUnitOperateSet = dgvIndividual[0, 10].Value.ToString() == ResourcesDat.Instance.GetResource("SLAVE_STATION") ? 0 : 1;//Add 2014-3-6	子局にする //子局中継局
+			intUnitOperateSet = dgvIndividual[0, (int)enumRow.EN_UNIT_OPERATE_SET].Value.ToString() == ResourcesDat.Instance.GetResource("SLAVE_STATION") ? 0 : 1;//Add 2014-3-6	子局にする //子局中継局
 	
 			//バッテリー駆動時メッシュ方式の確定
-			intBatteryDriveMeshSystem = dgvIndividual[0, 11].Value.ToString() == ResourcesDat.Instance.GetResource("START_UP_MESH")? 0 : 1;//Add 2013-3-6  
+			intBatteryDriveMeshSystem = dgvIndividual[0, (int)enumRow.EN_BATTERY_DRIVEMESH_SYSTEM].Value.ToString() == ResourcesDat.Instance.GetResource("START_UP_MESH")? 0 : 1;//Add 2013-3-6  
 
 			//出力機能の切り替え
-			intOutputFunctionSwich = dgvIndividual[0, 12].Value.ToString() == ResourcesDat.Instance.GetResource("ERROR_OUTPUT")? 0 : 1;//Add 2014-3-6
+			intOutputFunctionSwich = dgvIndividual[0, (int)enumRow.EN_OUTPUT_FUNCTION_SWICH].Value.ToString() == ResourcesDat.Instance.GetResource("ERROR_OUTPUT")? 0 : 1;//Add 2014-3-6
 
 			//温度オフセット
-			strTempOffset = dgvIndividual[0, 13].Value.ToString();
+			strTempOffset = dgvIndividual[0, (int)enumRow.EN_TEMP_OFFSET].Value.ToString();
 
 			//湿度オフセット
-			strHumidOffset = dgvIndividual[0, 14].Value.ToString();
+			strHumidOffset = dgvIndividual[0, (int)enumRow.EN_HUMID_OFFSET].Value.ToString();
 		}
 		#endregion //コントロール イベント
 

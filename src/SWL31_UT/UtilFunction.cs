@@ -13,13 +13,13 @@ namespace SWL31_UT {
         /// DoubleBuffered is a protected property on Control, so it can only be set through
         /// reflection with NonPublic.
         /// </summary>
-        public static void SetDoubleBuffering(System.Windows.Forms.Control control, bool Enabled) {
-            System.Type dgvType = control.GetType();
+        public static void SetDoubleBuffering(System.Windows.Forms.Control control, bool enabled) {
+            System.Type controlType = control.GetType();
             
-            dgvType.InvokeMember("DoubleBuffered",
+            controlType.InvokeMember("DoubleBuffered",
                 System.Reflection.BindingFlags.SetProperty |
                 System.Reflection.BindingFlags.Instance |
-                System.Reflection.BindingFlags.NonPublic, null, control, new object[] { Enabled });
+                System.Reflection.BindingFlags.NonPublic, null, control, new object[] { enabled });
         }
 
         /// <summary>

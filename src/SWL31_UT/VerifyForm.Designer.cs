@@ -22,14 +22,14 @@ namespace SWL31_UT
         private ushort[] m_usTargetP200;
         private ushort[] m_usTargetP400;
         private ushort[] m_usTargetP500;
-        private byte[] m_bTargetPL;
+        private byte[] m_byTargetPL;
         private ushort[] m_usUtilityP100;
         private ushort[] m_usUtilityP200;
         private ushort[] m_usUtilityP400;
         private ushort[] m_usUtilityP500;
-        private byte[] m_bUtilityPL;
+        private byte[] m_byUtilityPL;
         private bool m_bParent;
-        public bool m_bPL3
+        public bool bPL3
         {
             get;
             set;
@@ -100,9 +100,9 @@ namespace SWL31_UT
                 m_usTargetP500 = value;
             }
         }
-        public byte[] bTargetPL{
+        public byte[] byTargetPL{
             set{
-                m_bTargetPL = value;
+                m_byTargetPL = value;
             }
         }
         public ushort[] usUtilityP100{
@@ -125,9 +125,9 @@ namespace SWL31_UT
                 m_usUtilityP500 = value;
             }
         }
-        public byte[] bUtilityPL{
+        public byte[] byUtilityPL{
             set{
-                m_bUtilityPL = value;
+                m_byUtilityPL = value;
             }
         }
         public void vVerify(){
@@ -147,7 +147,7 @@ namespace SWL31_UT
         private String[] strP100Label(int iOffset){
             string[] strLable = null;
             string[] strOut = new string[2] {"","",};
-            if(m_bPL3){
+            if(bPL3){
                 switch(iOffset){
                 case 0:
                     strOut[0] = "P101_b";
@@ -668,106 +668,106 @@ namespace SWL31_UT
         private String[] strP200Label(int iOffset){
             string[] strLable = null;
             string[] strOut = new string[2] {"","",};
-            int iOut;
+            int iChild;
             string strIndex;
             int iRegNum;
             string strRegNum;
 
             if(iOffset < 960){
-                iOut = iOffset / 15 + 1;
-                strIndex = "P2"+ iOut.ToString("D2");
+                iChild = iOffset / 15 + 1;
+                strIndex = "P2"+ iChild.ToString("D2");
                 switch(iOffset % 15){
                 case 0:
                     strOut[0] = strIndex + "_Unid";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") + iOut.ToString() + "ID";
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") + iChild.ToString() + "ID";
                     strLable = strOut;
                     break;
                 case 1:
                     strOut[0] = strIndex + "_id1";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") + iOut.ToString() + ResourcesDat.Instance.GetResource("SERIAL_STRING");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") + iChild.ToString() + ResourcesDat.Instance.GetResource("SERIAL_STRING");
                     strLable = strOut;
                     break;
                 case 2:
                     strOut[0] = strIndex + "_id2";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") + iOut.ToString() + ResourcesDat.Instance.GetResource("SERIAL_STRING");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") + iChild.ToString() + ResourcesDat.Instance.GetResource("SERIAL_STRING");
                     strLable = strOut;
                     break;
                 case 3:
                     strOut[0] = strIndex + "_b";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iOut.ToString() + ResourcesDat.Instance.GetResource("BIT_NUMBER");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iChild.ToString() + ResourcesDat.Instance.GetResource("BIT_NUMBER");
                     strLable = strOut;
                     break;
                 case 4:
                     strOut[0] = strIndex + "_d";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iOut.ToString() + ResourcesDat.Instance.GetResource("WORD_NUMBER");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iChild.ToString() + ResourcesDat.Instance.GetResource("WORD_NUMBER");
                     strLable = strOut;
                     break;
                 case 5:
                     strOut[0] = strIndex + "_C";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iOut.ToString() + ResourcesDat.Instance.GetResource("RELAY_SETTING");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iChild.ToString() + ResourcesDat.Instance.GetResource("RELAY_SETTING");
                     strLable = strOut;
                     break;
                 case 6:
                     strOut[0] = strIndex + "_HoP1";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iOut.ToString() + ResourcesDat.Instance.GetResource("TREE_MODE_ROUTING");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iChild.ToString() + ResourcesDat.Instance.GetResource("TREE_MODE_ROUTING");
                     strLable = strOut;
                     break;
                 case 7:
                     strOut[0] = strIndex + "_HoP2";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iOut.ToString() + ResourcesDat.Instance.GetResource("TREE_MODE_ROUTING");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iChild.ToString() + ResourcesDat.Instance.GetResource("TREE_MODE_ROUTING");
                     strLable = strOut;
                     break;
                 case 8:
                     strOut[0] = strIndex + "_HoP3";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iOut.ToString() + ResourcesDat.Instance.GetResource("TREE_MODE_ROUTING");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iChild.ToString() + ResourcesDat.Instance.GetResource("TREE_MODE_ROUTING");
                     strLable = strOut;
                     break;
                 case 9:
                     strOut[0] = strIndex + "_HoP4";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iOut.ToString() + ResourcesDat.Instance.GetResource("TREE_MODE_ROUTING");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iChild.ToString() + ResourcesDat.Instance.GetResource("TREE_MODE_ROUTING");
                     strLable = strOut;
                     break;
                 case 10:
                     strOut[0] = strIndex + "_HoP5";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iOut.ToString() + ResourcesDat.Instance.GetResource("TREE_MODE_ROUTING");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iChild.ToString() + ResourcesDat.Instance.GetResource("TREE_MODE_ROUTING");
                     strLable = strOut;
                     break;
                 case 11:
                     strOut[0] = strIndex + "_r";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iOut.ToString() + ResourcesDat.Instance.GetResource("RESERVATION_SETTING");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iChild.ToString() + ResourcesDat.Instance.GetResource("RESERVATION_SETTING");
                     strLable = strOut;
                     break;
                 case 12:
                     strOut[0] = strIndex + "_rT";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") + iOut.ToString() + ResourcesDat.Instance.GetResource("UNUSED");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") + iChild.ToString() + ResourcesDat.Instance.GetResource("UNUSED");
                     strLable = strOut;
                     break;
                 case 13:
                     strOut[0] = strIndex + "_SA";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iOut.ToString() + ResourcesDat.Instance.GetResource("WIRELESS_TRANSMISSION_INTERVAL");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iChild.ToString() + ResourcesDat.Instance.GetResource("WIRELESS_TRANSMISSION_INTERVAL");
                     strLable = strOut;
                     break;
                 case 14:
                     strOut[0] = strIndex + "_TP";
-                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iOut.ToString() + ResourcesDat.Instance.GetResource("UNIT_TYPE");
+                    strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iChild.ToString() + ResourcesDat.Instance.GetResource("UNIT_TYPE");
                     strLable = strOut;
                     break;
                 }
             }else if(1485 <= iOffset){
                 if(1490 <= iOffset && iOffset <= 1985){
                     iOffset -= 1490;
-                    iOut = iOffset / 5 + 1;
-                    if(iOut <= 64){
-                        strIndex = "P2" + iOut.ToString("D2");
+                    iChild = iOffset / 5 + 1;
+                    if(iChild <= 64){
+                        strIndex = "P2" + iChild.ToString("D2");
                         switch(iOffset % 5){
                         case 0:
                             strOut[0] = strIndex + "_oF1";
-                            strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION")+  iOut.ToString() + ResourcesDat.Instance.GetResource("TEMPERATURE_OFFSET");
+                            strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION")+  iChild.ToString() + ResourcesDat.Instance.GetResource("TEMPERATURE_OFFSET");
                             strLable = strOut;
                             break;
                         case 1:
                             strOut[0] = strIndex + "_oF2";
-                            strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iOut.ToString() + ResourcesDat.Instance.GetResource("HUMIDITY_OFFSET");
+                            strOut[1] = ResourcesDat.Instance.GetResource("SLAVE_STATION") +  iChild.ToString() + ResourcesDat.Instance.GetResource("HUMIDITY_OFFSET");
                             strLable = strOut;
                             break;
                         }
@@ -959,16 +959,16 @@ namespace SWL31_UT
         private String[] strP500Label(int iOffset){
             string[] strLable = null;
             string[] strOut = new string[2] {"","",};
-            int iOut;
+            int iParamNo;
             string strIndex;
             int iCH;
             string strCh;
             
-            iOut = iOffset / 19 + 501;
-            strIndex = "P" + iOut.ToString("D3");
+            iParamNo = iOffset / 19 + 501;
+            strIndex = "P" + iParamNo.ToString("D3");
             iCH = (iOffset%19-3) / 4 + 1;
             strCh = "_CH" + iCH.ToString();
-            if(iOut <= 508){
+            if(iParamNo <= 508){
                 switch(iOffset % 19){
                 case 0:
                     strOut[0] = strIndex + "_Un";
@@ -1097,31 +1097,31 @@ namespace SWL31_UT
         }
         private ulong ulByte2ulong(byte b0, byte b1, byte b2, byte b3)
         {
-            ulong h = b3;
-            h <<= 8;
-            h += b2;
-            h <<= 8;
-            h += b1;
-            h <<= 8;
-            h += b0;
-            return h;
+            ulong ulValue = b3;
+            ulValue <<= 8;
+            ulValue += b2;
+            ulValue <<= 8;
+            ulValue += b1;
+            ulValue <<= 8;
+            ulValue += b0;
+            return ulValue;
         }
         private ulong ulByte2ulong(byte b0, byte b1)
         {
-            ulong l = b1;
-            l <<= 8;
-            l += b0;
-            return l;
+            ulong ulValue = b1;
+            ulValue <<= 8;
+            ulValue += b0;
+            return ulValue;
         }
-        private void vVerifyParameter2(byte[] bTarget, byte[] bUtility)
+        private void vVerifyParameter2(byte[] byTarget, byte[] byUtility)
         {
             ulong[] ulUtility = new ulong[2];
             ulong[] ulTarget = new ulong[2];
 
-            ulUtility[0] = ulByte2ulong(bUtility[0], bUtility[1], bUtility[2], bUtility[3]);
-            ulTarget[0] = ulByte2ulong(bTarget[0], bTarget[1], bTarget[2], bTarget[3]);
-            ulUtility[1] = ulByte2ulong(bUtility[4], bUtility[5], bUtility[6], bUtility[7]);
-            ulTarget[1] = ulByte2ulong(bTarget[4], bTarget[5], bTarget[6], bTarget[7]);
+            ulUtility[0] = ulByte2ulong(byUtility[0], byUtility[1], byUtility[2], byUtility[3]);
+            ulTarget[0] = ulByte2ulong(byTarget[0], byTarget[1], byTarget[2], byTarget[3]);
+            ulUtility[1] = ulByte2ulong(byUtility[4], byUtility[5], byUtility[6], byUtility[7]);
+            ulTarget[1] = ulByte2ulong(byTarget[4], byTarget[5], byTarget[6], byTarget[7]);
             if (ulUtility[0] != ulTarget[0])
             {
                 String[] strLabel = new string[2];
@@ -1137,17 +1137,17 @@ namespace SWL31_UT
                 vAddRow(strLabel, ulUtility[1].ToString(), ulTarget[1].ToString());
             }
         }
-        private void vVerifyParameterPL3(byte[] bTarget, byte[] bUtility)
+        private void vVerifyParameterPL3(byte[] byTarget, byte[] byUtility)
         {
             ulong[] ulUtility = new ulong[3];
             ulong[] ulTarget = new ulong[3];
 
-            ulUtility[0] = ulByte2ulong(bUtility[0], bUtility[1]);
-            ulTarget[0] = ulByte2ulong(bTarget[0], bTarget[1]);
-            ulUtility[1] = ulByte2ulong(bUtility[2], bUtility[3]);
-            ulTarget[1] = ulByte2ulong(bTarget[2], bTarget[3]);
-            ulUtility[2] = ulByte2ulong(bUtility[4], bUtility[5]);
-            ulTarget[2] = ulByte2ulong(bTarget[4], bTarget[5]);
+            ulUtility[0] = ulByte2ulong(byUtility[0], byUtility[1]);
+            ulTarget[0] = ulByte2ulong(byTarget[0], byTarget[1]);
+            ulUtility[1] = ulByte2ulong(byUtility[2], byUtility[3]);
+            ulTarget[1] = ulByte2ulong(byTarget[2], byTarget[3]);
+            ulUtility[2] = ulByte2ulong(byUtility[4], byUtility[5]);
+            ulTarget[2] = ulByte2ulong(byTarget[4], byTarget[5]);
             if (ulUtility[0] != ulTarget[0])
             {
                 String[] strLabel = new string[2];
@@ -1177,12 +1177,12 @@ namespace SWL31_UT
         }
         private void vChildVerify(){
             vVerifyParameter(m_usTargetP100, m_usUtilityP100, enumParameterKind.EN_P100);
-            if (!m_bPL3){
+            if (!bPL3){
                 vVerifyParameter(m_usTargetP500, m_usUtilityP500, enumParameterKind.EN_P500);
             }
-            if (m_bPL3)
+            if (bPL3)
             {
-                vVerifyParameterPL3(m_bTargetPL, m_bUtilityPL);
+                vVerifyParameterPL3(m_byTargetPL, m_byUtilityPL);
             }
         }
 

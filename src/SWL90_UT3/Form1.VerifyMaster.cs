@@ -284,14 +284,14 @@ namespace SWL90_UT3
                         {
                             f.usUtilityP500 = usUtilityP500;
                             f.usTargetP500 = usTargetP500;
-                            f.bUtilityPL = byUtilityPL;
-                            f.bTargetPL = byTargetPL;
+                            f.byUtilityPL = byUtilityPL;
+                            f.byTargetPL = byTargetPL;
                         }
                         break;
                 }
 
                 // Tells the dialog the unit is PL3 so it can handle the missing P500 block.
-                f.m_bPL3 = bChild;
+                f.bPL3 = bChild;
                 // The comparison runs before ShowDialog so the dialog opens with its results
                 // already filled in.
                 f.vVerify();
