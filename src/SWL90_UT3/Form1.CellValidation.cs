@@ -21,11 +21,11 @@ namespace SWL90_UT3
         {
             switch (e.RowIndex)
             {
-                case m_iRowWTSTTime:
+                case m_iRowError2Timeout:
                     // The changed flag is set before the check, so even a value that gets rejected
                     // still marks the form as changed.
                     m_bAppCommited = true;
-                    #region WTST
+                    #region ErrorTimeout2
                     try
                     {
                         string strTestInt = e.FormattedValue.ToString();
@@ -46,16 +46,16 @@ namespace SWL90_UT3
                     }
                     #endregion
                     break;
-                case m_iRowSleepTime:
+                case m_iRowErrorTimeout:
                     m_bAppCommited = true;
-                    #region SLEEP
+                    #region ErrorTimeout
                     try
                     {
                         string strTestInt = e.FormattedValue.ToString();
-                        float eTemp = float.Parse(strTestInt);
+                        float fTemp = float.Parse(strTestInt);
                         // The upper limit comes from m_TimeOutMax. Any comma is rejected even when
                         // it parses, so only a dot can mark the decimal part.
-                        if (eTemp < 0 || m_TimeOutMax < (float)eTemp || -1 != strTestInt.IndexOf(","))
+                        if (fTemp < 0 || m_TimeOutMax < fTemp || -1 != strTestInt.IndexOf(","))
                         {
                             MessageBox.Show(ResourcesDat.Instance.GetResource("MESSAGE_6"), m_DialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             e.Cancel = true;
@@ -177,7 +177,7 @@ namespace SWL90_UT3
                     }
                     #endregion
                     break;
-                case m_iRowTimeInfo:
+                case m_iRowSendInterval:
                     #region Time
                     if (0 < e.ColumnIndex)
                     {
@@ -195,12 +195,12 @@ namespace SWL90_UT3
                     }
                     #endregion
                     break;
-                case m_iRowPLTime:
-                    #region PLTime
+                case m_iRowIODelay:
+                    #region IODelay
                     if (0 < e.ColumnIndex)
                     {
                         string strTestInt = e.FormattedValue.ToString();
-                        // The PL time is checked only when the column's service type equals
+                        // The IO delay is checked only when the column's service type equals
                         // m_strR4ML. For any other service type, an empty one included, the value
                         // is not checked and the form is not marked as changed.
                         if (m_strR4ML == Convert.ToString(m_DataGridView[tabControl1.SelectedIndex][e.ColumnIndex, m_iRowServiceType].Value))
@@ -216,8 +216,8 @@ namespace SWL90_UT3
                     }
                     #endregion
                     break;
-                case m_iRowLqiLimit:
-                    #region LqiLimit
+                case m_iRowTempOffset:
+                    #region TempOffset
                     // The limit is checked only for the service types listed here. An empty
                     // service type, column 0, or any other type skips both the check and the
                     // changed flag.
@@ -233,10 +233,10 @@ namespace SWL90_UT3
                         try
                         {
                             string strTestInt = e.FormattedValue.ToString();
-                            float fLqi = float.Parse(strTestInt);
+                            float fTempOffset = float.Parse(strTestInt);
                             // Allowed range is -99.9 to 99.9 inclusive. Both bounds go through
                             // float.Parse with the current culture, like the value being checked.
-                            if (fLqi < float.Parse("-99.9") || float.Parse("99.9") < fLqi)
+                            if (fTempOffset < float.Parse("-99.9") || float.Parse("99.9") < fTempOffset)
                             {
                                 MessageBox.Show(ResourcesDat.Instance.GetResource("MESSAGE_18"), m_DialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 e.Cancel = true;
@@ -251,8 +251,8 @@ namespace SWL90_UT3
                     }
                     #endregion
                     break;
-                case m_iRowRssiLimit:
-                    #region RssiLimit
+                case m_iRowHumidOffset:
+                    #region HumidOffset
                     if ((0 < e.ColumnIndex) &&
                         (null != m_DataGridView[tabControl1.SelectedIndex][e.ColumnIndex, m_iRowServiceType].Value) &&
                         ((m_strSN001_Router == m_DataGridView[tabControl1.SelectedIndex][e.ColumnIndex, m_iRowServiceType].Value.ToString()) ||
@@ -265,10 +265,10 @@ namespace SWL90_UT3
                         try
                         {
                             string strTestInt = e.FormattedValue.ToString();
-                            float fRssi = float.Parse(strTestInt);
-                            // Same -99.9 to 99.9 range as the LQI row, but with a different
+                            float fHumidOffset = float.Parse(strTestInt);
+                            // Same -99.9 to 99.9 range as the temperature row, but with a different
                             // message.
-                            if (fRssi < float.Parse("-99.9") || float.Parse("99.9") < fRssi)
+                            if (fHumidOffset < float.Parse("-99.9") || float.Parse("99.9") < fHumidOffset)
                             {
                                 MessageBox.Show(ResourcesDat.Instance.GetResource("MESSAGE_28"), m_DialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 e.Cancel = true;
@@ -374,7 +374,7 @@ namespace SWL90_UT3
                 dataGridView1.BeginEdit(true);
                 // For a non-combo cell, or when no editor is open, combo ends up null. Setting
                 // DroppedDown then throws, and the empty catch makes the click a plain edit.
-                DataGridViewComboBoxEditingControl combo = (DataGridViewComboBoxEditingControl)dataGridView1.EditingControl as DataGridViewComboBoxEditingControl;
+                DataGridViewComboBoxEditingControl combo = dataGridView1.EditingControl as DataGridViewComboBoxEditingControl;
                 combo.DroppedDown = true;
             }
             catch
@@ -831,7 +831,7 @@ namespace SWL90_UT3
             }
             #endregion
             // The spinner's maximum follows the selected tab's frequency-group count.
-            numericUpDown2.Maximum = (int)decimal.Parse(m_NumericUpDownFreqGroup[tabControl1.SelectedIndex].Value.ToString());
+            numericUpDown2.Maximum = (int)m_NumericUpDownFreqGroup[tabControl1.SelectedIndex].Value;
 
             // The spinner and button7 are enabled only while the grid's first child control is
             // visible.
@@ -844,7 +844,7 @@ namespace SWL90_UT3
             // Columns 1 to N are shown and their bit and word counts are refreshed each time the
             // tab changes, where N is the tab's frequency-group count. Column 0 holds the totals
             // for the tab.
-            for (int i = 1; i <= (int)decimal.Parse(m_NumericUpDownFreqGroup[idx].Value.ToString()); i++)
+            for (int i = 1; i <= (int)m_NumericUpDownFreqGroup[idx].Value; i++)
             {
                 m_DataGridView[idx].Columns[i].Visible = true;
                 m_DataGridView[idx][i, m_iRowBitNumber].Value = iNumOfBitEX(idx, i).ToString();
@@ -868,7 +868,7 @@ namespace SWL90_UT3
                 // The number of groups is the row-limit for the chosen speed divided by the
                 // used-channel count. For example, 7 / 2 gives 3 groups, "Gr.1" to "Gr.3". The
                 // selected speed index picks the limit, so it must be 0 to 2.
-                int[] maxLevel = { m_iRowBitOutputAddress, 7, 5 };
+                int[] maxLevel = { 15, 7, 5 };
                 m_ComboBoxFreqGroup[iIndex].Items.Clear();
                 // If the used-channel text is not a number, or is 0, int.Parse or the division
                 // throws. The list is then left with any groups already added and without "User",
@@ -925,7 +925,7 @@ namespace SWL90_UT3
             try
             {
                 dataGridView2.BeginEdit(true);
-                DataGridViewComboBoxEditingControl combo = (DataGridViewComboBoxEditingControl)dataGridView2.EditingControl as DataGridViewComboBoxEditingControl;
+                DataGridViewComboBoxEditingControl combo = dataGridView2.EditingControl as DataGridViewComboBoxEditingControl;
                 combo.DroppedDown = true;
             }
             catch
@@ -936,7 +936,7 @@ namespace SWL90_UT3
             try
             {
                 dataGridView3.BeginEdit(true);
-                DataGridViewComboBoxEditingControl combo = (DataGridViewComboBoxEditingControl)dataGridView3.EditingControl as DataGridViewComboBoxEditingControl;
+                DataGridViewComboBoxEditingControl combo = dataGridView3.EditingControl as DataGridViewComboBoxEditingControl;
                 combo.DroppedDown = true;
             }
             catch
@@ -947,7 +947,7 @@ namespace SWL90_UT3
             try
             {
                 dataGridView4.BeginEdit(true);
-                DataGridViewComboBoxEditingControl combo = (DataGridViewComboBoxEditingControl)dataGridView4.EditingControl as DataGridViewComboBoxEditingControl;
+                DataGridViewComboBoxEditingControl combo = dataGridView4.EditingControl as DataGridViewComboBoxEditingControl;
                 combo.DroppedDown = true;
             }
             catch
@@ -958,7 +958,7 @@ namespace SWL90_UT3
             try
             {
                 dataGridView5.BeginEdit(true);
-                DataGridViewComboBoxEditingControl combo = (DataGridViewComboBoxEditingControl)dataGridView5.EditingControl as DataGridViewComboBoxEditingControl;
+                DataGridViewComboBoxEditingControl combo = dataGridView5.EditingControl as DataGridViewComboBoxEditingControl;
                 combo.DroppedDown = true;
             }
             catch

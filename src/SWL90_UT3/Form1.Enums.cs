@@ -96,7 +96,7 @@ namespace SWL90_UT3
         /// <summary>
         /// CSVの項目を読み書きするグリッドの行番号
         /// </summary>
-        enum DataGridViewColumnEnum
+        enum DataGridViewRowEnum
         {
             ENUM_FTID = 6,                  //シリアルNo
             ENUM_SENSOR_NAME = 7,           //センサ名称

@@ -39,17 +39,11 @@ namespace SWL90_UT3
         /// <summary>行数</summary>
         private const int m_iRowNumber = 36;
 
-        // 入力チェック用の行番号（上の行と同じ行を指す別名）
+        // 入力チェック用の行番号
         private const int m_iRowFrequencyChannel = 5;
         private const int m_iRowDeviceAddress = 6;
         private const int m_iRowNetworkNumber = 8;
         private const int m_iRowServiceType = 9;
-        private const int m_iRowSleepTime = 21;
-        private const int m_iRowWTSTTime = 22;
-        private const int m_iRowTimeInfo = 29;
-        private const int m_iRowLqiLimit = 30;
-        private const int m_iRowRssiLimit = 31;
-        private const int m_iRowPLTime = 34;
 
         /// <summary>親機＋子機の列数</summary>
         private const int m_iMaxChildNumber = 65;

@@ -69,14 +69,14 @@ namespace SWL90_UT3
 
                     // The hash is computed from the stream's current position to the end, so it
                     // includes the title and timestamp trailer appended above.
-                    byte[] bn = md5.ComputeHash(configfs);
-                    m_bHash = bn;      // ハッシュ値を保存する
+                    byte[] byHash = md5.ComputeHash(configfs);
+                    m_bHash = byHash;      // ハッシュ値を保存する
                     md5.Clear();
                     configfs.Close();
 
                     // ハッシュ値をStringに変換する
                     StringBuilder sb = new StringBuilder();
-                    foreach (byte b in bn)
+                    foreach (byte b in byHash)
                     {
                         sb.Append(b.ToString("x2"));
                     }
@@ -145,7 +145,7 @@ namespace SWL90_UT3
             {
                 // This seeks back from the end by the character length of the format string. It
                 // assumes the single-byte Shift_JIS characters in the stamp match that length.
-                fs.Seek(-m_strTimeStampFormatString.ToString().Length, SeekOrigin.End);
+                fs.Seek(-m_strTimeStampFormatString.Length, SeekOrigin.End);
                 using (StreamReader sr = new StreamReader(fs, Encoding.GetEncoding("shift_jis")))
                 {
                     strings[1] = sr.ReadLine();               // リードした先頭行末まで
@@ -427,13 +427,13 @@ namespace SWL90_UT3
                 //<m0457>返信なしにする
                 m_strProtocol[idx] = "0";
 
-                int eTimeOut = 0;
+                int iTimeOut = 0;
                 // For this sensor type, the Ethernet timeout is raised to at least 300, and an
                 // unparsable value becomes 300. For example, "120" becomes "300" and "500" stays
                 // "500".
-                if (int.TryParse(m_strEthernetTimeOut[idx], out eTimeOut))
+                if (int.TryParse(m_strEthernetTimeOut[idx], out iTimeOut))
                 {
-                    if (eTimeOut < 300)
+                    if (iTimeOut < 300)
                     {
                         m_strEthernetTimeOut[idx] = "300";
                     }
@@ -451,7 +451,7 @@ namespace SWL90_UT3
                 {
                     // The current value is read before the cell is replaced, because the new combo
                     // cell starts empty. Columns start at 1, so column 0 is left untouched.
-                    string str = m_DataGridView[idx][i, 9].Value.ToString();    //現在の値を取得しておき、リストを再生成して元の値にする
+                    string str = m_DataGridView[idx][i, m_iRowServiceType].Value.ToString();    //現在の値を取得しておき、リストを再生成して元の値にする
                     DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
                     cell.Items.AddRange(new object[] 
                     {
@@ -461,8 +461,8 @@ namespace SWL90_UT3
                         m_strPL3_Router,
                         m_strPL3_EndDevice
                     });
-                    m_DataGridView[idx][i, 9] = cell;
-                    m_DataGridView[idx][i, 9].Value = str;
+                    m_DataGridView[idx][i, m_iRowServiceType] = cell;
+                    m_DataGridView[idx][i, m_iRowServiceType].Value = str;
                 }
                 //</m0131>
                 this.m_LabelParentSendInterval[idx, 0].Visible = this.m_LabelParentSendInterval[idx, 2].Visible = false;
@@ -496,7 +496,7 @@ namespace SWL90_UT3
                 {
                     for (int i = 1; i < m_iMaxChildNumber; i++)
                     {
-                        string strValue = m_DataGridView[idx][i, 9].Value.ToString();
+                        string strValue = m_DataGridView[idx][i, m_iRowServiceType].Value.ToString();
 
                             DataGridViewComboBoxCell cell2 = new DataGridViewComboBoxCell();
                             cell2.Items.AddRange(new object[] 
@@ -504,16 +504,16 @@ namespace SWL90_UT3
                                 m_strR4ML,                //設置形態
                                 m_strPL3_Router,
                             });
-                            m_DataGridView[idx][i, 9] = cell2;
+                            m_DataGridView[idx][i, m_iRowServiceType] = cell2;
                             // Values outside the reduced two-item list are replaced by m_strR4ML,
                             // and the dependent cells are updated through vSetDatagrid.
                             if (strValue == m_strPL3_Router || strValue == m_strR4ML)
                             {
-                                m_DataGridView[idx][i, 9].Value = strValue;
+                                m_DataGridView[idx][i, m_iRowServiceType].Value = strValue;
                             }
                             else
                             {
-                                m_DataGridView[idx][i, 9].Value = m_strR4ML;
+                                m_DataGridView[idx][i, m_iRowServiceType].Value = m_strR4ML;
                                 this.vSetDatagrid(m_strR4ML, idx, i);
                             }
                     }

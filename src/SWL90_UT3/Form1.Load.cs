@@ -266,7 +266,7 @@ namespace SWL90_UT3
                 m_ComboBoxUsedFreqCh[j].Visible = false;
 
                 // 周波数グループ番号用Combo
-                m_ComboBoxFreqGroup[j].SelectedIndex = m_iRowBitOutputAddress;
+                m_ComboBoxFreqGroup[j].SelectedIndex = 15;
                 m_ComboBoxFreqGroup[j].Visible = false;     // チャンネル表記
 
                 // 使用周波数1行目
@@ -350,43 +350,43 @@ namespace SWL90_UT3
                 // 行フォント設定データ
                 int[,] aiFontSetting = new int[,] {
                             {0,9},
-                            {5,m_iRowBitInputAddress},
-                            {8,m_iRowBitInputAddress},
-                            {6,m_iRowBitInputAddress},
-                            {m_iRowOperation,m_iRowBitInputAddress},
-                            {m_iRowBitNumber,m_iRowBitInputAddress},
-                            {m_iRowWordNumber,m_iRowBitInputAddress},
-                            {m_iRowOutputErec,m_iRowBitInputAddress},
-                            {m_iRowErrorData,m_iRowIndividualSet},
-                            {m_iRowErrorOutput,m_iRowBitInputAddress},
-                            {m_iRowErrorTimeout,m_iRowBitInputAddress},
-                            {m_iRowError2Timeout,m_iRowBitInputAddress},
-                            {m_iRowTempOffset,m_iRowBitInputAddress},
-                            {m_iRowHumidOffset,m_iRowBitInputAddress},
-                            {m_iRowIODelay,m_iRowBitInputAddress},
-                            {m_iRowSendInterval,m_iRowBitInputAddress},
-                            {7,m_iRowBitInputAddress},
+                            {5,14},
+                            {8,14},
+                            {6,14},
+                            {m_iRowOperation,14},
+                            {m_iRowBitNumber,14},
+                            {m_iRowWordNumber,14},
+                            {m_iRowOutputErec,14},
+                            {m_iRowErrorData,10},
+                            {m_iRowErrorOutput,14},
+                            {m_iRowErrorTimeout,14},
+                            {m_iRowError2Timeout,14},
+                            {m_iRowTempOffset,14},
+                            {m_iRowHumidOffset,14},
+                            {m_iRowIODelay,14},
+                            {m_iRowSendInterval,14},
+                            {7,14},
                             {m_iRowEtherNet,9},
-                            {m_iRowRootSet,m_iRowOperation},
+                            {m_iRowRootSet,11},
                             {m_iRowPurseCount,9},
-                            {m_iRowGPS_Set,m_iRowBitInputAddress},
+                            {m_iRowGPS_Set,14},
                             {m_iRowIODelay,8},
-                            {m_iRowIncNumber,m_iRowOperation},
+                            {m_iRowIncNumber,11},
                             {m_iRowWrittenTimer,9},
                             {9,9},
                             {7,9},
                             {m_iRowNumber,9},
-                            {m_iRowBitInputAddress,m_iRowBitInputAddress},
-                            {m_iRowBitOutputAddress,m_iRowBitInputAddress},
-                            {16,m_iRowBitInputAddress},
-                            {m_iRowWordOutputAddress,m_iRowBitInputAddress},
+                            {m_iRowBitInputAddress,14},
+                            {m_iRowBitOutputAddress,14},
+                            {16,14},
+                            {m_iRowWordOutputAddress,14},
                         };
 
                 // 行の高さ調整
                 for (int i = 0; i < m_iRowNumber; i++)
                 {
                     // 高さ
-                    m_DataGridView[j].Rows[i].Height = m_DataGridView[j].ClientSize.Height / m_iRowBitOutputAddress;
+                    m_DataGridView[j].Rows[i].Height = m_DataGridView[j].ClientSize.Height / 15;
 
                     // フォント
                     m_DataGridView[j].Rows[i].DefaultCellStyle.Font = new Font(m_DataGridView[j].Font.Name, 9f);
@@ -419,7 +419,7 @@ namespace SWL90_UT3
                         ""
                     );
                     // 幅調整:20130312 VS2010対応
-                    m_DataGridView[j].Columns[i].Width = (m_DataGridView[j].Width - m_DataGridView[j].RowHeadersWidth) / 5 + m_iRowErrorOutput;
+                    m_DataGridView[j].Columns[i].Width = (m_DataGridView[j].Width - m_DataGridView[j].RowHeadersWidth) / 5 + 20;
                 }
 
                 // Index 64 is one past the 64 columns the loop adds. The grid must already hold a
@@ -444,9 +444,9 @@ namespace SWL90_UT3
                 m_DataGridView[j][0, m_iRowSendInterval].Style.SelectionBackColor = Color.LightGray;
 
                 // 0-8
-                m_DataGridView[j][0, 9].ReadOnly = true;
-                m_DataGridView[j][0, 9].Style.BackColor = Color.LightGray;
-                m_DataGridView[j][0, 9].Style.SelectionBackColor = Color.LightGray;
+                m_DataGridView[j][0, m_iRowServiceType].ReadOnly = true;
+                m_DataGridView[j][0, m_iRowServiceType].Style.BackColor = Color.LightGray;
+                m_DataGridView[j][0, m_iRowServiceType].Style.SelectionBackColor = Color.LightGray;
 
                 // 0-13
                 m_DataGridView[j][0, m_iRowHumidOffset].ReadOnly = true;
@@ -507,8 +507,8 @@ namespace SWL90_UT3
                         // The plain cell is replaced by a combo cell before its value is set. The
                         // value must be one of the cell's Items, or the grid raises DataError when
                         // it draws the cell.
-                        m_DataGridView[j][i, 9] = cmbcol1;
-                        m_DataGridView[j][i, 9].Value = m_strR4ML;
+                        m_DataGridView[j][i, m_iRowServiceType] = cmbcol1;
+                        m_DataGridView[j][i, m_iRowServiceType].Value = m_strR4ML;
                     }
                 }
                 else
@@ -524,8 +524,8 @@ namespace SWL90_UT3
                                                 m_strPL3_Router ,
                                                 m_strPL3_EndDevice
                                                                                });
-                        m_DataGridView[j][i, 9] = cmbcol1;
-                        m_DataGridView[j][i, 9].Value = m_strR4ML;
+                        m_DataGridView[j][i, m_iRowServiceType] = cmbcol1;
+                        m_DataGridView[j][i, m_iRowServiceType].Value = m_strR4ML;
                     }
                 }
 
@@ -1048,9 +1048,9 @@ namespace SWL90_UT3
                 }
             }
             // ItemSize sets tab width only when SizeMode is Fixed, so this line must come first.
-            // Each tab is 150 wide, with its height taken from m_iRowErrorOutput's value.
+            // Each tab is 150 wide and 20 high.
             tabControl1.SizeMode = TabSizeMode.Fixed;
-            tabControl1.ItemSize = new Size(150, m_iRowErrorOutput);
+            tabControl1.ItemSize = new Size(150, 20);
 
             // 2種追加
             numericUpDown2.Enabled = false;

@@ -28,7 +28,7 @@ namespace SWL90_UT3
             byte[] bySC01 = new byte[] { 0x02, 0x52, 0x50, 0x31, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
             byte[] bySC02 = new byte[] { 0x02, 0x52, 0x50, 0x32, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
             byte[] byC204 = new byte[] { 0x02, 0x52, 0x50, 0x35, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
-            byte[] byP198 = new byte[] { 0x02, 0x52, 0x53, 0x43, m_iRowOffset3, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
+            byte[] byP198 = new byte[] { 0x02, 0x52, 0x53, 0x43, 0x20, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
             byte[] byC206 = new byte[] { 0x02, 0x52, 0x45, 0x45, 0x50, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
             byte[] byC208 = new byte[] { 0x02, 0x52, 0x50, 0x45, 0x4E, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
 
@@ -151,7 +151,7 @@ namespace SWL90_UT3
             i32SendDataSizeC208 = i32SendDataSizeC208 >> 1;
 
             //通報先親機グループ番号
-            if (usSC01[4] <= m_iRowBitOutputAddress) {
+            if (usSC01[4] <= 15) {
                 m_ComboBoxGroupNumber[iTab].Text = usSC01[4].ToString();
             }
 
@@ -162,42 +162,42 @@ namespace SWL90_UT3
                 m_ComboBoxMode[iTab].SelectedIndex = usSC01[7];
             }
             //個別専用主機関検索用周波数
-            if ((m_iRowRootSet <= usSC01[m_iRowIndividualSet]) && (usSC01[m_iRowIndividualSet] <= 38)) {
-                m_ComboBoxUsedFreq[iTab, 0].Text = usSC01[m_iRowIndividualSet].ToString();
+            if ((24 <= usSC01[10]) && (usSC01[10] <= 38)) {
+                m_ComboBoxUsedFreq[iTab, 0].Text = usSC01[10].ToString();
             }
             //運用節測・休止用周波数
-            if ((m_iRowRootSet <= usSC01[m_iRowOperation]) && (usSC01[m_iRowOperation] <= 38)) {
-                m_ComboBoxUsedFreq[iTab, 1].Text = usSC01[m_iRowOperation].ToString();
+            if ((24 <= usSC01[11]) && (usSC01[11] <= 38)) {
+                m_ComboBoxUsedFreq[iTab, 1].Text = usSC01[11].ToString();
             }
             //ビット数
-            if ((m_iRowRootSet <= usSC01[m_iRowBitNumber]) && (usSC01[m_iRowBitNumber] <= 38)) {
-                m_ComboBoxUsedFreq[iTab, 2].Text = usSC01[m_iRowBitNumber].ToString();
+            if ((24 <= usSC01[12]) && (usSC01[12] <= 38)) {
+                m_ComboBoxUsedFreq[iTab, 2].Text = usSC01[12].ToString();
             }
             //非常信号入力
-            if (usSC01[m_iRowBitInputAddress] < strFunctions.Length) {
+            if (usSC01[14] < strFunctions.Length) {
                 // The stored value indexes strFunctions directly, so it must be below the array
                 // length. For example, 1 shows "10mW".
-                m_DataGridView[iTab][iColumn, m_iRowOutputErec].Value = strFunctions[(int)usSC01[m_iRowBitInputAddress]];
+                m_DataGridView[iTab][iColumn, m_iRowOutputErec].Value = strFunctions[usSC01[14]];
             }
             //最大中継台数
-            if (usSC01[m_iRowBitOutputAddress] <= 5) {
-                m_ComboBoxMaxRelay[iTab].Text = usSC01[m_iRowBitOutputAddress].ToString();
+            if (usSC01[15] <= 5) {
+                m_ComboBoxMaxRelay[iTab].Text = usSC01[15].ToString();
             }
             //非常信号出力機能
             if (usSC01[16] < strFunctions2.Length) {
-                m_DataGridView[iTab][iColumn, m_iRowErrorData].Value = strFunctions2[(int)usSC01[16]];
+                m_DataGridView[iTab][iColumn, m_iRowErrorData].Value = strFunctions2[usSC01[16]];
             }
             //非常信号出力時間
-            if (usSC01[m_iRowWordOutputAddress] <= 9999) {
+            if (usSC01[17] <= 9999) {
                 // The stored time is in tenths. For example, 125 is shown as "12.5".
-                m_DataGridView[iTab][iColumn, m_iRowErrorTimeout].Value = (usSC01[m_iRowWordOutputAddress] / 10.0).ToString("F1");
+                m_DataGridView[iTab][iColumn, m_iRowErrorTimeout].Value = (usSC01[17] / 10.0).ToString("F1");
             }
             //出力接点極性設定：
-            if (usSC01[m_iRowOutputErec] < strFunctions3.Length) {
-                m_DataGridView[iTab][iColumn, m_iRowErrorOutput].Value = strFunctions3[(int)usSC01[m_iRowOutputErec]];
+            if (usSC01[18] < strFunctions3.Length) {
+                m_DataGridView[iTab][iColumn, m_iRowErrorOutput].Value = strFunctions3[usSC01[18]];
             }
             //運用節測・休止
-            m_DataGridView[iTab][iColumn, m_iRowOperation].Value = (1 == usSC01[m_iRowErrorData])
+            m_DataGridView[iTab][iColumn, m_iRowOperation].Value = (1 == usSC01[19])
                                                                    ? SWL31_UT.ResourcesDat.Instance.GetResource("RELAY_STATION")
                                                                    : SWL31_UT.ResourcesDat.Instance.GetResource("NORMAL_STATION");
             //ビット数
@@ -206,18 +206,18 @@ namespace SWL90_UT3
             m_DataGridView[iTab][iColumn, m_iRowWordNumber].Value = usSC01[1].ToString();
 
             //非常通報リトライ回数
-            m_NumericUpDownSendRetry[iTab].Value = (decimal)(usSC01[m_iRowIncNumber]);
+            m_NumericUpDownSendRetry[iTab].Value = (decimal)(usSC01[28]);
 
             // 送信間隔
             // 温度オフセット
             // 湿度オフセット
             // オフセット３
             // オフセット４
-            ushort[] usAddress = new ushort[5] { usSC01[m_iRowSendInterval],
-                                                 usSC01[m_iRowTempOffset], 
-                                                 usSC01[m_iRowHumidOffset],
-                                                 usSC01[m_iRowOffset3],
-                                                 usSC01[m_iRowOffset4] };
+            ushort[] usAddress = new ushort[5] { usSC01[29],
+                                                 usSC01[30], 
+                                                 usSC01[31],
+                                                 usSC01[32],
+                                                 usSC01[33] };
             // usAddress holds up to five relay addresses in route order. usGetRelayCount decides
             // how many of them are used.
             ushort usRelayCount = usGetRelayCount(usAddress);
@@ -238,7 +238,7 @@ namespace SWL90_UT3
             }
 
             //外部通報回数
-            m_usP199[iTab, iColumn] = usSC01[m_iRowError2Timeout];
+            m_usP199[iTab, iColumn] = usSC01[22];
 
             //無線無信号時出力設定,出力１～６
             m_usSC02[iTab, iColumn, 0] = usP198[0];
@@ -255,14 +255,14 @@ namespace SWL90_UT3
             //無線無信号時出力設定,出力１
             m_DataGridView[iTab][iColumn, 8].Value = usSC01[5].ToString();
 
-            m_bEnablePurseCount[iTab, iColumn] = 1 == usSC01[m_iRowErrorOutput];
-            m_strConfigPurseCount[iTab, iColumn] = usSC01[m_iRowErrorOutput].ToString();
-            m_strCountColumn[iTab, iColumn] = usSC01[m_iRowErrorTimeout].ToString();
+            m_bEnablePurseCount[iTab, iColumn] = 1 == usSC01[20];
+            m_strConfigPurseCount[iTab, iColumn] = usSC01[20].ToString();
+            m_strCountColumn[iTab, iColumn] = usSC01[21].ToString();
 
             // This field is read only when the SC01 reply reached that word. Shorter replies leave
             // the previous value in place.
-            if (m_iRowEtherNet < i32SendDataSizeSC01) {
-                m_strCountColumn2[iTab, iColumn] = usSC01[m_iRowEtherNet].ToString();
+            if (23 < i32SendDataSizeSC01) {
+                m_strCountColumn2[iTab, iColumn] = usSC01[23].ToString();
             }
 
             // Bytes 0 to 3 form a little-endian 32-bit value. For example, bytes 10 27 00 00 (hex)
@@ -276,10 +276,10 @@ namespace SWL90_UT3
                                                                   abdata[5].ToString("X2") +
                                                                   abdata[4].ToString("X2"), 16).ToString();
 
-            if (m_iRowRootSet < i32SendDataSizeSC01) {
+            if (24 < i32SendDataSizeSC01) {
                 // Values 1 to 3 select specific system types. Anything else, including 0, falls
                 // back to the legacy type.
-                switch (usSC01[m_iRowRootSet]) {
+                switch (usSC01[24]) {
                     case 3:
                         m_comboBoxSystemType[iTab].Text = m_strSensorType2;
                         break;
@@ -295,26 +295,26 @@ namespace SWL90_UT3
                 }
             }
             //通報送信間隔
-            if (m_iRowPurseCount < i32SendDataSizeSC01) {
+            if (25 < i32SendDataSizeSC01) {
                 // The value is read as hundreds for the first part and the last two digits for the
                 // second, with the second part wrapped at 60. For example, 1230 gives "12:30" and
                 // 1275 gives "12:15".
-                string strTime = (usSC01[m_iRowPurseCount] / 100).ToString("D2");
+                string strTime = (usSC01[25] / 100).ToString("D2");
                 strTime += ":";
-                strTime += (usSC01[m_iRowPurseCount] % 100 % 60).ToString("D2");
+                strTime += (usSC01[25] % 100 % 60).ToString("D2");
                 m_DataGridView[iTab][iColumn, m_iRowSendInterval].Value = strTime;
             }
 
             //通報先親機IPアドレス
-            if (m_iRowGPS_Set < i32SendDataSizeSC01) {
+            if (27 < i32SendDataSizeSC01) {
                 ushort usTemp = 0;
                 // Any value of 100 or more is shown as 60. Smaller values are shown as their last
                 // two digits. For example, 45 gives "45" and 130 gives "60".
-                if ((usSC01[m_iRowGPS_Set] / 100) != 0) {
+                if ((usSC01[27] / 100) != 0) {
                     usTemp = 60;
                 }
                 else {
-                    usTemp = (ushort)(usSC01[m_iRowGPS_Set] % 100);
+                    usTemp = (ushort)(usSC01[27] % 100);
                 }
                 string strTemp = usTemp.ToString();
                 m_DataGridView[iTab][iColumn, m_iRowIODelay].Value = strTemp;
@@ -346,47 +346,47 @@ namespace SWL90_UT3
                 }
             }
 
-            if (m_iRowWrittenTimer < i32SendDataSizeSC01) {
+            if (35 < i32SendDataSizeSC01) {
                 // An out-of-range value would make the NumericUpDown throw. The exception is
                 // swallowed, so the control keeps its previous value.
                 try {
-                    m_NumericUpDownDelayTimer[iTab].Value = (decimal)(usSC01[m_iRowNumber]);
+                    m_NumericUpDownDelayTimer[iTab].Value = (decimal)(usSC01[36]);
                 }
                 catch {
                 }
             }
             
             // Each pulse width is read only when the SC01 reply extends to the word it needs.
-            if (m_iRowNumber < i32SendDataSizeSC01) {
-                m_strPulseWidth[iTab, iColumn, 0] = usSC01[m_iRowNumber + 1].ToString();
+            if (36 < i32SendDataSizeSC01) {
+                m_strPulseWidth[iTab, iColumn, 0] = usSC01[37].ToString();
             }
 
-            if (m_iRowNumber + 1 < i32SendDataSizeSC01) {
-                m_strPulseWidth[iTab, iColumn, 1] = usSC01[m_iRowNumber + 2].ToString();
+            if (37 < i32SendDataSizeSC01) {
+                m_strPulseWidth[iTab, iColumn, 1] = usSC01[38].ToString();
             }
 
 
-            // count holds the number of leading unit entries whose type is 1 or m_iRowOperation,
+            // iUnitCount holds the number of leading unit entries whose type is 1 or 11,
             // stopping at the first entry of type 0. Entries after that are still decoded but not
             // counted.
-            int count = 0;
-            bool flag = false;
-            // usC204 holds 8 unit entries of m_iRowErrorData words each. Word 0 of an entry is the
+            int iUnitCount = 0;
+            bool bTypeZeroFound = false;
+            // usC204 holds 8 unit entries of 19 words each. Word 0 of an entry is the
             // unit type, word 1 the reserve flag and word 2 the hold mode.
             for (int i = 0; i < 8; i++) {
-                if (flag == false) {
-                    if (usC204[i * m_iRowErrorData] == 1 || usC204[i * m_iRowErrorData] == m_iRowOperation) {
-                        count++;
+                if (bTypeZeroFound == false) {
+                    if (usC204[i * 19] == 1 || usC204[i * 19] == 11) {
+                        iUnitCount++;
                     }
                 }
-                if (usC204[i * m_iRowErrorData] == 0) {
-                    flag = true;
+                if (usC204[i * 19] == 0) {
+                    bTypeZeroFound = true;
                 }
 
-                // Only type m_iRowOperation is shown as the analog unit. Every other type,
+                // Only type 11 is shown as the analog unit. Every other type,
                 // including 0, is shown as the digital unit.
-                switch (usC204[i * m_iRowErrorData]) {
-                    case m_iRowOperation:
+                switch (usC204[i * 19]) {
+                    case 11:
                         m_strIncreaseDetail[iTab, iColumn, i, 0] = SWL31_UT.ResourcesDat.Instance.GetResource("AD4_POINT_UNIT");
                         break;
                     default:
@@ -394,7 +394,7 @@ namespace SWL90_UT3
                         break;
                 }
 
-                switch (usC204[(i * m_iRowErrorData) + 1]) {
+                switch (usC204[(i * 19) + 1]) {
                     case 1:
                         m_strIncreaseDetail[iTab, iColumn, i, 1] = SWL31_UT.ResourcesDat.Instance.GetResource("RESERVED_STATION");
                         break;
@@ -403,7 +403,7 @@ namespace SWL90_UT3
                         break;
                 }
 
-                switch (usC204[i * m_iRowErrorData + 2]) {
+                switch (usC204[i * 19 + 2]) {
                     case 0:
                         m_strIncreaseDetail[iTab, iColumn, i, 2] = SWL31_UT.ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE");
                         break;
@@ -417,7 +417,7 @@ namespace SWL90_UT3
                 // Each entry carries four analog channels of 4 words each, starting at word 3. The
                 // words are enable, range, averaging mode and the averaging count.
                 for (int j = 0; j < 4; j++) {
-                    switch (usC204[i * m_iRowErrorData + 3 + j * 4]) {
+                    switch (usC204[i * 19 + 3 + j * 4]) {
                         case 1:
                             m_strADSetting[iTab, iColumn, i, j, 0] = "ON";
                             break;
@@ -428,7 +428,7 @@ namespace SWL90_UT3
 
                     // Codes 1 to 6 map to named ranges. Any other value, including 0, is shown as
                     // "0-10V".
-                    switch (usC204[i * m_iRowErrorData + 3 + j * 4 + 1]) {
+                    switch (usC204[i * 19 + 3 + j * 4 + 1]) {
                         case 1:
                             m_strADSetting[iTab, iColumn, i, j, 1] = "0-5V";
                             break;
@@ -452,7 +452,7 @@ namespace SWL90_UT3
                             break;
                     }
 
-                    switch (usC204[i * m_iRowErrorData + 3 + j * 4 + 2]) {
+                    switch (usC204[i * 19 + 3 + j * 4 + 2]) {
                         case 1:
                             m_strADSetting[iTab, iColumn, i, j, 2] = SWL31_UT.ResourcesDat.Instance.GetResource("NUMBER_OF_TIMES_AVERAGE");
                             break;
@@ -467,13 +467,13 @@ namespace SWL90_UT3
                             break;
                     }
 
-                    m_strADSetting[iTab, iColumn, i, j, 3] = usC204[i * m_iRowErrorData + 3 + j * 4 + 3].ToString();
+                    m_strADSetting[iTab, iColumn, i, j, 3] = usC204[i * 19 + 3 + j * 4 + 3].ToString();
                 }
             }
 
             // The unit count shown is the leading run counted above, not the number of decoded
             // entries.
-            m_strIncreaseNumber[iTab, iColumn] = count.ToString();
+            m_strIncreaseNumber[iTab, iColumn] = iUnitCount.ToString();
         }
 
         /// <summary>
@@ -490,7 +490,7 @@ namespace SWL90_UT3
             byte[] bySC01 = new byte[] { 0x02, 0x52, 0x50, 0x31, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
             // This frame is the one sent as P198 by the other variant. Here its reply is stored as
             // usSC02 and holds the six output settings.
-            byte[] bySC02 = new byte[] { 0x02, 0x52, 0x53, 0x43, m_iRowOffset3, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
+            byte[] bySC02 = new byte[] { 0x02, 0x52, 0x53, 0x43, 0x20, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
             byte[] byC206 = new byte[] { 0x02, 0x52, 0x45, 0x45, 0x50, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
 
             //非常通報機能名称
@@ -562,7 +562,7 @@ namespace SWL90_UT3
             i32SendDataSizeC206 = i32SendDataSizeC206 >> 1;
 
             //通報先親機グループ番号
-            if (usSC01[4] <= m_iRowBitOutputAddress) {
+            if (usSC01[4] <= 15) {
                 m_ComboBoxGroupNumber[iTab].Text = usSC01[4].ToString();
             }
 
@@ -571,32 +571,32 @@ namespace SWL90_UT3
                 m_ComboBoxMode[iTab].SelectedIndex = (int)usSC01[7];
             }
             //個別専用主機関検索用周波数
-            if ((m_iRowRootSet <= usSC01[m_iRowIndividualSet]) && (usSC01[m_iRowIndividualSet] <= 38)) {
-                m_ComboBoxUsedFreq[iTab, 0].Text = usSC01[m_iRowIndividualSet].ToString();
+            if ((24 <= usSC01[10]) && (usSC01[10] <= 38)) {
+                m_ComboBoxUsedFreq[iTab, 0].Text = usSC01[10].ToString();
             }
             //非常信号入力
-            if (usSC01[m_iRowBitInputAddress] < strFunctions.Length) {
-                m_DataGridView[iTab][iColumn, m_iRowOutputErec].Value = strFunctions[(int)usSC01[m_iRowBitInputAddress]];
+            if (usSC01[14] < strFunctions.Length) {
+                m_DataGridView[iTab][iColumn, m_iRowOutputErec].Value = strFunctions[usSC01[14]];
             }
 
             //最大中継台数
-            if (usSC01[m_iRowBitOutputAddress] <= 5) {
-                m_ComboBoxMaxRelay[iTab].Text = usSC01[m_iRowBitOutputAddress].ToString();
+            if (usSC01[15] <= 5) {
+                m_ComboBoxMaxRelay[iTab].Text = usSC01[15].ToString();
             }
             //非常信号出力機能
             if (usSC01[16] < strFunctions2.Length) {
-                m_DataGridView[iTab][iColumn, m_iRowErrorData].Value = strFunctions2[(int)usSC01[16]];
+                m_DataGridView[iTab][iColumn, m_iRowErrorData].Value = strFunctions2[usSC01[16]];
             }
             //非常信号出力時間
-            if (usSC01[m_iRowWordOutputAddress] <= 9999) {
-                m_DataGridView[iTab][iColumn, m_iRowErrorTimeout].Value = (usSC01[m_iRowWordOutputAddress] / 10.0).ToString("F1");
+            if (usSC01[17] <= 9999) {
+                m_DataGridView[iTab][iColumn, m_iRowErrorTimeout].Value = (usSC01[17] / 10.0).ToString("F1");
             }
             //出力接点極性設定：
-            if (usSC01[m_iRowOutputErec] < strFunctions3.Length) {
-                m_DataGridView[iTab][iColumn, m_iRowErrorOutput].Value = strFunctions3[(int)usSC01[m_iRowOutputErec]];
+            if (usSC01[18] < strFunctions3.Length) {
+                m_DataGridView[iTab][iColumn, m_iRowErrorOutput].Value = strFunctions3[usSC01[18]];
             }
             //運用節測・休止
-            m_DataGridView[iTab][iColumn, m_iRowOperation].Value = (1 == usSC01[m_iRowErrorData])
+            m_DataGridView[iTab][iColumn, m_iRowOperation].Value = (1 == usSC01[19])
                                                                    ? SWL31_UT.ResourcesDat.Instance.GetResource("RELAY_STATION")
                                                                    : SWL31_UT.ResourcesDat.Instance.GetResource("NORMAL_STATION");
             //ビット数
@@ -605,15 +605,15 @@ namespace SWL90_UT3
             m_DataGridView[iTab][iColumn, m_iRowWordNumber].Value = usSC01[1].ToString();
 
             //非常通報リトライ回数
-            m_NumericUpDownSendRetry[iTab].Value = (decimal)(usSC01[m_iRowError2Timeout]);
+            m_NumericUpDownSendRetry[iTab].Value = (decimal)(usSC01[22]);
 
             // The relay addresses sit at different word positions in the PL3 layout than in the
             // other variant.
-            ushort[] usAddress = new ushort[5] { usSC01[m_iRowRootSet],
-                                                 usSC01[m_iRowPurseCount], 
-                                                 usSC01[m_iRowDeviceLayout],
-                                                 usSC01[m_iRowGPS_Set],
-                                                 usSC01[m_iRowIncNumber] };
+            ushort[] usAddress = new ushort[5] { usSC01[24],
+                                                 usSC01[25], 
+                                                 usSC01[26],
+                                                 usSC01[27],
+                                                 usSC01[28] };
 
             ushort usRelayCount = usGetRelayCount(usAddress);
             string[] strChildNumber = new string[5] { "", "", "", "", "" };
@@ -647,16 +647,16 @@ namespace SWL90_UT3
 
             // In the PL3 layout the pulse count enable and its columns come from different words
             // than in the other variant.
-            m_bEnablePurseCount[iTab, iColumn] = 1 == usSC01[m_iRowSendInterval];
-            m_strConfigPurseCount[iTab, iColumn] = usSC01[m_iRowSendInterval].ToString();
-            m_strCountColumn[iTab, iColumn] = usSC01[m_iRowTempOffset].ToString();
+            m_bEnablePurseCount[iTab, iColumn] = 1 == usSC01[29];
+            m_strConfigPurseCount[iTab, iColumn] = usSC01[29].ToString();
+            m_strCountColumn[iTab, iColumn] = usSC01[30].ToString();
 
-            if (m_iRowHumidOffset < i32SendDataSizeSC01) {
-                m_strCountColumn2[iTab, iColumn] = usSC01[m_iRowHumidOffset].ToString();
+            if (31 < i32SendDataSizeSC01) {
+                m_strCountColumn2[iTab, iColumn] = usSC01[31].ToString();
             }
 
-            if (m_iRowOffset3 < i32SendDataSizeSC01) {
-                m_strCountColumn3[iTab, iColumn] = usSC01[m_iRowOffset3].ToString();
+            if (32 < i32SendDataSizeSC01) {
+                m_strCountColumn3[iTab, iColumn] = usSC01[32].ToString();
             }
 
             m_strInitialValue[iTab, iColumn] = Convert.ToUInt32(abdata[3].ToString("X2") +
@@ -669,15 +669,15 @@ namespace SWL90_UT3
                                                                   abdata[4].ToString("X2"), 16).ToString();
             // The third initial value is built from the next four bytes in the same little-endian
             // order as the first two.
-            m_strInitialValue3[iTab, iColumn] = Convert.ToUInt32(abdata[m_iRowOperation].ToString("X2") +
-                                                                  abdata[m_iRowIndividualSet].ToString("X2") +
+            m_strInitialValue3[iTab, iColumn] = Convert.ToUInt32(abdata[11].ToString("X2") +
+                                                                  abdata[10].ToString("X2") +
                                                                   abdata[9].ToString("X2") +
                                                                   abdata[8].ToString("X2"), 16).ToString();
 
             // The system type is coded in the same way as above: 1 to 3 are specific types and
             // anything else is legacy.
-            if (m_iRowErrorOutput < i32SendDataSizeSC01) {
-                switch (usSC01[m_iRowErrorOutput]) {
+            if (20 < i32SendDataSizeSC01) {
+                switch (usSC01[20]) {
                     case 3:
                         m_comboBoxSystemType[iTab].Text = m_strSensorType2;
                         break;
@@ -693,22 +693,22 @@ namespace SWL90_UT3
                 }
             }
             //通報送信間隔
-            if (m_iRowErrorTimeout < i32SendDataSizeSC01) {
-                string strTime = (usSC01[m_iRowErrorTimeout] / 100).ToString("D2");
+            if (21 < i32SendDataSizeSC01) {
+                string strTime = (usSC01[21] / 100).ToString("D2");
                 strTime += ":";
-                strTime += (usSC01[m_iRowErrorTimeout] % 100 % 60).ToString("D2");
+                strTime += (usSC01[21] % 100 % 60).ToString("D2");
                 m_DataGridView[iTab][iColumn, m_iRowSendInterval].Value = strTime;
             }
 
             //通報先親機IPアドレス
-            if (m_iRowEtherNet < i32SendDataSizeSC01) {
+            if (23 < i32SendDataSizeSC01) {
 
                 ushort usTemp = 0;
-                if ((usSC01[m_iRowEtherNet] / 100) != 0) {
+                if ((usSC01[23] / 100) != 0) {
                     usTemp = 60;
                 }
                 else {
-                    usTemp = (ushort)(usSC01[m_iRowEtherNet] % 100);
+                    usTemp = (ushort)(usSC01[23] % 100);
                 }
                 string strTemp = usTemp.ToString();
                 m_DataGridView[iTab][iColumn, m_iRowIODelay].Value = strTemp;
@@ -731,8 +731,8 @@ namespace SWL90_UT3
 
             // Every stored value gives a width of "30". The guard only controls whether the field
             // is written at all.
-            if (m_iRowOffset4 < i32SendDataSizeSC01) {
-                switch (usSC01[m_iRowOffset4]) {
+            if (33 < i32SendDataSizeSC01) {
+                switch (usSC01[33]) {
                     case 0:
                         m_strPulseWidth[iTab, iColumn, 0] = "30";
                         break;
@@ -745,8 +745,8 @@ namespace SWL90_UT3
                 }
             }
 
-            if (m_iRowIODelay < i32SendDataSizeSC01) {
-                switch (usSC01[m_iRowIODelay]) {
+            if (34 < i32SendDataSizeSC01) {
+                switch (usSC01[34]) {
                     case 0:
                         m_strPulseWidth[iTab, iColumn, 1] = "30";
                         break;
@@ -759,8 +759,8 @@ namespace SWL90_UT3
                 }
             }
 
-            if (m_iRowWrittenTimer < i32SendDataSizeSC01) {
-                switch (usSC01[m_iRowWrittenTimer]) {
+            if (35 < i32SendDataSizeSC01) {
+                switch (usSC01[35]) {
                     case 0:
                         m_strPulseWidth[iTab, iColumn, 2] = "30";
                         break;
@@ -778,7 +778,7 @@ namespace SWL90_UT3
             lstUnitOperateSet[iTab][iColumn] = usSC01[6];
             m_ComboBoxUsedFreqCh[iTab].Text = usSC01[8].ToString();
             //電池駆動メッシュシステム
-            lstBatteryDriveMeshSystem[iTab][iColumn] = usSC01[m_iRowNumber];
+            lstBatteryDriveMeshSystem[iTab][iColumn] = usSC01[36];
             lstOutputFunctionSwich[iTab][iColumn] = usSC01[37];
             //使用デバイス個数
             m_usP198[iTab] = usSC01[39];

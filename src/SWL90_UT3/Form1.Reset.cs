@@ -28,9 +28,7 @@ namespace SWL90_UT3
                 this.m_ComboBoxCommunicationSpeed[i].Visible = false;
                 this.m_ComboBoxUsedFreqCh[i].SelectedIndex = 0;
                 this.m_ComboBoxUsedFreqCh[i].Visible = false;
-                // The index comes from m_iRowBitOutputAddress, so it has to stay inside the
-                // combo's item range.
-                this.m_ComboBoxFreqGroup[i].SelectedIndex = m_iRowBitOutputAddress;
+                this.m_ComboBoxFreqGroup[i].SelectedIndex = 15;
                 this.m_NumericUpDownSendRetry[i].Value = 2;
                 this.m_ComboBoxFreqGroup[i].Visible = false;
                 this.m_NumericUpDownParentSendInterval[i, 0].Value = 0;
@@ -80,7 +78,7 @@ namespace SWL90_UT3
                     this.m_DataGridView[i][l, m_iRowWrittenTimer].Value = "";
                     this.m_DataGridView[i][l, m_iRowSendInterval].Value = "01:00"; //'ノード間通信設定
                     this.m_DataGridView[i][l, 7].Value = SWL31_UT.ResourcesDat.Instance.GetResource("SLAVE_STATION") + l.ToString();        //'「子機」
-                    this.m_DataGridView[i][l, 9].Value = m_strR4ML;
+                    this.m_DataGridView[i][l, m_iRowServiceType].Value = m_strR4ML;
 
                     this.m_DataGridView[i][l, m_iRowTempOffset].Value = "0.0";      //'温度オフセット（初期化ファイル作成時に合わせた）
                     this.m_DataGridView[i][l, m_iRowHumidOffset].Value = "0.0";     //'湿度オフセット（初期化ファイル作成時に合わせた）
@@ -88,12 +86,12 @@ namespace SWL90_UT3
                     // ---------- 子機設定 -------------------
                     {   //リレー設定
                         //機能選択
-                        DataGridViewComboBoxCell c = new DataGridViewComboBoxCell();
-                        c.Items.AddRange(SWL31_UT.ResourcesDat.Instance.GetResource("NORMAL_STATION"), SWL31_UT.ResourcesDat.Instance.GetResource("RELAY_STATION"), SWL31_UT.ResourcesDat.Instance.GetResource("RESERVED_STATION"));   //'追加
+                        DataGridViewComboBoxCell cmbOperation = new DataGridViewComboBoxCell();
+                        cmbOperation.Items.AddRange(SWL31_UT.ResourcesDat.Instance.GetResource("NORMAL_STATION"), SWL31_UT.ResourcesDat.Instance.GetResource("RELAY_STATION"), SWL31_UT.ResourcesDat.Instance.GetResource("RESERVED_STATION"));   //'追加
                         // The new combo cell replaces the old one, so its Value has to be one of
                         // the Items just added, or the grid raises DataError when it draws the
                         // cell.
-                        this.m_DataGridView[i][l, m_iRowOperation] = c;
+                        this.m_DataGridView[i][l, m_iRowOperation] = cmbOperation;
                         this.m_DataGridView[i][l, m_iRowOperation].Value = SWL31_UT.ResourcesDat.Instance.GetResource("NORMAL_STATION");
 
                         //'出力増幅器   
@@ -112,50 +110,50 @@ namespace SWL90_UT3
                         this.m_DataGridView[i][l, m_iRowErrorOutput] = ErrorOutput;
                         this.m_DataGridView[i][l, m_iRowErrorOutput].Value = SWL31_UT.ResourcesDat.Instance.GetResource("B_CONTACT"); //'デフォルト
 
-                        DataGridViewButtonCell d = new DataGridViewButtonCell();
-                        d.Value = SWL31_UT.ResourcesDat.Instance.GetResource("EXPANSION_STATION_SETTING");      //'「拡張局設定」
-                        d.Style.BackColor = button1.BackColor;
-                        d.Style.SelectionBackColor = d.Style.BackColor;
-                        // This cell is replaced again further down by h, so the last assignment
-                        // wins.
-                        this.m_DataGridView[i][l, m_iRowIncNumber] = d;
+                        DataGridViewButtonCell btnExpansion = new DataGridViewButtonCell();
+                        btnExpansion.Value = SWL31_UT.ResourcesDat.Instance.GetResource("EXPANSION_STATION_SETTING");      //'「拡張局設定」
+                        btnExpansion.Style.BackColor = button1.BackColor;
+                        btnExpansion.Style.SelectionBackColor = btnExpansion.Style.BackColor;
+                        // This cell is replaced again further down by btnExpansion2, so the last
+                        // assignment wins.
+                        this.m_DataGridView[i][l, m_iRowIncNumber] = btnExpansion;
 
                         vSetSensorTypeEnable(i, l, m_strR4ML);
 
-                        DataGridViewButtonCell e1 = new DataGridViewButtonCell();
-                        e1.Value = SWL31_UT.ResourcesDat.Instance.GetResource("WRITE_TO_THE_RADIO");     //'「無線機に書き込み」
-                        e1.Style.BackColor = button1.BackColor;
-                        e1.Style.SelectionBackColor = e1.Style.BackColor;
-                        this.m_DataGridView[i][l, 0] = e1;
+                        DataGridViewButtonCell btnWrite = new DataGridViewButtonCell();
+                        btnWrite.Value = SWL31_UT.ResourcesDat.Instance.GetResource("WRITE_TO_THE_RADIO");     //'「無線機に書き込み」
+                        btnWrite.Style.BackColor = button1.BackColor;
+                        btnWrite.Style.SelectionBackColor = btnWrite.Style.BackColor;
+                        this.m_DataGridView[i][l, 0] = btnWrite;
 
-                        DataGridViewButtonCell f = new DataGridViewButtonCell();
-                        f.Value = SWL31_UT.ResourcesDat.Instance.GetResource("READ_FROM_THE_RADIO");    //'「無線機から読出し」
-                        f.Style.BackColor = button1.BackColor;
-                        f.Style.SelectionBackColor = f.Style.BackColor;
-                        this.m_DataGridView[i][l, 1] = f;
+                        DataGridViewButtonCell btnRead = new DataGridViewButtonCell();
+                        btnRead.Value = SWL31_UT.ResourcesDat.Instance.GetResource("READ_FROM_THE_RADIO");    //'「無線機から読出し」
+                        btnRead.Style.BackColor = button1.BackColor;
+                        btnRead.Style.SelectionBackColor = btnRead.Style.BackColor;
+                        this.m_DataGridView[i][l, 1] = btnRead;
 
                         this.m_DataGridView[i][l, 7].Value = SWL31_UT.ResourcesDat.Instance.GetResource("SLAVE_STATION") + l.ToString();    //'「子機」＋「n」
 
-                        DataGridViewButtonCell g = new DataGridViewButtonCell();
-                        g.Value = SWL31_UT.ResourcesDat.Instance.GetResource("PULSE_COUNT_SETTING");        //'「パルスカウント設定」
-                        g.Style.BackColor = button1.BackColor;
-                        g.Style.SelectionBackColor = g.Style.BackColor;
-                        this.m_DataGridView[i][l, m_iRowPurseCount] = g;
+                        DataGridViewButtonCell btnPulseCount = new DataGridViewButtonCell();
+                        btnPulseCount.Value = SWL31_UT.ResourcesDat.Instance.GetResource("PULSE_COUNT_SETTING");        //'「パルスカウント設定」
+                        btnPulseCount.Style.BackColor = button1.BackColor;
+                        btnPulseCount.Style.SelectionBackColor = btnPulseCount.Style.BackColor;
+                        this.m_DataGridView[i][l, m_iRowPurseCount] = btnPulseCount;
 
                         this.m_DataGridView[i][l, m_iRowSendInterval].Value = "01:00"; //'ノード間通信設定
 
-                        this.m_DataGridView[i][l, 9].Value = m_strR4ML;
+                        this.m_DataGridView[i][l, m_iRowServiceType].Value = m_strR4ML;
 
                         this.m_DataGridView[i][l, m_iRowTempOffset].Value = "0.0";      //'温度オフセット（初期化ファイル作成時に合わせた）
                         this.m_DataGridView[i][l, m_iRowHumidOffset].Value = "0.0";     //'湿度オフセット（初期化ファイル作成時に合わせた）
 
-                        DataGridViewButtonCell h = new DataGridViewButtonCell();
-                        h.Value = SWL31_UT.ResourcesDat.Instance.GetResource("EXPANSION_STATION_SETTING");         //'「拡張局設定」
-                        h.Style.BackColor = button1.BackColor;
-                        // This takes d's back color, which matches button1's, so it looks the same
-                        // as the other buttons.
-                        h.Style.SelectionBackColor = d.Style.BackColor;
-                        this.m_DataGridView[i][l, m_iRowIncNumber] = h;
+                        DataGridViewButtonCell btnExpansion2 = new DataGridViewButtonCell();
+                        btnExpansion2.Value = SWL31_UT.ResourcesDat.Instance.GetResource("EXPANSION_STATION_SETTING");         //'「拡張局設定」
+                        btnExpansion2.Style.BackColor = button1.BackColor;
+                        // This takes btnExpansion's back color, which matches button1's, so it looks
+                        // the same as the other buttons.
+                        btnExpansion2.Style.SelectionBackColor = btnExpansion.Style.BackColor;
+                        this.m_DataGridView[i][l, m_iRowIncNumber] = btnExpansion2;
 
                         //'機種追加２
                         this.m_DataGridView[i][l, m_iRowOffset3].Value = "0.0";
@@ -164,11 +162,11 @@ namespace SWL90_UT3
                         this.m_DataGridView[i][l, m_iRowIODelay].Value = "1";
 
                         //試験用
-                        DataGridViewButtonCell i1 = new DataGridViewButtonCell();
-                        i1.Value = "TEST";
-                        i1.Style.BackColor = button1.BackColor;
-                        i1.Style.SelectionBackColor = i1.Style.BackColor;
-                        this.m_DataGridView[i][l, 4] = i1;
+                        DataGridViewButtonCell btnTest = new DataGridViewButtonCell();
+                        btnTest.Value = "TEST";
+                        btnTest.Style.BackColor = button1.BackColor;
+                        btnTest.Style.SelectionBackColor = btnTest.Style.BackColor;
+                        this.m_DataGridView[i][l, 4] = btnTest;
 
                     }
                 }
@@ -336,7 +334,7 @@ namespace SWL90_UT3
             btReset[11] = 0x5D;
             // The last byte is overwritten with the result of b_crc_cal over all 12 bytes, so
             // whatever the placeholder holds is replaced before sending.
-            btReset[btReset.Length - 1] = b_crc_cal(Convert.ToInt32(btReset.Length), btReset);   //'チェックサム
+            btReset[btReset.Length - 1] = b_crc_cal(btReset.Length, btReset);   //'チェックサム
 
             //  無線の場合のリセットコマンド
             byte[] btReset2 = new byte[12];
@@ -352,12 +350,11 @@ namespace SWL90_UT3
             btReset2[9] = 0x30;                //'0
             btReset2[10] = 0x03;               //'ETX
             btReset2[11] = 0x5D;
-            btReset2[btReset2.Length - 1] = b_crc_cal(Convert.ToInt32(btReset2.Length), btReset2);   //'チェックサム						
+            btReset2[btReset2.Length - 1] = b_crc_cal(btReset2.Length, btReset2);   //'チェックサム						
 
-            // Step 4 reads m_iRowIndividualSet bytes into this buffer, so its length
-            // (m_iRowBitNumber) must be at least m_iRowIndividualSet or Read throws, and that
-            // exception is swallowed below.
-            byte[] btReceive = new byte[m_iRowBitNumber];                                     //　btReceive：受信バッファ
+            // The reply read below fills 10 bytes of this buffer, so its length must be at
+            // least 10 or Read throws, and that exception is swallowed below.
+            byte[] btReceive = new byte[12];                                     //　btReceive：受信バッファ
 
             //  Ｓｔｅｐ１　シリアルポートを開く
             //  シリアルポートの設定
@@ -388,7 +385,7 @@ namespace SWL90_UT3
             try
             {
                 serialPort1.ReadByte();				// STX
-                while (n < m_iRowIndividualSet) n += serialPort1.Read(btReceive, n, m_iRowIndividualSet - n);
+                while (n < 10) n += serialPort1.Read(btReceive, n, 10 - n);
                 serialPort1.ReadByte();				// ETX
             }
             catch
@@ -400,12 +397,12 @@ namespace SWL90_UT3
 
             //CK という返信
             {
-                // Success needs all three checks: exactly m_iRowIndividualSet bytes read, byte 1
-                // equal to m_iMaxChildNumber, and bytes 2 and 3 equal to 0x43 and 0x4B. The
+                // Success needs all three checks: exactly 10 bytes read, byte 1 equal to 0x41,
+                // and bytes 2 and 3 equal to 0x43 and 0x4B. The
                 // indexes count from the first byte after the STX already consumed above.
-                if (m_iRowIndividualSet == n)
+                if (10 == n)
                 {
-                    if (m_iMaxChildNumber == btReceive[1])
+                    if (0x41 == btReceive[1])
                     {
                         if (0x43 == btReceive[2] && 0x4b == btReceive[3])
                         {
@@ -444,13 +441,13 @@ namespace SWL90_UT3
                     // Word addresses are printed as at least 4 decimal digits, so 300 is shown as
                     // D0300.
                     strBaseNo = "D4";
-                    iBaseID = m_iRowIndividualSet;
+                    iBaseID = 10;
                     iBitID = 1;
                     break;
             }
             try
             {
-                // Convert.ToInt32 only accepts base 2, 8, 10 or 16. Any other m_iRowIndividualSet,
+                // Convert.ToInt32 only accepts base 2, 8, 10 or 16. Any other base,
                 // or text that is not a number in that base, throws, and the catch leaves x at 0,
                 // so the map starts at address 0.
                 x = Convert.ToInt32(strNo, iBaseID);
@@ -481,7 +478,7 @@ namespace SWL90_UT3
                             }
 
                             //' PL3/SN001EndDev
-                            if (this.m_DataGridView[this.tabControl1.SelectedIndex][i, 9].Value.ToString() == m_strR4ML || this.m_DataGridView[this.tabControl1.SelectedIndex][i, 9].Value.ToString() == m_strPL3_Router || this.m_DataGridView[this.tabControl1.SelectedIndex][i, 9].Value.ToString()  == m_strPL3_EndDevice)
+                            if (this.m_DataGridView[this.tabControl1.SelectedIndex][i, m_iRowServiceType].Value.ToString() == m_strR4ML || this.m_DataGridView[this.tabControl1.SelectedIndex][i, m_iRowServiceType].Value.ToString() == m_strPL3_Router || this.m_DataGridView[this.tabControl1.SelectedIndex][i, m_iRowServiceType].Value.ToString()  == m_strPL3_EndDevice)
                             {
                                 // Each case adds entries at consecutive addresses and leaves x and
                                 // s pointing at the next free address, so the next child follows
@@ -525,8 +522,8 @@ namespace SWL90_UT3
                                         x = x + 1;
                                         s = strKind + x.ToString(strBaseNo);
                                         // The write map gets Y0, Y1 and then one system entry for
-                                        // each index from 2 to m_iRowBitOutputAddress.
-                                        for (Int32 j = 2; j <= m_iRowBitOutputAddress; j++)
+                                        // each index from 2 to 15.
+                                        for (Int32 j = 2; j <= 15; j++)
                                         {
                                             dlgAddressMap.vAddAddress(s, sSlave, SWL31_UT.ResourcesDat.Instance.GetResource("SYSTEM_AREA"));
                                             x = x + 1;
@@ -656,7 +653,7 @@ namespace SWL90_UT3
                                 }       //'機能追加ここまで
                             }       //'PL3/SN001のアドレス登録ここまで
 
-                            else if (this.m_DataGridView[this.tabControl1.SelectedIndex][i, 9].Value.ToString() == m_strSN001_Router || this.m_DataGridView[this.tabControl1.SelectedIndex][i, 9].Value.ToString() == m_strSN001_EndDevice || this.m_DataGridView[this.tabControl1.SelectedIndex][i, 9].Value.ToString() == m_strSN001_RouterSystem || this.m_DataGridView[this.tabControl1.SelectedIndex][i, 9].Value.ToString() == m_strSN001_EndDeviceSystem)
+                            else if (this.m_DataGridView[this.tabControl1.SelectedIndex][i, m_iRowServiceType].Value.ToString() == m_strSN001_Router || this.m_DataGridView[this.tabControl1.SelectedIndex][i, m_iRowServiceType].Value.ToString() == m_strSN001_EndDevice || this.m_DataGridView[this.tabControl1.SelectedIndex][i, m_iRowServiceType].Value.ToString() == m_strSN001_RouterSystem || this.m_DataGridView[this.tabControl1.SelectedIndex][i, m_iRowServiceType].Value.ToString() == m_strSN001_EndDeviceSystem)
                             {
                                 switch (enKind)
                                 {

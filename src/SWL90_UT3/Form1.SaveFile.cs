@@ -97,41 +97,41 @@ namespace SWL90_UT3
                             // The loop runs from ENUM_PSTART up to row 1555. Each row holds one
                             // label cell, then one cell per unit, then CRLF.
                             for (Form1.ENUM_PARAMETER iRow = Form1.ENUM_PARAMETER.ENUM_PSTART;
-                                 (int)iRow < 1556;
+                                 iRow < Form1.ENUM_PARAMETER.ENUM_PARAMETER_NUMBER;
                                  iRow++)
                             {
-                                // iColNo 0 means the value comes from the per-row tables in the
+                                // iGridRow 0 means the value comes from the per-row tables in the
                                 // branch below. m_iRowNumber sends it to the P199/SC02 arrays. Any
-                                // other value is a grid column read per unit. A non-empty strList
+                                // other value is a grid row read per unit. A non-empty strList
                                 // overrides all of these and repeats one value in every unit
                                 // column.
-                                int iColNo = 0;
+                                int iGridRow = 0;
                                 String strList = "";
                                 // パラメータ
                                 switch (iRow)
                                 {
                                     case Form1.ENUM_PARAMETER.ENUM_P101_b:
                                         sw.Write(strForCsv(m_ConstString_P101_b));
-                                        iColNo = m_iRowBitNumber;
+                                        iGridRow = m_iRowBitNumber;
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P101_d:
                                         sw.Write(strForCsv(m_ConstString_P101_d));
-                                        iColNo = m_iRowWordNumber;
+                                        iGridRow = m_iRowWordNumber;
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P102_id1:
                                         sw.Write(strForCsv(m_ConstString_P102_id1));
                                         // P102 reads the ID column and splits it into two
                                         // 4-character halves below.
-                                        iColNo = (int)DataGridViewColumnEnum.ENUM_FTID;
+                                        iGridRow = (int)DataGridViewRowEnum.ENUM_FTID;
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P102_id2:
                                         sw.Write(strForCsv(m_ConstString_P102_id2));
-                                        iColNo = (int)DataGridViewColumnEnum.ENUM_FTID;
+                                        iGridRow = (int)DataGridViewRowEnum.ENUM_FTID;
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P103:
                                         sw.Write(strForCsv(m_ConstString_P103));
                                         // The combo text is repeated in every unit column. An
-                                        // empty combo instead falls through to the iColNo/table
+                                        // empty combo instead falls through to the iGridRow/table
                                         // branches.
                                         strList = m_ComboBoxGroupNumber[iTabNo].Text;
                                         break;
@@ -155,7 +155,7 @@ namespace SWL90_UT3
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P108:
                                         sw.Write(strForCsv(m_ConstString_P108));
-                                        iColNo = m_iRowOutputErec;
+                                        iGridRow = m_iRowOutputErec;
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P109:
                                         sw.Write(strForCsv(m_ConstString_P109));
@@ -163,11 +163,11 @@ namespace SWL90_UT3
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P110:
                                         sw.Write(strForCsv(m_ConstString_P110));
-                                        iColNo = m_iRowErrorData;
+                                        iGridRow = m_iRowErrorData;
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P111:
                                         sw.Write(strForCsv(m_ConstString_P111));
-                                        iColNo = m_iRowErrorTimeout;
+                                        iGridRow = m_iRowErrorTimeout;
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P112:
                                         sw.Write(strForCsv(m_ConstString_P112));
@@ -232,10 +232,8 @@ namespace SWL90_UT3
                                                 m_ConstString_P121_Ad34,
                                                 m_ConstString_P121_Ad56
                                             };
-                                        // The offset must map ENUM_P121_Ad12..Ad56 onto 0..2.
-                                        // Otherwise the array index is out of range and the save
-                                        // fails through the catch.
-                                        sw.Write(strForCsv(strP121[(int)iRow - m_iRowIncNumber]));
+                                        // The offset maps ENUM_P121_Ad12..Ad56 onto 0..2.
+                                        sw.Write(strForCsv(strP121[iRow - Form1.ENUM_PARAMETER.ENUM_P121_Ad12]));
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P122_iP1:
                                     case Form1.ENUM_PARAMETER.ENUM_P122_iP2:
@@ -249,10 +247,8 @@ namespace SWL90_UT3
                                                 m_ConstString_P122_iP4,
                                                 m_ConstString_P122_Pt
                                             };
-                                        // The offset must map ENUM_P122_iP1..Pt onto 0..4. The
-                                        // same m_iRowHumidOffset is also used as a grid column
-                                        // index in the error records.
-                                        sw.Write(strForCsv(strP122[(int)iRow - m_iRowHumidOffset]));
+                                        // The offset maps ENUM_P122_iP1..Pt onto 0..4.
+                                        sw.Write(strForCsv(strP122[iRow - Form1.ENUM_PARAMETER.ENUM_P122_iP1]));
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P123_Sb1:
                                     case Form1.ENUM_PARAMETER.ENUM_P123_Sb2:
@@ -264,10 +260,8 @@ namespace SWL90_UT3
                                                 m_ConstString_P123_Sb3,
                                                 m_ConstString_P123_Sb4
                                             };
-                                        // The offset must map ENUM_P123_Sb1..Sb4 onto 0..3.
-                                        // m_iRowNumber also serves as the iColNo marker for the
-                                        // P199/SC02 rows.
-                                        sw.Write(strForCsv(strP123[(int)iRow - m_iRowNumber]));
+                                        // The offset maps ENUM_P123_Sb1..Sb4 onto 0..3.
+                                        sw.Write(strForCsv(strP123[iRow - Form1.ENUM_PARAMETER.ENUM_P123_Sb1]));
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P131:
                                         sw.Write(strForCsv(m_ConstString_P131));
@@ -307,9 +301,9 @@ namespace SWL90_UT3
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_P199:
                                         sw.Write(strForCsv(m_ConstString_P199));
-                                        // Setting iColNo to m_iRowNumber sends P199 to the
+                                        // Setting iGridRow to m_iRowNumber sends P199 to the
                                         // m_usP199 branch instead of a grid read.
-                                        iColNo = m_iRowNumber;
+                                        iGridRow = m_iRowNumber;
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_SC02_Lv_T:
                                     case Form1.ENUM_PARAMETER.ENUM_SC02_Lv_n:
@@ -318,15 +312,15 @@ namespace SWL90_UT3
                                     case Form1.ENUM_PARAMETER.ENUM_SC02_Sn_T:
                                     case Form1.ENUM_PARAMETER.ENUM_SC02_Sn_n:
                                         sw.Write(strForCsv(m_strParameterList[(int)iRow]));
-                                        iColNo = m_iRowNumber;
+                                        iGridRow = m_iRowNumber;
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_WRITTEN_TIME:
                                         sw.Write(strForCsv(m_strParameterList[(int)iRow]));
-                                        iColNo = m_iRowWrittenTimer;
+                                        iGridRow = m_iRowWrittenTimer;
                                         break;
                                     case Form1.ENUM_PARAMETER.ENUM_PSENSORNAME:
                                         sw.Write(strForCsv(m_strParameterList[(int)iRow]));
-                                        iColNo = (int)DataGridViewColumnEnum.ENUM_SENSOR_NAME;
+                                        iGridRow = (int)DataGridViewRowEnum.ENUM_SENSOR_NAME;
                                         break;
                                     // No label is written for this row. The "SheetName=..." cell
                                     // written before the loop becomes its first cell, so this row
@@ -341,7 +335,7 @@ namespace SWL90_UT3
                                 }
                                 // Each row always gets m_iMaxChildNumber value cells. Index 0 is
                                 // the parent, and 1 up to m_iMaxChildNumber - 1 are children. The
-                                // same index also selects the grid row, so grid row 0 holds the
+                                // same index also selects the grid column, so grid column 0 holds the
                                 // parent's values.
                                 for (int iGroupCnt = 0; iGroupCnt < m_iMaxChildNumber; iGroupCnt++)
                                 {
@@ -355,7 +349,7 @@ namespace SWL90_UT3
                                         // The first unit column holds the parent's value and the
                                         // rest hold the children's values, each taken from a
                                         // different source.
-                                        if (0 == iColNo)
+                                        if (0 == iGridRow)
                                         {
                                             // 親データ
                                             if (0 == iGroupCnt)
@@ -383,13 +377,13 @@ namespace SWL90_UT3
                                                     case Form1.ENUM_PARAMETER.ENUM_P121_Ad56:
                                                         // The parent's P121 values use the same 0..2 offset
                                                         // as the label lookup above.
-                                                        sw.Write(strForCsv(m_usP121_Ad[iTabNo, (int)iRow - m_iRowIncNumber].ToString()));
+                                                        sw.Write(strForCsv(m_usP121_Ad[iTabNo, iRow - Form1.ENUM_PARAMETER.ENUM_P121_Ad12].ToString()));
                                                         break;
                                                     case Form1.ENUM_PARAMETER.ENUM_P122_iP1:
                                                     case Form1.ENUM_PARAMETER.ENUM_P122_iP2:
                                                     case Form1.ENUM_PARAMETER.ENUM_P122_iP3:
                                                     case Form1.ENUM_PARAMETER.ENUM_P122_iP4:
-                                                        sw.Write(strForCsv(m_strSelfIPAddress[iTabNo, (int)iRow - m_iRowHumidOffset].ToString()));
+                                                        sw.Write(strForCsv(m_strSelfIPAddress[iTabNo, iRow - Form1.ENUM_PARAMETER.ENUM_P122_iP1].ToString()));
                                                         break;
                                                     case Form1.ENUM_PARAMETER.ENUM_P122_Pt:
                                                         sw.Write(strForCsv(m_strSelfPortNumber[iTabNo].ToString()));
@@ -398,7 +392,7 @@ namespace SWL90_UT3
                                                     case Form1.ENUM_PARAMETER.ENUM_P123_Sb2:
                                                     case Form1.ENUM_PARAMETER.ENUM_P123_Sb3:
                                                     case Form1.ENUM_PARAMETER.ENUM_P123_Sb4:
-                                                        sw.Write(strForCsv(m_strSubnetMask[iTabNo, (int)iRow - m_iRowNumber].ToString()));
+                                                        sw.Write(strForCsv(m_strSubnetMask[iTabNo, iRow - Form1.ENUM_PARAMETER.ENUM_P123_Sb1].ToString()));
                                                         break;
                                                     case Form1.ENUM_PARAMETER.ENUM_P198:
                                                         sw.Write(strForCsv(m_usP198[iTabNo].ToString()));
@@ -501,33 +495,33 @@ namespace SWL90_UT3
                                                     default:
                                                         // The error-record block spans from
                                                         // ENUM_SIZE_ERROR_FIRST to ENUM_SIZE_ERROR_END +
-                                                        // m_iRowErrorOutput, and m_iRowErrorOutput rows make
+                                                        // 20, and 20 rows make
                                                         // up one record. Rows outside this span that reach
                                                         // here get "NOT_USE" in the parent column.
                                                         if (((int)(Form1.ENUM_PARAMETER.ENUM_SIZE_ERROR_FIRST) <= (int)iRow) &&
                                                              ((int)iRow <= ((int)(Form1.ENUM_PARAMETER.ENUM_SIZE_ERROR_END) +
-                                                                              m_iRowErrorOutput)))
+                                                                              20)))
                                                         {
                                                             // iRec is the 1-based record number and selects the
-                                                            // grid row. For example, with m_iRowErrorOutput = 20
-                                                            // and iRow = FIRST + 45, iRec = 45 / 20 + 1 = 3.
+                                                            // grid column. For example, with
+                                                            // iRow = FIRST + 45, iRec = 45 / 20 + 1 = 3.
                                                             int iRec = (((int)iRow - (int)(Form1.ENUM_PARAMETER.ENUM_SIZE_ERROR_FIRST))
-                                                                           / m_iRowErrorOutput) + 1;
+                                                                           / 20) + 1;
                                                             // This folds the row back into the first record's
                                                             // numbering so it can be matched against
                                                             // ENUM_SIZE_ERROR_RECORD. In the same example,
                                                             // iErrorRow = iRow - 2 * 20 = FIRST + 5.
-                                                            int iErrorRow = (int)iRow - ((iRec - 1) * m_iRowErrorOutput);
+                                                            int iErrorRow = (int)iRow - ((iRec - 1) * 20);
                                                             switch (iErrorRow)
                                                             {
                                                                 case (int)ENUM_SIZE_ERROR_RECORD.ENUM_1ER_TITLE:
-                                                                    vNullCheckAndWrite(m_DataGridView[iTabNo][iRec, (int)DataGridViewColumnEnum.ENUM_ERROR1SYSTEM_NAME].Value, sw);
+                                                                    vNullCheckAndWrite(m_DataGridView[iTabNo][iRec, (int)DataGridViewRowEnum.ENUM_ERROR1SYSTEM_NAME].Value, sw);
                                                                     break;
                                                                 case (int)ENUM_SIZE_ERROR_RECORD.ENUM_1ER_ADDRESS:
                                                                     string strAddr1 = "";
-                                                                    if (null != m_DataGridView[iTabNo][iRec, (int)DataGridViewColumnEnum.ENUM_FTID].Value)
+                                                                    if (null != m_DataGridView[iTabNo][iRec, (int)DataGridViewRowEnum.ENUM_FTID].Value)
                                                                     {
-                                                                        strAddr1 = m_DataGridView[iTabNo][iRec, (int)DataGridViewColumnEnum.ENUM_FTID].Value.ToString();
+                                                                        strAddr1 = m_DataGridView[iTabNo][iRec, (int)DataGridViewRowEnum.ENUM_FTID].Value.ToString();
                                                                         // The first 4 characters of the ID are kept. Shorter
                                                                         // IDs are written whole.
                                                                         if (4 < strAddr1.Length)
@@ -539,9 +533,9 @@ namespace SWL90_UT3
                                                                     break;
                                                                 case (int)ENUM_SIZE_ERROR_RECORD.ENUM_1ER_GROUP:
                                                                     string strAddr2 = "";
-                                                                    if (null != m_DataGridView[iTabNo][iRec, (int)DataGridViewColumnEnum.ENUM_FTID].Value)
+                                                                    if (null != m_DataGridView[iTabNo][iRec, (int)DataGridViewRowEnum.ENUM_FTID].Value)
                                                                     {
-                                                                        strAddr2 = m_DataGridView[iTabNo][iRec, (int)DataGridViewColumnEnum.ENUM_FTID].Value.ToString();
+                                                                        strAddr2 = m_DataGridView[iTabNo][iRec, (int)DataGridViewRowEnum.ENUM_FTID].Value.ToString();
                                                                         // Characters 4 to 7 of the ID, as many as a shorter
                                                                         // ID has; the read appends them to the first 4.
                                                                         strAddr2 = (4 < strAddr2.Length) ? strAddr2.Substring(4, Math.Min(4, strAddr2.Length - 4)) : "";
@@ -598,7 +592,7 @@ namespace SWL90_UT3
                                                                     vNullCheckAndWrite(m_DataGridView[iTabNo][iRec, m_iRowSendInterval].Value, sw);
                                                                     break;
                                                                 case (int)ENUM_SIZE_ERROR_RECORD.ENUM_1ER_SENSOR_NO:
-                                                                    vNullCheckAndWrite(m_DataGridView[iTabNo][iRec, (int)DataGridViewColumnEnum.ENUM_SENSOR_NO].Value, sw);
+                                                                    vNullCheckAndWrite(m_DataGridView[iTabNo][iRec, (int)DataGridViewRowEnum.ENUM_SENSOR_NO].Value, sw);
                                                                     break;
                                                                 case (int)ENUM_SIZE_ERROR_RECORD.ENUM_1ER_OFFSET1:
                                                                     vNullCheckAndWrite(m_DataGridView[iTabNo][iRec, m_iRowTempOffset].Value, sw);
@@ -645,7 +639,7 @@ namespace SWL90_UT3
                                                     case Form1.ENUM_PARAMETER.ENUM_P104:
                                                         // Each child's entry flag comes from its own grid
                                                         // row.
-                                                        vNullCheckAndWrite(m_DataGridView[iTabNo][iGroupCnt, (int)DataGridViewColumnEnum.ENUM_ENTRY].Value, sw);
+                                                        vNullCheckAndWrite(m_DataGridView[iTabNo][iGroupCnt, (int)DataGridViewRowEnum.ENUM_ENTRY].Value, sw);
                                                         break;
                                                     case Form1.ENUM_PARAMETER.ENUM_P105:
                                                         vNullCheckAndWrite(lstUnitOperateSet[iTabNo][iGroupCnt], sw);
@@ -679,7 +673,7 @@ namespace SWL90_UT3
                                                     case Form1.ENUM_PARAMETER.ENUM_P118_HoP5:
                                                         // The offset must map HoP1..HoP5 onto the relay
                                                         // slots 0..4 of m_strRelay15Number.
-                                                        vNullCheckAndWrite(m_strRelay15Number[iTabNo, iGroupCnt, ((int)iRow - m_iRowError2Timeout)], sw);
+                                                        vNullCheckAndWrite(m_strRelay15Number[iTabNo, iGroupCnt, (iRow - Form1.ENUM_PARAMETER.ENUM_P118_HoP1)], sw);
                                                         break;
                                                     case Form1.ENUM_PARAMETER.ENUM_P131:
                                                         vNullCheckAndWrite(m_strConfigPurseCount[iTabNo, iGroupCnt], sw);
@@ -726,53 +720,53 @@ namespace SWL90_UT3
                                                         // The parent's ID is always taken from grid row 0
                                                         // for every child. It is written only when it has at
                                                         // least 8 characters, otherwise the cell is empty.
-                                                        if ((null != m_DataGridView[iTabNo][0, (int)DataGridViewColumnEnum.ENUM_FTID].Value) &&
-                                                             ((8 <= m_DataGridView[iTabNo][0, (int)DataGridViewColumnEnum.ENUM_FTID].Value.ToString().Length)))
+                                                        if ((null != m_DataGridView[iTabNo][0, (int)DataGridViewRowEnum.ENUM_FTID].Value) &&
+                                                             ((8 <= m_DataGridView[iTabNo][0, (int)DataGridViewRowEnum.ENUM_FTID].Value.ToString().Length)))
                                                         {
-                                                            strParentAddr1 = m_DataGridView[iTabNo][0, (int)DataGridViewColumnEnum.ENUM_FTID].Value.ToString().Substring(0, 4);
+                                                            strParentAddr1 = m_DataGridView[iTabNo][0, (int)DataGridViewRowEnum.ENUM_FTID].Value.ToString().Substring(0, 4);
                                                         }
                                                         sw.Write(strForCsv(strParentAddr1));
                                                         break;
                                                     case Form1.ENUM_PARAMETER.ENUM_P201_id2:
                                                         string strParentAddr2 = "";
-                                                        if ((null != m_DataGridView[iTabNo][0, (int)DataGridViewColumnEnum.ENUM_FTID].Value) &&
-                                                             ((8 <= m_DataGridView[iTabNo][0, (int)DataGridViewColumnEnum.ENUM_FTID].Value.ToString().Length)))
+                                                        if ((null != m_DataGridView[iTabNo][0, (int)DataGridViewRowEnum.ENUM_FTID].Value) &&
+                                                             ((8 <= m_DataGridView[iTabNo][0, (int)DataGridViewRowEnum.ENUM_FTID].Value.ToString().Length)))
                                                         {
-                                                            strParentAddr2 = m_DataGridView[iTabNo][0, (int)DataGridViewColumnEnum.ENUM_FTID].Value.ToString().Substring(4, 4);
+                                                            strParentAddr2 = m_DataGridView[iTabNo][0, (int)DataGridViewRowEnum.ENUM_FTID].Value.ToString().Substring(4, 4);
                                                         }
                                                         sw.Write(strForCsv(strParentAddr2));
                                                         break;
                                                     default:
                                                         // The register-device range runs from
                                                         // ENUM_1361_INCNO1 to ENUM_1545_ADYMAX_4 +
-                                                        // m_iRowEtherNet.
+                                                        // 23.
                                                         if (((int)(Form1.ENUM_PARAMETER.ENUM_1361_INCNO1) <= (int)iRow) &&
                                                              ((int)iRow <= ((int)(Form1.ENUM_PARAMETER.ENUM_1545_ADYMAX_4) +
-                                                                              m_iRowEtherNet)))
+                                                                              23)))
                                                         {
                                                             // iRegisterDevice is the block number within the
                                                             // register-device range, and each block has
-                                                            // m_iRowEtherNet rows. For example, with
-                                                            // m_iRowEtherNet = 21 and iRow = INCNO1 + 44,
+                                                            // 23 rows. For example, with
+                                                            // iRow = INCNO1 + 48,
                                                             // iRegisterDevice = 2.
                                                             int iRegisterDevice = ((int)iRow - (int)(Form1.ENUM_PARAMETER.ENUM_1361_INCNO1)) /
-                                                                                   m_iRowEtherNet;
+                                                                                   23;
                                                             // This subtracts whole blocks so that iRec matches
                                                             // the first block's enum values. In the same
                                                             // example, iRec = INCNO1 + 2.
-                                                            int iRec = ((int)iRow - (iRegisterDevice * m_iRowEtherNet));
+                                                            int iRec = ((int)iRow - (iRegisterDevice * 23));
                                                             switch (iRec)
                                                             {
                                                                 case (int)(Form1.ENUM_PARAMETER.ENUM_1361_INCNO1):
                                                                     // A null count converts to 0, so every device is
                                                                     // written as unregistered. Non-numeric text throws,
                                                                     // and the catch below ends the save.
-                                                                    int iMaxChild = Convert.ToInt32(m_strIncreaseNumber[iTabNo, iGroupCnt]);
+                                                                    int iIncNumber = Convert.ToInt32(m_strIncreaseNumber[iTabNo, iGroupCnt]);
                                                                     // Only the first field of a device beyond the
                                                                     // registered count is replaced by "UNREGISTERED".
                                                                     // The INCNO2/INCNO3 and AD fields are still written
                                                                     // from the arrays.
-                                                                    if (iRegisterDevice < iMaxChild)
+                                                                    if (iRegisterDevice < iIncNumber)
                                                                     {
                                                                         vNullCheckAndWrite(m_strIncreaseDetail[iTabNo, iGroupCnt, iRegisterDevice, 0], sw);
                                                                     }
@@ -861,7 +855,7 @@ namespace SWL90_UT3
                                                 }
                                             }
                                         }
-                                        else if (m_iRowNumber == iColNo)
+                                        else if (m_iRowNumber == iGridRow)
                                         {
                                             switch (iRow)
                                             {
@@ -886,7 +880,7 @@ namespace SWL90_UT3
                                         {
                                             // A null grid cell is written as an empty field, so
                                             // the column count stays the same.
-                                            if (null == m_DataGridView[iTabNo][iGroupCnt, iColNo].Value)
+                                            if (null == m_DataGridView[iTabNo][iGroupCnt, iGridRow].Value)
                                             {
                                                 sw.Write(strForCsv(""));
                                             }
@@ -896,9 +890,9 @@ namespace SWL90_UT3
                                                 {
                                                     case Form1.ENUM_PARAMETER.ENUM_P102_id1:
                                                         // The first 4 characters, or all of a shorter ID.
-                                                        if (0 < m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Length)
+                                                        if (0 < m_DataGridView[iTabNo][iGroupCnt, iGridRow].Value.ToString().Length)
                                                         {
-                                                            string strAddr1 = m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Substring(0, Math.Min(4, m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Length));
+                                                            string strAddr1 = m_DataGridView[iTabNo][iGroupCnt, iGridRow].Value.ToString().Substring(0, Math.Min(4, m_DataGridView[iTabNo][iGroupCnt, iGridRow].Value.ToString().Length));
                                                             sw.Write(strForCsv(strAddr1));
                                                         }
                                                         else
@@ -907,10 +901,10 @@ namespace SWL90_UT3
                                                         }
                                                         break;
                                                     case Form1.ENUM_PARAMETER.ENUM_P102_id2:
-                                                        if (4 < m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Length)
+                                                        if (4 < m_DataGridView[iTabNo][iGroupCnt, iGridRow].Value.ToString().Length)
                                                         {
                                                             // The next 4 characters, or the rest of a shorter ID.
-                                                            string strAddr2 = m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Substring(4, Math.Min(4, m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString().Length - 4));
+                                                            string strAddr2 = m_DataGridView[iTabNo][iGroupCnt, iGridRow].Value.ToString().Substring(4, Math.Min(4, m_DataGridView[iTabNo][iGroupCnt, iGridRow].Value.ToString().Length - 4));
                                                             sw.Write(strForCsv(strAddr2));
                                                         }
                                                         else
@@ -919,7 +913,7 @@ namespace SWL90_UT3
                                                         }
                                                         break;
                                                     case Form1.ENUM_PARAMETER.ENUM_PSENSORNAME:
-                                                        String strSensorName = m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString();
+                                                        String strSensorName = m_DataGridView[iTabNo][iGroupCnt, iGridRow].Value.ToString();
                                                         // The ASCII comma and double quote are replaced with
                                                         // full-width forms, so a sensor name cannot split or
                                                         // quote a CSV field. Both replacements exist in
@@ -929,7 +923,7 @@ namespace SWL90_UT3
                                                         sw.Write(strForCsv(strSensorName));
                                                         break;
                                                     default:
-                                                        sw.Write(strForCsv(m_DataGridView[iTabNo][iGroupCnt, iColNo].Value.ToString()));
+                                                        sw.Write(strForCsv(m_DataGridView[iTabNo][iGroupCnt, iGridRow].Value.ToString()));
                                                         break;
                                                 }
                                             }

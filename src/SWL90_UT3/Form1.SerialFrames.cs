@@ -31,13 +31,13 @@ namespace SWL90_UT3
                 0x02, 0x54, 0x45, 0x53, 0x54, 0x43, 0x30, 0x30, 0x30, 0x30,
                 0x03, 0x5D
             };
-            byte[] bRecieveBuffer = new byte[m_iRowBitNumber];
+            byte[] bRecieveBuffer = new byte[12];
 
             bool    b_E_EC = false;
 
             // Return EC
-            bTestComandSend[bTestComandSend.Length - 1] = b_crc_cal(Convert.ToInt32(bTestComandSend.Length), bTestComandSend);
-            bTestComandEchIk[bTestComandEchIk.Length - 1]= b_crc_cal(Convert.ToInt32(bTestComandEchIk.Length), bTestComandEchIk);
+            bTestComandSend[bTestComandSend.Length - 1] = b_crc_cal(bTestComandSend.Length, bTestComandSend);
+            bTestComandEchIk[bTestComandEchIk.Length - 1]= b_crc_cal(bTestComandEchIk.Length, bTestComandEchIk);
 
             // With 10-second timeouts, a silent unit blocks the UI thread for up to that long on
             // each read.
@@ -61,14 +61,14 @@ namespace SWL90_UT3
             // Drops the leading start byte, so the reply body lands at index 0 of the buffer.
             serialPort1.ReadByte();
             int iLen = 0;
-            while (iLen < m_iRowIndividualSet) iLen += serialPort1.Read(bRecieveBuffer, iLen, m_iRowIndividualSet - iLen);
+            while (iLen < 10) iLen += serialPort1.Read(bRecieveBuffer, iLen, 10 - iLen);
 
             // Consumes the trailing byte so it is not left in the input buffer.
             serialPort1.ReadByte();
             serialPort1.Close();
 
-            if (m_iRowIndividualSet == iLen &&
-                m_iMaxChildNumber == bRecieveBuffer[1] && 0x43 == bRecieveBuffer[2] && 0x4b == bRecieveBuffer[3])
+            if (10 == iLen &&
+                0x41 == bRecieveBuffer[1] && 0x43 == bRecieveBuffer[2] && 0x4b == bRecieveBuffer[3])
             {
                 b_E_EC = true;
             }
@@ -244,7 +244,7 @@ namespace SWL90_UT3
             return iWordNum;
         }
 
-        private DataGridViewButtonCell vMakeButton()
+        private DataGridViewButtonCell cMakeButton()
         {
             DataGridViewButtonCell cell = new DataGridViewButtonCell();
             // 20190123 Modified for GUI
@@ -265,9 +265,8 @@ namespace SWL90_UT3
             int iNumOfInputBit = 0;
             int iNumOfOutputBit = 0;
 
-            // X and Y start addresses are hexadecimal. Other kinds use m_iRowIndividualSet as the
-            // radix. Convert.ToInt32 accepts only radix 2, 8, 10 or 16, so any other radix or a
-            // bad digit string throws here; the exception is caught and the start stays 0.
+            // X and Y start addresses are hexadecimal and other kinds are decimal. A bad digit
+            // string throws here; the exception is caught and the start stays 0.
             try
             {
                 switch (m_strBitInputKind[iSelectedPage])
@@ -280,7 +279,7 @@ namespace SWL90_UT3
                         m_DataGridView[iSelectedPage][0, m_iRowBitInputAddress].Value = m_strBitInputKind[iSelectedPage] + iNumOfInputBit.ToString("X4");
                         break;
                     default:
-                        iNumOfInputBit = Convert.ToInt32(m_strBitInputNo[iSelectedPage], m_iRowIndividualSet);
+                        iNumOfInputBit = Convert.ToInt32(m_strBitInputNo[iSelectedPage], 10);
                         m_DataGridView[iSelectedPage][0, m_iRowBitInputAddress].Value = m_strBitInputKind[iSelectedPage] + iNumOfInputBit.ToString("D4");
                         break;
                 }
@@ -296,7 +295,7 @@ namespace SWL90_UT3
                         iNumOfOutputBit = Convert.ToInt32(m_strBitOutputNo[iSelectedPage], 16);
                         break;
                     default:
-                        iNumOfOutputBit = Convert.ToInt32(m_strBitOutputNo[iSelectedPage], m_iRowIndividualSet);
+                        iNumOfOutputBit = Convert.ToInt32(m_strBitOutputNo[iSelectedPage], 10);
                         break;
                 }
             }
@@ -364,7 +363,7 @@ namespace SWL90_UT3
                         iNumOfInputWord = Convert.ToInt32(m_strWordInputNo[iSelectedPage], 16);
                         break;
                     default:
-                        iNumOfInputWord = Convert.ToInt32(m_strWordInputNo[iSelectedPage], m_iRowIndividualSet);
+                        iNumOfInputWord = Convert.ToInt32(m_strWordInputNo[iSelectedPage], 10);
                         break;
                 }
 
@@ -382,7 +381,7 @@ namespace SWL90_UT3
                         iNumOfOutputWord = Convert.ToInt32(m_strWordOutputNo[iSelectedPage], 16);
                         break;
                     default:
-                        iNumOfOutputWord = Convert.ToInt32(m_strWordOutputNo[iSelectedPage], m_iRowIndividualSet);
+                        iNumOfOutputWord = Convert.ToInt32(m_strWordOutputNo[iSelectedPage], 10);
                         break;
                 }
             }
@@ -461,7 +460,7 @@ namespace SWL90_UT3
             serialPort1.ReadByte();     // 最初のSTXは除く
             serialPort1.Read(bRecieveBuffer, 0, 9);
             iRet = 0;
-            if (0x4e != bRecieveBuffer[1] && m_iMaxChildNumber != bRecieveBuffer[2] && 0x4b != bRecieveBuffer[3])
+            if (0x4e != bRecieveBuffer[1] && 0x41 != bRecieveBuffer[2] && 0x4b != bRecieveBuffer[3])
             {
                 String strWork;
                 strWork = ((char)(bRecieveBuffer[5])).ToString();
@@ -525,13 +524,13 @@ namespace SWL90_UT3
 
             // The length digits sit at positions 6 to 9 because the start byte is kept. The result
             // is clamped to the buffer size so the reads cannot run past the end.
-            iTotalLen = Convert.ToInt32(strWork, 16) + m_iRowBitNumber;
+            iTotalLen = Convert.ToInt32(strWork, 16) + 12;
             if (bRecieveBuffer.Length < iTotalLen)
             {
                 iTotalLen = bRecieveBuffer.Length;
             }
 
-            int iLen = m_iRowIndividualSet;
+            int iLen = 10;
             // The reply must echo the first five bytes of the request; otherwise this throws and
             // the caller must handle it.
             for (int i = 0; i < 5; i++)
@@ -541,9 +540,9 @@ namespace SWL90_UT3
                     throw new Exception();
                 }
             }
-            // Filling resumes at m_iRowIndividualSet, with at most m_iRowIndividualSet attempts.
+            // Filling resumes at index 10, with at most 10 attempts.
             // Read errors are swallowed, so a short reply returns a smaller count.
-            for (int i = 0; i < m_iRowIndividualSet && iLen < iTotalLen; i++)
+            for (int i = 0; i < 10 && iLen < iTotalLen; i++)
             {
                 try
                 {
@@ -561,19 +560,17 @@ namespace SWL90_UT3
         }
 
         /// <summary>
-        /// Sends a frame and polls for a start byte (0x02) up to m_iRowErrorOutput times, sleeping
+        /// Sends a frame and polls for a start byte (0x02) up to 20 times, sleeping
         /// iInterval ms between attempts. Returns true only when bytes 2 to 4 of the reply match.
         /// No start byte means false.
         /// </summary>
         private bool bSendAckRecieve(byte[] bSendBuffer, int iInterval)
         {
             bool bRet = false;
-            byte[] bRecieveBuffer;
             int iTimes;
             // A new array is all zeros, so byte 0 is not 0x02 and the polling loop is always
             // entered.
-            byte[] bTemp = new byte[m_iRowBitNumber];
-            bRecieveBuffer = bTemp;
+            byte[] bRecieveBuffer = new byte[12];
 
             // パージ
             serialPort1.DiscardInBuffer();
@@ -581,7 +578,7 @@ namespace SWL90_UT3
             // 送信
             serialPort1.Write(bSendBuffer, 0, bSendBuffer.Length);
 
-            for (iTimes = 0; iTimes < m_iRowErrorOutput && 0x02 != bRecieveBuffer[0]; iTimes++)
+            for (iTimes = 0; iTimes < 20 && 0x02 != bRecieveBuffer[0]; iTimes++)
             {
                 // 受信
                 try
@@ -603,7 +600,7 @@ namespace SWL90_UT3
                 // Fills the rest of the buffer after the start byte.
                 int iLen = 1;
                 while (iLen < bRecieveBuffer.Length) iLen += serialPort1.Read(bRecieveBuffer, iLen, bRecieveBuffer.Length - iLen);
-                if (m_iMaxChildNumber == bRecieveBuffer[2] && 0x43 == bRecieveBuffer[3] && 0x4b == bRecieveBuffer[4])
+                if (0x41 == bRecieveBuffer[2] && 0x43 == bRecieveBuffer[3] && 0x4b == bRecieveBuffer[4])
                 {
                     bRet = true;
                 }
@@ -615,13 +612,13 @@ namespace SWL90_UT3
         /// Decodes four ASCII hex characters per word from the start of the buffer. For example,
         /// "1A2F" becomes 0x1A2F. A group that does not parse leaves that element unchanged.
         /// </summary>
-        private void vConvertToUShort(byte[] bRecieveBuffer, ushort[] g_us_Valuexxx)
+        private void vConvertToUShort(byte[] bRecieveBuffer, ushort[] usValue)
         {
             int iCnt = 0;
             int iTemp = 0;
 
             iCnt = 0;
-            for (; iCnt < g_us_Valuexxx.Length; iCnt++)
+            for (; iCnt < usValue.Length; iCnt++)
             {
                 String strWork;
                 strWork = ((char)(bRecieveBuffer[iTemp++])).ToString();
@@ -630,7 +627,7 @@ namespace SWL90_UT3
                 strWork += ((char)(bRecieveBuffer[iTemp++])).ToString();
                 try
                 {
-                    g_us_Valuexxx[iCnt] = Convert.ToUInt16(strWork, 16);
+                    usValue[iCnt] = Convert.ToUInt16(strWork, 16);
                 }
                 catch
                 {
@@ -638,14 +635,14 @@ namespace SWL90_UT3
             }
         }
         // for RAM Write Read Command
-        private ushort[] vConvertToUShort3(byte[] bRecieveBuffer, int iLen)
+        private ushort[] usConvertToUShort3(byte[] bRecieveBuffer, int iLen)
         {
-            ushort[] g_us_Valuexxx = new ushort[iLen];
+            ushort[] usValue = new ushort[iLen];
             int iCnt = 0;
             int iTemp = 0;
 
             iCnt = 0;
-            for (; iCnt < g_us_Valuexxx.Length; iCnt++)
+            for (; iCnt < usValue.Length; iCnt++)
             {
                 String strWork;
                 strWork = ((char)(bRecieveBuffer[iTemp++])).ToString();
@@ -654,7 +651,7 @@ namespace SWL90_UT3
                 strWork += ((char)(bRecieveBuffer[iTemp++])).ToString();
                 try
                 {
-                    g_us_Valuexxx[iCnt] = Convert.ToUInt16(strWork, 16);
+                    usValue[iCnt] = Convert.ToUInt16(strWork, 16);
                 }
                 catch
                 {
@@ -662,27 +659,27 @@ namespace SWL90_UT3
                     return null;
                 }
             }
-            return g_us_Valuexxx;
+            return usValue;
         }
 
 
         /// <summary>
         /// Decodes two ASCII hex characters per byte. A bad pair leaves that byte unchanged.
         /// </summary>
-        private void vConvertTobyte2(byte[] bRecieveBuffer, byte[] g_us_EEPROM)
+        private void vConvertTobyte2(byte[] bRecieveBuffer, byte[] byValue)
         {
             int iCnt = 0;
             int iTemp = 0;
 
             iCnt = 0;
-            for (; iCnt < g_us_EEPROM.Length; iCnt++)
+            for (; iCnt < byValue.Length; iCnt++)
             {
                 String strWork;
                 strWork = ((char)(bRecieveBuffer[iTemp++])).ToString();
                 strWork += ((char)(bRecieveBuffer[iTemp++])).ToString();
                 try
                 {
-                    g_us_EEPROM[iCnt] = Convert.ToByte(strWork, 16);
+                    byValue[iCnt] = Convert.ToByte(strWork, 16);
                 }
                 catch
                 {
@@ -693,20 +690,20 @@ namespace SWL90_UT3
 
         /// <summary>
         /// Writes the word as four hex characters with its two bytes swapped. For example, 0x1234
-        /// is written as "3412". The position is iOffset*4 + m_iRowIndividualSet.
+        /// is written as "3412". The position is iOffset*4 + 10.
         /// </summary>
-        private void vConvertTobyte3(byte[] bRecieveBuffer, ushort g_us_Valuexxx, int iOffset)
+        private void vConvertTobyte3(byte[] bRecieveBuffer, ushort usValue, int iOffset)
         {
             String strWork;
             byte[] bTemp;
 
-            strWork = g_us_Valuexxx.ToString("X4");
+            strWork = usValue.ToString("X4");
             bTemp = Encoding.ASCII.GetBytes(strWork);
 
             // Each word takes four characters, so the word index is multiplied by 4 before the
             // header offset is added.
             iOffset <<= 2;
-            iOffset += m_iRowIndividualSet;
+            iOffset += 10;
 
             bRecieveBuffer[iOffset++] = bTemp[2];
             bRecieveBuffer[iOffset++] = bTemp[3];
@@ -717,16 +714,16 @@ namespace SWL90_UT3
         /// <summary>
         /// Same as vConvertTobyte3, but in natural order: 0x1234 is written as "1234".
         /// </summary>
-        private void vConvertTobyte(byte[] bRecieveBuffer, ushort g_us_Valuexxx, int iOffset)
+        private void vConvertTobyte(byte[] bRecieveBuffer, ushort usValue, int iOffset)
         {
             String strWork;
             byte[] bTemp;
 
-            strWork = g_us_Valuexxx.ToString("X4");
+            strWork = usValue.ToString("X4");
             bTemp = Encoding.ASCII.GetBytes(strWork);
 
             iOffset <<= 2;
-            iOffset += m_iRowIndividualSet;
+            iOffset += 10;
 
             bRecieveBuffer[iOffset++] = bTemp[0];
             bRecieveBuffer[iOffset++] = bTemp[1];
@@ -742,7 +739,7 @@ namespace SWL90_UT3
             ushort us_Ret = 0;
 
             iOffset <<= 2;
-            iOffset += m_iRowIndividualSet;
+            iOffset += 10;
 
             String strWork;
 

@@ -23,7 +23,7 @@ namespace SWL90_UT3
             // settings. Every such row is replaced by an empty grey text cell.
             if (m_strSN001_Router == strType || m_strSN001_EndDevice == strType || m_strSN001_RouterSystem == strType || m_strSN001_EndDeviceSystem == strType)
             {
-                // These are seed values only. Lines 124 and 125 overwrite both rows with the
+                // These are seed values only. The end of this branch overwrites both rows with the
                 // recount once the row locks are in place.
                 m_DataGridView[idx][iColumn, m_iRowBitNumber ].Value = "0";
                 if (m_strSN001_RouterSystem == strType || m_strSN001_EndDeviceSystem == strType) {
@@ -114,7 +114,7 @@ namespace SWL90_UT3
                 // stays in the column.
                 m_DataGridView[idx][iColumn, m_iRowIODelay].Value = "";
 
-                m_DataGridView[idx][iColumn, 6].Value = "";
+                m_DataGridView[idx][iColumn, m_iRowDeviceAddress].Value = "";
                 
                 // A null or empty offset becomes "0.0". Any value already entered is kept.
                 if (m_DataGridView[idx][iColumn, m_iRowTempOffset].Value == null)
@@ -156,7 +156,7 @@ namespace SWL90_UT3
                 // Row 9 holds the device type. It is the row whose combo box gets
                 // dataGridViewComboBox_SelectedIndexChanged in
                 // m_dataGridView_EditingControlShowing.
-                m_DataGridView[idx][iColumn, 9].Value = strType;
+                m_DataGridView[idx][iColumn, m_iRowServiceType].Value = strType;
 
                 DataGridViewTextBoxCell cell2 = new DataGridViewTextBoxCell();
                 m_DataGridView[idx][iColumn, m_iRowIncNumber].Style.BackColor = Color.LightGray;
@@ -406,19 +406,19 @@ namespace SWL90_UT3
         /// </summary>
         private void vSetSensorTypeEnable(int idx, int iColumn, string strType)
         {
-            // leArray and bArray pair up by position and must stay the same length. A true entry
+            // iRowArray and bArray pair up by position and must stay the same length. A true entry
             // is editable only for the R4ML and PL3 types. A false entry is inverted and is
             // editable only for the other types, such as the offsets.
-            int[] leArray = { m_iRowOutputErec, m_iRowErrorData, m_iRowErrorOutput, m_iRowErrorTimeout, m_iRowTempOffset, m_iRowHumidOffset, m_iRowIODelay, 6, m_iRowErrorTimeout };
+            int[] iRowArray = { m_iRowOutputErec, m_iRowErrorData, m_iRowErrorOutput, m_iRowErrorTimeout, m_iRowTempOffset, m_iRowHumidOffset, m_iRowIODelay, m_iRowDeviceAddress, m_iRowErrorTimeout };
             // m_iRowErrorTimeout appears twice, and the later false entry wins. Example: for a PL3
             // type the first pass sets ReadOnly to false, the last pass sets it to true, and the
             // row ends up grey.
             bool[] bArray = { true, true, true, true, false, false, true, true, false };
-            for (int i = 0; i < leArray.Length; i++)
+            for (int i = 0; i < iRowArray.Length; i++)
             {
-                int row = (int)leArray[i];
+                int row = iRowArray[i];
                 m_DataGridView[idx][iColumn, row].ReadOnly = (m_strR4ML == strType || m_strPL3_Router == strType || m_strPL3_EndDevice == strType) ? false : true;
-                // Keeps the value from line 371 for a true entry and flips it for a false entry.
+                // Keeps the value set above for a true entry and flips it for a false entry.
                 m_DataGridView[idx][iColumn, row].ReadOnly = (true == bArray[i]) ? m_DataGridView[idx][iColumn, row].ReadOnly : !m_DataGridView[idx][iColumn, row].ReadOnly;
                 
                 if (m_DataGridView[idx][iColumn, row].ReadOnly)
@@ -495,7 +495,7 @@ namespace SWL90_UT3
 
                 switch (dgv.CurrentCell.RowIndex)
                 {
-                    case 9:
+                    case m_iRowServiceType:
                         // m_dgv records which grid is editing, so the shared handler can tell the
                         // tabs apart.
                         m_dgv = (DataGridView)sender;
@@ -508,7 +508,7 @@ namespace SWL90_UT3
                         // Prints the same text for every grid, including grids 2 to 5.
                         System.Console.WriteLine("dataGridView1_EditingControlShowing");
                         break;
-                    case 11:
+                    case m_iRowOperation:
                         m_dgv = (DataGridView)sender;
                         //対象のセルのコントロールを取得する
                         dataGridViewComboBox = (DataGridViewComboBoxEditingControl)e.Control;

@@ -35,8 +35,8 @@ namespace SWL90_UT3
                     tabControl1.SelectedTab.Text = textBox1.Text.Replace("\"", "“");
                     textBox1.Visible = false;
                     // Resetting ItemSize restores the fixed header width the positioning in
-                    // tabControl1_DoubleClick depends on; the height comes from m_iRowErrorOutput.
-                    tabControl1.ItemSize = new System.Drawing.Size(150, m_iRowErrorOutput);
+                    // tabControl1_DoubleClick depends on.
+                    tabControl1.ItemSize = new System.Drawing.Size(150, 20);
                     break;
 
                 // Escape leaves the tab name unchanged and puts the old name back into the box so
@@ -56,7 +56,7 @@ namespace SWL90_UT3
         {
             tabControl1.SelectedTab.Text = textBox1.Text.Replace("\"", "“");
             textBox1.Visible = false;
-            tabControl1.ItemSize = new System.Drawing.Size(150, m_iRowErrorOutput);
+            tabControl1.ItemSize = new System.Drawing.Size(150, 20);
         }
 
         private void numericUpDown1_ValueChanged(object sender, EventArgs e)
@@ -76,7 +76,7 @@ namespace SWL90_UT3
             m_DataGridView[iIndex].FirstDisplayedScrollingColumnIndex = 1;
             // Columns 1..N are stations; column 0 holds the totals, so it is filled after the
             // per-station counts exist.
-            for (int iChildNumber = 1; iChildNumber <= (int)decimal.Parse(m_NumericUpDownFreqGroup[iIndex].Value.ToString()); iChildNumber++)
+            for (int iChildNumber = 1; iChildNumber <= (int)m_NumericUpDownFreqGroup[iIndex].Value; iChildNumber++)
             {
                 m_DataGridView[iIndex].Columns[iChildNumber].Visible = true;
                 m_DataGridView[iIndex][iChildNumber, m_iRowBitNumber].Value = iNumOfBitEX(iIndex, iChildNumber).ToString();
@@ -87,7 +87,7 @@ namespace SWL90_UT3
             m_DataGridView[iIndex][0, m_iRowWordNumber].Value = strNumOfTotalWord(iIndex);
             // With N stations, columns N+1 up to m_iMaxChildNumber - 1 are hidden; e.g. N = 3
             // hides columns 4 onward.
-            for (int iChildNumber = (int)decimal.Parse(m_NumericUpDownFreqGroup[iIndex].Value.ToString()) + 1; iChildNumber < m_iMaxChildNumber; iChildNumber++)
+            for (int iChildNumber = (int)m_NumericUpDownFreqGroup[iIndex].Value + 1; iChildNumber < m_iMaxChildNumber; iChildNumber++)
             {
                 m_DataGridView[iIndex].Columns[iChildNumber].Visible = false;
             }
@@ -107,9 +107,9 @@ namespace SWL90_UT3
             {
                 iStart += m_DataGridView[iIndex].Columns[iColumnLoop].Width;
             }
-            // All radio buttons from index 2 below m_iRowBitNumber are hidden first; the loop that
+            // All radio buttons from index 2 up are hidden first; the loop that
             // follows shows again only those over displayed columns.
-            for (int iCountLoop = 2; iCountLoop < m_iRowBitNumber; iCountLoop++)
+            for (int iCountLoop = 2; iCountLoop < 12; iCountLoop++)
             {
                 if (m_radioButtonArray[iIndex, iCountLoop] != null)
                 {
@@ -125,7 +125,7 @@ namespace SWL90_UT3
                 iStart += m_DataGridView[iIndex].Columns[iColumnNumber++].Width;
             }
             // The station selector cannot go past the current number of stations.
-            numericUpDown2.Maximum = (int)decimal.Parse(m_NumericUpDownFreqGroup[iIndex].Value.ToString());
+            numericUpDown2.Maximum = (int)m_NumericUpDownFreqGroup[iIndex].Value;
             // Checking radio button 0 moves the selection back to the first station, so a station
             // that was just hidden does not stay selected.
             m_radioButtonArray[iIndex, 0].Checked = true; //先頭選択子機にフォーカスをセットする
@@ -207,7 +207,7 @@ namespace SWL90_UT3
             {
                 tabControl1.SelectedTab.Text = textBox1.Text.Replace("\"", "“"); // List(,)の勝手に分割する文字を置き換える。
                 textBox1.Visible = false;
-                tabControl1.ItemSize = new System.Drawing.Size(150, m_iRowErrorOutput);
+                tabControl1.ItemSize = new System.Drawing.Size(150, 20);
             }
         }
 
@@ -298,15 +298,15 @@ namespace SWL90_UT3
                         m_DataGridView[tabControl1.SelectedIndex][0, m_iRowBitNumber].Value = strNumOfTotalBit(tabControl1.SelectedIndex);
                         m_DataGridView[tabControl1.SelectedIndex][0, m_iRowWordNumber].Value = strNumOfTotalWord(tabControl1.SelectedIndex);
                     }
-                    else if (m_strPL3_Router == m_DataGridView[tabControl1.SelectedIndex][iChildNumber, 9].Value.ToString() ||
-                        m_strPL3_EndDevice == m_DataGridView[tabControl1.SelectedIndex][iChildNumber, 9].Value.ToString())
+                    else if (m_strPL3_Router == m_DataGridView[tabControl1.SelectedIndex][iChildNumber, m_iRowServiceType].Value.ToString() ||
+                        m_strPL3_EndDevice == m_DataGridView[tabControl1.SelectedIndex][iChildNumber, m_iRowServiceType].Value.ToString())
                     {
                         vReadCommandChildPL3(tabControl1.SelectedIndex, iChildNumber);
                         m_DataGridView[tabControl1.SelectedIndex][iChildNumber, m_iRowBitNumber].Value = iNumOfBitEX(tabControl1.SelectedIndex, iChildNumber).ToString();
                         m_DataGridView[tabControl1.SelectedIndex][iChildNumber, m_iRowWordNumber].Value = iNumOfWordEX(tabControl1.SelectedIndex, iChildNumber).ToString();
                         m_DataGridView[tabControl1.SelectedIndex][0, m_iRowBitNumber].Value = strNumOfTotalBit(tabControl1.SelectedIndex);
                         m_DataGridView[tabControl1.SelectedIndex][0, m_iRowWordNumber].Value = strNumOfTotalWord(tabControl1.SelectedIndex);
-                        vSetSensorTypeEnable(tabControl1.SelectedIndex, iChildNumber, m_DataGridView[tabControl1.SelectedIndex][iChildNumber, 9].Value.ToString());
+                        vSetSensorTypeEnable(tabControl1.SelectedIndex, iChildNumber, m_DataGridView[tabControl1.SelectedIndex][iChildNumber, m_iRowServiceType].Value.ToString());
                     }
                     else
                     {
@@ -315,7 +315,7 @@ namespace SWL90_UT3
                         m_DataGridView[tabControl1.SelectedIndex][iChildNumber, m_iRowWordNumber].Value = iNumOfWordEX(tabControl1.SelectedIndex, iChildNumber).ToString();
                         m_DataGridView[tabControl1.SelectedIndex][0, m_iRowBitNumber].Value = strNumOfTotalBit(tabControl1.SelectedIndex);
                         m_DataGridView[tabControl1.SelectedIndex][0, m_iRowWordNumber].Value = strNumOfTotalWord(tabControl1.SelectedIndex);
-                        m_DataGridView[tabControl1.SelectedIndex][iChildNumber, 9].Value = m_strR4ML;
+                        m_DataGridView[tabControl1.SelectedIndex][iChildNumber, m_iRowServiceType].Value = m_strR4ML;
                         vSetSensorTypeEnable(tabControl1.SelectedIndex, iChildNumber, m_strR4ML);
                     }
                     MessageBox.Show(SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_42"), m_DialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);

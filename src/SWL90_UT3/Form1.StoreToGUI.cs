@@ -34,7 +34,7 @@ namespace SWL90_UT3
 
         case ENUM_PARAMETER.ENUM_P102_id1:
         case ENUM_PARAMETER.ENUM_P102_id2:
-            iRowPos = 6;
+            iRowPos = (int)DataGridViewRowEnum.ENUM_FTID;
             break;
 
         case ENUM_PARAMETER.ENUM_P103:
@@ -42,7 +42,7 @@ namespace SWL90_UT3
             break;
 
         case ENUM_PARAMETER.ENUM_P104:
-            iRowPos = 8;
+            iRowPos = (int)DataGridViewRowEnum.ENUM_ENTRY;
             break;
 
         case ENUM_PARAMETER.ENUM_P105:
@@ -162,19 +162,18 @@ namespace SWL90_UT3
         case ENUM_PARAMETER.ENUM_P121_Ad12:
         case ENUM_PARAMETER.ENUM_P121_Ad34:
         case ENUM_PARAMETER.ENUM_P121_Ad56:
-            // The array slot is the enum value minus m_iRowIncNumber. For the three Ad cases, the
-            // enum numbering and that field must keep this difference inside the array bounds. If
+            // The array slot is the offset from ENUM_P121_Ad12: 0 to 2 for Ad12 to Ad56. If
             // parsing fails, TryParse writes 0 into the slot.
-            ushort.TryParse(stArrayData[1], out m_usP121_Ad[iTabIndex, (int)enu - m_iRowIncNumber]);
+            ushort.TryParse(stArrayData[1], out m_usP121_Ad[iTabIndex, enu - ENUM_PARAMETER.ENUM_P121_Ad12]);
             break;
 
         case ENUM_PARAMETER.ENUM_P122_iP1:
         case ENUM_PARAMETER.ENUM_P122_iP2:
         case ENUM_PARAMETER.ENUM_P122_iP3:
         case ENUM_PARAMETER.ENUM_P122_iP4:
-            // The index is the enum value minus m_iRowHumidOffset. It must come out as 0 to 3 for
+            // The index is the offset from ENUM_P122_iP1: 0 to 3 for
             // iP1 to iP4.
-            m_strSelfIPAddress[iTabIndex, (int)enu - m_iRowHumidOffset] = stArrayData[1];
+            m_strSelfIPAddress[iTabIndex, enu - ENUM_PARAMETER.ENUM_P122_iP1] = stArrayData[1];
             break;
 
         case ENUM_PARAMETER.ENUM_P122_Pt:
@@ -185,9 +184,9 @@ namespace SWL90_UT3
         case ENUM_PARAMETER.ENUM_P123_Sb2:
         case ENUM_PARAMETER.ENUM_P123_Sb3:
         case ENUM_PARAMETER.ENUM_P123_Sb4:
-            // The index is the enum value minus m_iRowNumber. It must come out as 0 to 3 for Sb1
+            // The index is the offset from ENUM_P123_Sb1: 0 to 3 for Sb1
             // to Sb4.
-            m_strSubnetMask[iTabIndex, (int)enu - m_iRowNumber] = stArrayData[1];
+            m_strSubnetMask[iTabIndex, enu - ENUM_PARAMETER.ENUM_P123_Sb1] = stArrayData[1];
             break;
 
         case ENUM_PARAMETER.ENUM_P131:
@@ -306,9 +305,9 @@ namespace SWL90_UT3
         case ENUM_PARAMETER.ENUM_P401_iP2:
         case ENUM_PARAMETER.ENUM_P401_iP3:
         case ENUM_PARAMETER.ENUM_P401_iP4:
-            // The enum value minus 1333 must give 0 to 3 for iP1 to iP4 to stay inside the partner
+            // The offset from ENUM_P401_iP1 gives 0 to 3 for iP1 to iP4, one part of the partner
             // address array.
-            m_strPartnerIPAddress[iTabIndex, (int)enu - 1333] = stArrayData[1];
+            m_strPartnerIPAddress[iTabIndex, enu - ENUM_PARAMETER.ENUM_P401_iP1] = stArrayData[1];
             break;
 
         case ENUM_PARAMETER.ENUM_P401_Pt:
@@ -442,9 +441,9 @@ namespace SWL90_UT3
             {
                 ushort usValue = 0;
                 ushort.TryParse(stArrayData[i + 1], out usValue);
-                // The third index is the enum value minus 1549, one slot for each of the six SC02
+                // The third index counts from ENUM_SC02_Lv_T, one slot for each of the six SC02
                 // items. An entry that does not parse is stored as 0.
-                m_usSC02[iTabIndex, i, (int)enu - 1549] = usValue;
+                m_usSC02[iTabIndex, i, enu - ENUM_PARAMETER.ENUM_SC02_Lv_T] = usValue;
             }
             break;
 
@@ -459,7 +458,7 @@ namespace SWL90_UT3
             for (int i = 0; i < m_iMaxChildNumber && i + 1 < stArrayData.Length; i++)
             {
                 // Sensor names go into row 7 starting from column 0.
-                m_DataGridView[iTabIndex][i, 7].Value = stArrayData[i + 1];
+                m_DataGridView[iTabIndex][i, (int)DataGridViewRowEnum.ENUM_SENSOR_NAME].Value = stArrayData[i + 1];
             }
             break;
 
@@ -476,45 +475,45 @@ namespace SWL90_UT3
         case ENUM_PARAMETER.ENUM_PL3:
         default:
 #region 拡張計測単位に検索
-        // Only values between ENUM_P201_Unid and 1330 are decoded as extended-unit settings.
+        // Only values between ENUM_P201_Unid and ENUM_P264_ET are decoded as extended-unit settings.
         // Values outside both this range and the detail range are ignored.
         if (((int)ENUM_PARAMETER.ENUM_P201_Unid <= (int)enu)
-        &&  ((int)enu <= 1330))
+        &&  ((int)enu <= (int)ENUM_PARAMETER.ENUM_P264_ET))
         {
             //-----------------------------------------------------------------
             // 行列番号の算出
             //-----------------------------------------------------------------
             int iColPos;
 
-            // Extended-unit parameters are laid out in blocks of m_iRowErrorOutput values, one
-            // block per column, and columns start at 1. For example, if m_iRowErrorOutput is 20
-            // and enu is ENUM_P201_Unid + 43, then iColPos = 43 / 20 + 1 = 3 and iMod = 3.
-            iColPos = (((int)enu - (int)ENUM_PARAMETER.ENUM_P201_Unid) / m_iRowErrorOutput)+1;
+            // Extended-unit parameters are laid out in blocks of 20 values, one
+            // block per column, and columns start at 1. For example, if enu is
+            // ENUM_P201_Unid + 43, then iColPos = 43 / 20 + 1 = 3 and iMod = 3.
+            iColPos = (((int)enu - (int)ENUM_PARAMETER.ENUM_P201_Unid) / 20)+1;
 
             // 拡張計測単位の機能番号を取得
-            int iMod = ((int)enu - (int)ENUM_PARAMETER.ENUM_P201_Unid) % m_iRowErrorOutput;
+            int iMod = ((int)enu - (int)ENUM_PARAMETER.ENUM_P201_Unid) % 20;
 
             // Maps the value back into the first block, so a single switch handles every column.
-            ENUM_PARAMETER nEnum1 = (ENUM_PARAMETER)(iMod + (int)ENUM_PARAMETER.ENUM_P201_Unid);
+            ENUM_PARAMETER enuP201 = (ENUM_PARAMETER)(iMod + (int)ENUM_PARAMETER.ENUM_P201_Unid);
 
             //-----------------------------------------------------------------
             // 値の取得
             //-----------------------------------------------------------------
-            switch (nEnum1)
+            switch (enuP201)
             {
             case ENUM_PARAMETER.ENUM_P201_Unid:           // 機器番号が格納されいる
-                m_DataGridView[iTabIndex][iColPos, 8].Value = stArrayData[1];
+                m_DataGridView[iTabIndex][iColPos, (int)DataGridViewRowEnum.ENUM_ERROR1SYSTEM_NAME].Value = stArrayData[1];
                 break;
 
             case ENUM_PARAMETER.ENUM_P201_id1:           // 通信方式
-                m_DataGridView[iTabIndex][iColPos, 6].Value = stArrayData[1];
+                m_DataGridView[iTabIndex][iColPos, (int)DataGridViewRowEnum.ENUM_FTID].Value = stArrayData[1];
                 break;
 
             case ENUM_PARAMETER.ENUM_P201_id2:           // 機器番号(アドレス)
                 // Appends to the text written by ENUM_P201_id1 in the same cell. id1 must
                 // therefore arrive before id2, or id1 will replace the combined text. If the cell
                 // is still empty, the result is just this value.
-                m_DataGridView[iTabIndex][iColPos, 6].Value += stArrayData[1];
+                m_DataGridView[iTabIndex][iColPos, (int)DataGridViewRowEnum.ENUM_FTID].Value += stArrayData[1];
                 break;
 
             case ENUM_PARAMETER.ENUM_P201_b:           // 物理ビット操作数
@@ -543,12 +542,12 @@ namespace SWL90_UT3
                 // sets the relay count to its position plus one (HoP1 gives 1, HoP5 gives 5), so
                 // the last such hop stored wins. Hops that are zero, negative or not numeric leave
                 // the count unchanged.
-                m_strRelay15Number[iTabIndex, iColPos, nEnum1 - ENUM_PARAMETER.ENUM_P201_HoP1] = stArrayData[1];
+                m_strRelay15Number[iTabIndex, iColPos, enuP201 - ENUM_PARAMETER.ENUM_P201_HoP1] = stArrayData[1];
 
-                int iGid10 = 0;
-                if (int.TryParse(stArrayData[1], out iGid10) && iGid10 > 0)
+                int iHop = 0;
+                if (int.TryParse(stArrayData[1], out iHop) && iHop > 0)
                 {
-                    m_strRelayNumber[iTabIndex, iColPos] = (nEnum1 - ENUM_PARAMETER.ENUM_P201_HoP1 + 1).ToString();
+                    m_strRelayNumber[iTabIndex, iColPos] = (enuP201 - ENUM_PARAMETER.ENUM_P201_HoP1 + 1).ToString();
                 }
                 break;
 
@@ -570,19 +569,19 @@ namespace SWL90_UT3
                 // other model text is shown as received.
                 if (stArrayData[1] == SWL31_UT.ResourcesDat.Instance.GetResource("SWL90_R4ML_SLAVE_RELAY_STATION"))
                 {
-                    m_DataGridView[iTabIndex][iColPos, 9].Value = m_strR4ML;
+                    m_DataGridView[iTabIndex][iColPos, (int)DataGridViewRowEnum.ENUM_SENSOR_NO].Value = m_strR4ML;
                 }
                 else if (stArrayData[1] == SWL31_UT.ResourcesDat.Instance.GetResource("SWL90_TH1_SLAVE_RELAY_STATION"))
                 {
-                    m_DataGridView[iTabIndex][iColPos, 9].Value = m_strSN001_Router;
+                    m_DataGridView[iTabIndex][iColPos, (int)DataGridViewRowEnum.ENUM_SENSOR_NO].Value = m_strSN001_Router;
                 }
                 else if (stArrayData[1] == SWL31_UT.ResourcesDat.Instance.GetResource("SWL90_TH1_SLAVE"))
                 {
-                    m_DataGridView[iTabIndex][iColPos, 9].Value = m_strSN001_EndDevice;
+                    m_DataGridView[iTabIndex][iColPos, (int)DataGridViewRowEnum.ENUM_SENSOR_NO].Value = m_strSN001_EndDevice;
                 }
                 else
                 {
-                    m_DataGridView[iTabIndex][iColPos, 9].Value = stArrayData[1];
+                    m_DataGridView[iTabIndex][iColPos, (int)DataGridViewRowEnum.ENUM_SENSOR_NO].Value = stArrayData[1];
                 }
                 break;
 
@@ -611,28 +610,28 @@ namespace SWL90_UT3
 
 #region 拡張計測詳細設定
         else if (((int)ENUM_PARAMETER.ENUM_P3n3_no <= (int)enu)
-             &&  ((int)enu <= 1544))
+             &&  ((int)enu <= (int)ENUM_PARAMETER.ENUM_P508_ch4_oG))
         {
             //-----------------------------------------------------------------
             // 番号、行列番号の算出
             //-----------------------------------------------------------------
             // 拡張計測単位の機能番号を取得
-            int iMod = ((int)enu - (int)ENUM_PARAMETER.ENUM_P3n3_no) / m_iRowEtherNet;
+            int iDevice = ((int)enu - (int)ENUM_PARAMETER.ENUM_P3n3_no) / 23;
 
             // 拡張計測単位の詳細番号
-            int iMod2 = ((int)enu - (int)ENUM_PARAMETER.ENUM_P3n3_no) - (iMod*m_iRowEtherNet);
+            int iDetail = ((int)enu - (int)ENUM_PARAMETER.ENUM_P3n3_no) - (iDevice*23);
 
             // 拡張計測表示行列用の数値
-            int iColPos = iMod;
+            int iColPos = iDevice;
 
             //-----------------------------------------------------------------
             // 値の取得
             //-----------------------------------------------------------------
-            switch(iMod2 + (int)ENUM_PARAMETER.ENUM_P3n3_no)
+            switch(iDetail + (int)ENUM_PARAMETER.ENUM_P3n3_no)
             {
-            // The detail block is split into groups of m_iRowEtherNet values: the quotient gives
-            // the column and the remainder gives the detail item. For example, if m_iRowEtherNet
-            // is 30 and the offset from ENUM_P3n3_no is 65, the column is 2 and the item is 5.
+            // The detail block is split into groups of 23 values: the quotient gives
+            // the column and the remainder gives the detail item. For example, if
+            // the offset from ENUM_P3n3_no is 51, the column is 2 and the item is 5.
             // Unlike the ENUM_P201 block, the column here starts at 0.
             case (int)ENUM_PARAMETER.ENUM_P3n3_no:
                 for (int i = 1; i < m_iMaxChildNumber; i++)

@@ -133,7 +133,7 @@ namespace SWL90_UT3
 				strSelectedItem == m_strSN001_EndDeviceSystem)
 			{
 				// デバイスタイプ
-				m_DataGridView[iTabNumber][iColumnNumber, 9].Value = strSelectedItem;
+				m_DataGridView[iTabNumber][iColumnNumber, m_iRowServiceType].Value = strSelectedItem;
 				// The system variants start at 4 words and the others at 2. These seeds are later
 				// overwritten by the recalculation at the end of this branch.
 				if (strSelectedItem == m_strSN001_RouterSystem ||
@@ -236,7 +236,7 @@ namespace SWL90_UT3
 				// 入出力信号遅延時間
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowIODelay].Value = "";
 				// パルスカウント設定ボタン
-				m_DataGridView[iTabNumber][iColumnNumber, 6].Value = "";
+				m_DataGridView[iTabNumber][iColumnNumber, m_iRowDeviceAddress].Value = "";
 				// 温度補正値の設定
 				if (m_DataGridView[iTabNumber][iColumnNumber, m_iRowTempOffset].Value == null)
 				{
@@ -284,7 +284,7 @@ namespace SWL90_UT3
 				strSelectedItem == m_strPL3_EndDevice)
 			{
 				// デバイスタイプ
-				m_DataGridView[iTabNumber][iColumnNumber, 9].Value = strSelectedItem;
+				m_DataGridView[iTabNumber][iColumnNumber, m_iRowServiceType].Value = strSelectedItem;
 				// 増設局数
 				dgvTextBoxCellTemp = new DataGridViewTextBoxCell();
 				// PL3 has no expansion stations, so this row is greyed exactly as it is for SN001.
@@ -320,7 +320,7 @@ namespace SWL90_UT3
 				dgvButtonCellTemp3 = new DataGridViewButtonCell();
 				dgvButtonCellTemp3.Value = ResourcesDat.Instance.GetResource("COLLATION_RADIO");
 				dgvButtonCellTemp3.Style.BackColor = this.button1.BackColor;
-				dgvButtonCellTemp3.Style.SelectionBackColor = dgvButtonCellTemp2.Style.BackColor;
+				dgvButtonCellTemp3.Style.SelectionBackColor = dgvButtonCellTemp3.Style.BackColor;
 				m_DataGridView[iTabNumber][iColumnNumber, 2] = dgvButtonCellTemp3;
 				// 温度補正値の設定
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowTempOffset].Value = "";
@@ -442,7 +442,7 @@ namespace SWL90_UT3
 			else if (strSelectedItem == m_strR4ML)
 			{
 				// デバイスタイプ
-				m_DataGridView[iTabNumber][iColumnNumber, 9].Value = this.m_strR4ML;
+				m_DataGridView[iTabNumber][iColumnNumber, m_iRowServiceType].Value = this.m_strR4ML;
 				// 増設局数
 				dgvButtonCellTemp5 = new DataGridViewButtonCell();
 				// Only R4ML gets the expansion station button. SN001 and PL3 grey this row
@@ -475,7 +475,7 @@ namespace SWL90_UT3
 				dgvButtonCellTemp3 = new DataGridViewButtonCell();
 				dgvButtonCellTemp3.Value = ResourcesDat.Instance.GetResource("COLLATION_RADIO");
 				dgvButtonCellTemp3.Style.BackColor = this.button1.BackColor;
-				dgvButtonCellTemp3.Style.SelectionBackColor = dgvButtonCellTemp2.Style.BackColor;
+				dgvButtonCellTemp3.Style.SelectionBackColor = dgvButtonCellTemp3.Style.BackColor;
 				m_DataGridView[iTabNumber][iColumnNumber, 2] = dgvButtonCellTemp3;
 				// 温度補正値の設定
 				m_DataGridView[iTabNumber][iColumnNumber, m_iRowTempOffset].Value = "";

@@ -234,9 +234,9 @@ namespace SWL90_UT3
                     // hold these indices.
                     usUtilityP100[0] = usTargetP100[0];
                     usUtilityP100[1] = usTargetP100[1];
-                    usUtilityP100[m_iRowOffset4] = usTargetP100[m_iRowOffset4];
-                    usUtilityP100[m_iRowIODelay] = usTargetP100[m_iRowIODelay];
-                    usUtilityP100[m_iRowWrittenTimer] = usTargetP100[m_iRowWrittenTimer];
+                    usUtilityP100[33] = usTargetP100[33];
+                    usUtilityP100[34] = usTargetP100[34];
+                    usUtilityP100[35] = usTargetP100[35];
                 }
             }
             else
@@ -317,7 +317,7 @@ namespace SWL90_UT3
         /// <summary>
         /// Same as above for ulong: anything that does not parse gives 0.
         /// </summary>
-        private ulong us_string2ulong(string strValue)
+        private ulong ul_string2ulong(string strValue)
         {
             ulong usValue = 0;
 
@@ -329,7 +329,7 @@ namespace SWL90_UT3
         /// Decodes ASCII hex pairs into bytes: iLen output bytes need 2*iLen input bytes, e.g. "1A"
         /// gives 0x1A.
         /// </summary>
-        private byte[] vConvertTobyte4(byte[] bRecieveBuffer, int iLen)
+        private byte[] byConvertTobyte4(byte[] bRecieveBuffer, int iLen)
         {
             byte[] szText = new byte[iLen];
             int i = 0;
@@ -341,8 +341,7 @@ namespace SWL90_UT3
 
                 // Each byte is treated as one character, so only single-byte ASCII hex digits
                 // decode correctly.
-                char strBuf1 = (char)bRecieveBuffer[j++];
-                strData = strBuf1.ToString();
+                strData = ((char)bRecieveBuffer[j++]).ToString();
                 strData += ((char)bRecieveBuffer[j++]).ToString();
                 try
                 {
@@ -369,40 +368,39 @@ namespace SWL90_UT3
             {
                 iValue[i] = 0;
             }
-            // Several m_iRow* constants are used here as word indices into P100, not as grid rows.
             iValue[0] = us_string2ushort(m_DataGridView[iCh][iChild, m_iRowBitNumber].Value.ToString());
             iValue[1] = us_string2ushort(m_DataGridView[iCh][iChild, m_iRowWordNumber].Value.ToString());
             iValue[4] = us_string2ushort(m_ComboBoxGroupNumber[iCh].Text);
             iValue[7] = (ushort)m_ComboBoxMode[iCh].SelectedIndex;
             iValue[8] = (ushort)(m_ComboBoxUsedFreqCh[iCh].SelectedIndex + 1);
             // These three words are all filled from the same frequency combo box.
-            iValue[m_iRowIndividualSet] = us_string2ushort(m_ComboBoxUsedFreq[iCh, 0].Text);
-            iValue[m_iRowOperation] = us_string2ushort(m_ComboBoxUsedFreq[iCh, 0].Text);
-            iValue[m_iRowBitNumber] = us_string2ushort(m_ComboBoxUsedFreq[iCh, 0].Text);
+            iValue[10] = us_string2ushort(m_ComboBoxUsedFreq[iCh, 0].Text);
+            iValue[11] = us_string2ushort(m_ComboBoxUsedFreq[iCh, 0].Text);
+            iValue[12] = us_string2ushort(m_ComboBoxUsedFreq[iCh, 0].Text);
             // Per-child values come from m_usP199 and the three m_usP121_Ad entries; m_usP198 is
             // per tab.
-            iValue[m_iRowSendInterval] = m_usP199[iCh, iChild];
-            iValue[m_iRowOutputErec] = m_usP121_Ad[iCh, 0];
-            iValue[m_iRowErrorData] = m_usP121_Ad[iCh, 1];
-            iValue[m_iRowErrorOutput] = m_usP121_Ad[iCh, 2];
-            iValue[m_iRowHumidOffset] = m_usP198[iCh];
+            iValue[29] = m_usP199[iCh, iChild];
+            iValue[18] = m_usP121_Ad[iCh, 0];
+            iValue[19] = m_usP121_Ad[iCh, 1];
+            iValue[20] = m_usP121_Ad[iCh, 2];
+            iValue[31] = m_usP198[iCh];
 
             //小中継機
             switch (m_DataGridView[iCh][iChild, m_iRowOutputErec].Value.ToString())
             {
                 // Text other than 1mW, 10mW or 20mW leaves this word at 0, the same as 1mW.
                 case "1mW":
-                    iValue[m_iRowBitInputAddress] = 0;
+                    iValue[14] = 0;
                     break;
                 case "10mW":
-                    iValue[m_iRowBitInputAddress] = 1;
+                    iValue[14] = 1;
                     break;
                 case "20mW":
-                    iValue[m_iRowBitInputAddress] = 2;
+                    iValue[14] = 2;
                     break;
             }
 
-            iValue[m_iRowBitOutputAddress] = us_string2ushort(m_ComboBoxMaxRelay[iCh].Text);
+            iValue[15] = us_string2ushort(m_ComboBoxMaxRelay[iCh].Text);
 
             //格納異常動作
             if (m_DataGridView[iCh][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE"))
@@ -429,7 +427,7 @@ namespace SWL90_UT3
             // values of 6553.6 or more do not fit a ushort.
             if (double.TryParse(m_DataGridView[iCh][iChild, m_iRowErrorTimeout].Value.ToString(), out dData))
             {
-                iValue[m_iRowWordOutputAddress] = (ushort)(dData * 10);
+                iValue[17] = (ushort)(dData * 10);
             }
 
             //自局IPアドレス
@@ -455,10 +453,10 @@ namespace SWL90_UT3
             // at 0.
             if (bRet1)
             {
-                iValue[m_iRowErrorTimeout] = usSelfIpAddress[0];
-                iValue[m_iRowError2Timeout] = usSelfIpAddress[1];
-                iValue[m_iRowEtherNet] = usSelfIpAddress[2];
-                iValue[m_iRowRootSet] = usSelfIpAddress[3];
+                iValue[21] = usSelfIpAddress[0];
+                iValue[22] = usSelfIpAddress[1];
+                iValue[23] = usSelfIpAddress[2];
+                iValue[24] = usSelfIpAddress[3];
             }
 
             //自局ポート番号
@@ -466,7 +464,7 @@ namespace SWL90_UT3
             // Unlike the other fields, this conversion has no try block, so an empty or
             // out-of-range port throws out of the method.
             usSelfPort = Convert.ToUInt16(m_strSelfPortNumber[iCh], 10);
-            iValue[m_iRowTempOffset] = usSelfPort;
+            iValue[30] = usSelfPort;
 
             ushort[] usSubNetMask = new ushort[4];
             bool bRet2 = true;
@@ -504,10 +502,10 @@ namespace SWL90_UT3
             }
             if (bRet2)
             {
-                iValue[m_iRowPurseCount] = usSubNetMask[0];
-                iValue[m_iRowDeviceLayout] = usSubNetMask[1];
-                iValue[m_iRowGPS_Set] = usSubNetMask[2];
-                iValue[m_iRowIncNumber] = usSubNetMask[3];
+                iValue[25] = usSubNetMask[0];
+                iValue[26] = usSubNetMask[1];
+                iValue[27] = usSubNetMask[2];
+                iValue[28] = usSubNetMask[3];
             }
 
             //伝送方式
@@ -515,29 +513,29 @@ namespace SWL90_UT3
             {
                 // System type maps to 0 to 3; unknown text falls back to 0, the same as the first
                 // legacy type.
-                iValue[m_iRowOffset3] = 0;
+                iValue[32] = 0;
             }
             else if (m_comboBoxSystemType[iCh].Text == m_strLegacyType2)
             {
-                iValue[m_iRowOffset3] = 1;
+                iValue[32] = 1;
             }
             else if (m_comboBoxSystemType[iCh].Text == m_strSensorType)
             {
-                iValue[m_iRowOffset3] = 2;
+                iValue[32] = 2;
             }
             else if (m_comboBoxSystemType[iCh].Text == m_strSensorType2)
             {
-                iValue[m_iRowOffset3] = 3;
+                iValue[32] = 3;
             }
             else
             {
-                iValue[m_iRowOffset3] = 0;
+                iValue[32] = 0;
             }
 
             // Decimal-to-ushort casts throw if a control's value is outside 0..65535.
-            iValue[m_iRowOffset4] = (ushort)m_numericUpDownConnectCount[iCh].Value;
-            iValue[m_iRowIODelay] = (ushort)m_NumericUpDownSendRetry[iCh].Value;
-            iValue[m_iRowWrittenTimer] = (ushort)m_NumericUpDownParentSendInterval[iCh, 1].Value;
+            iValue[33] = (ushort)m_numericUpDownConnectCount[iCh].Value;
+            iValue[34] = (ushort)m_NumericUpDownSendRetry[iCh].Value;
+            iValue[35] = (ushort)m_NumericUpDownParentSendInterval[iCh, 1].Value;
             iValue[37] = (ushort)m_NumericUpDownDelayTimer[iCh].Value;
 
             try
@@ -567,7 +565,7 @@ namespace SWL90_UT3
 
         private ushort[] usGetUtilityP200(int iDammy)
         {
-            // The P200 block has 64 child records of stride m_iRowBitOutputAddress, followed by
+            // The P200 block has 64 child records of stride 15, followed by
             // fixed words such as 1486 and 1985 + i, all inside 2084 words.
             ushort[] iValue = new ushort[2084];
             int iCh;
@@ -579,10 +577,10 @@ namespace SWL90_UT3
                 // filled from the grid.
                 if (m_NumericUpDownFreqGroup[iCh].Value == i)
                 {
-                    iValue[i * m_iRowBitOutputAddress] = 0;
-                    iValue[i * m_iRowBitOutputAddress + 3] = 0;
-                    iValue[i * m_iRowBitOutputAddress + 4] = 0;
-                    iValue[i * m_iRowBitOutputAddress + 5] = 0;
+                    iValue[i * 15] = 0;
+                    iValue[i * 15 + 3] = 0;
+                    iValue[i * 15 + 4] = 0;
+                    iValue[i * 15 + 5] = 0;
                 }
                 else
                 {
@@ -592,14 +590,14 @@ namespace SWL90_UT3
                     {
                         if (ushort.TryParse(m_DataGridView[iCh][i + 1, Form1.m_iRowBitNumber].Value.ToString(), out usInput))
                         {
-                            iValue[i * m_iRowBitOutputAddress + 3] = usInput;
+                            iValue[i * 15 + 3] = usInput;
                         }
                     }
                     if (m_DataGridView[iCh][i + 1, m_iRowWordNumber].Value != null)
                     {
                         if (ushort.TryParse(m_DataGridView[iCh][i + 1, Form1.m_iRowWordNumber].Value.ToString(), out usInput))
                         {
-                            iValue[i * m_iRowBitOutputAddress + 4] = usInput;
+                            iValue[i * 15 + 4] = usInput;
                         }
                     }
 
@@ -607,13 +605,13 @@ namespace SWL90_UT3
                     {
                         if (m_DataGridView[iCh][i + 1, Form1.m_iRowOperation].Value.ToString() == ResourcesDat.Instance.GetResource("RESERVED_STATION"))
                         {
-                            iValue[i * m_iRowBitOutputAddress + 5] = 0;
-                            iValue[i * m_iRowBitOutputAddress + Form1.m_iRowOperation] = 1;
+                            iValue[i * 15 + 5] = 0;
+                            iValue[i * 15 + 11] = 1;
                         }
                         else
                         {
-                            iValue[i * m_iRowBitOutputAddress + 5] = 0;
-                            iValue[i * m_iRowBitOutputAddress + Form1.m_iRowOperation] = 0;
+                            iValue[i * 15 + 5] = 0;
+                            iValue[i * 15 + 11] = 0;
                         }
                     }
 
@@ -636,7 +634,7 @@ namespace SWL90_UT3
                             usFreqCh = 0;
                         }
                     }
-                    iValue[i * m_iRowBitOutputAddress] = usFreqCh;
+                    iValue[i * 15] = usFreqCh;
                 }
 
                 //データ間欠
@@ -654,8 +652,8 @@ namespace SWL90_UT3
                     }
 
                 }
-                iValue[i * m_iRowBitOutputAddress + 1] = (ushort)((ulData >> 16) & 0xffff);
-                iValue[i * m_iRowBitOutputAddress + 2] = (ushort)(ulData & 0xffff);
+                iValue[i * 15 + 1] = (ushort)((ulData >> 16) & 0xffff);
+                iValue[i * 15 + 2] = (ushort)(ulData & 0xffff);
 
 
                 //----------使用ch
@@ -679,34 +677,34 @@ namespace SWL90_UT3
                                     usFreqCh = 0;
                                     if (m_DataGridView[iCh][usGetOtherCh, 8].Value != null)
                                     {
-                                        if (ushort.TryParse(m_DataGridView[iCh][(int)usGetOtherCh, 8].Value.ToString(), out usFreqCh))
+                                        if (ushort.TryParse(m_DataGridView[iCh][usGetOtherCh, 8].Value.ToString(), out usFreqCh))
                                         {
-                                            iValue[i * m_iRowBitOutputAddress + 6 + j] = usFreqCh;
+                                            iValue[i * 15 + 6 + j] = usFreqCh;
                                         }
                                         else
                                         {
-                                            iValue[i * m_iRowBitOutputAddress + 6 + j] = 0;
+                                            iValue[i * 15 + 6 + j] = 0;
                                         }
                                     }
                                     else
                                     {
-                                        iValue[i * m_iRowBitOutputAddress + 6 + j] = 0;
+                                        iValue[i * 15 + 6 + j] = 0;
                                     }
                                 }
                                 else
                                 {
-                                    iValue[i * m_iRowBitOutputAddress + 6 + j] = 0;
+                                    iValue[i * 15 + 6 + j] = 0;
                                 }
 
                             }
                             else
                             {
-                                iValue[i * m_iRowBitOutputAddress + 6 + j] = 0;
+                                iValue[i * 15 + 6 + j] = 0;
                             }
                         }
                         else
                         {
-                            iValue[i * m_iRowBitOutputAddress + 6 + j] = 0;
+                            iValue[i * 15 + 6 + j] = 0;
                         }
                     }
                 }
@@ -737,7 +735,7 @@ namespace SWL90_UT3
                     {
                         ushort usTotalSeconds;
                         usTotalSeconds = (ushort)(usSetValue1 * 60 + usSetValue2);
-                        iValue[i * m_iRowBitOutputAddress + m_iRowWordNumber] = usTotalSeconds;
+                        iValue[i * 15 + 13] = usTotalSeconds;
                     }
                 }
 
@@ -765,16 +763,14 @@ namespace SWL90_UT3
                     }
                     else if (m_DataGridView[iCh][i + 1, 9].Value.ToString() == m_strPL3_Router)
                     {
-                        // The PL3 codes are taken from the m_iRow* constants' values, not written
-                        // as literals.
-                        usPhisicalType = m_iRowOperation;
+                        usPhisicalType = 11;
                     }
                     else if (m_DataGridView[iCh][i + 1, 9].Value.ToString() == m_strPL3_EndDevice)
                     {
-                        usPhisicalType = m_iRowIndividualSet;
+                        usPhisicalType = 10;
                     }
                 }
-                iValue[i * m_iRowBitOutputAddress + m_iRowBitInputAddress] = usPhisicalType;
+                iValue[i * 15 + 14] = usPhisicalType;
 
                 //ランクタイムアウト
                 if (m_DataGridView[iCh][i + 1, m_iRowError2Timeout].Value != null)
@@ -803,9 +799,9 @@ namespace SWL90_UT3
 
         private ushort[] usGetUtilityP400(int iDammy)
         {
-            // The P400 length equals the value of m_iRowOffset3, and every index written below
-            // must be smaller than it.
-            ushort[] iValue = new ushort[m_iRowOffset3];
+            // The P400 block has 32 words, and every index written below must be smaller
+            // than that.
+            ushort[] iValue = new ushort[32];
             int iCh = tabControl1.SelectedIndex;
 
             for (int i = 0; i < 4; i++)
@@ -866,7 +862,7 @@ namespace SWL90_UT3
             try
             {
                 uValue = Convert.ToUInt16(m_strCPUManageTimer[iCh], 10);
-                iValue[m_iRowOperation] = uValue;
+                iValue[11] = uValue;
             }
             catch
             {
@@ -875,7 +871,7 @@ namespace SWL90_UT3
             try
             {
                 uValue = Convert.ToUInt16(m_strEthernetTimeOut[iCh], 10);
-                iValue[m_iRowErrorTimeout] = uValue;
+                iValue[21] = uValue;
             }
             catch
             {
@@ -884,7 +880,7 @@ namespace SWL90_UT3
             try
             {
                 uValue = Convert.ToUInt16(m_strProtocol[iCh], 10);
-                iValue[m_iRowError2Timeout] = uValue;
+                iValue[22] = uValue;
             }
             catch
             {
@@ -896,11 +892,11 @@ namespace SWL90_UT3
                 // other kind stores 0 and parses it as hex.
                 case "D":
                 case "M":
-                    iValue[m_iRowBitNumber] = 10;
+                    iValue[12] = 10;
                     try
                     {
                         uValue = Convert.ToUInt16(m_strBitInputNo[iCh], 10);
-                        iValue[m_iRowWordNumber] = uValue;
+                        iValue[13] = uValue;
                     }
                     catch
                     {
@@ -908,11 +904,11 @@ namespace SWL90_UT3
                     }
                     break;
                 default:
-                    iValue[m_iRowBitNumber] = 0;
+                    iValue[12] = 0;
                     try
                     {
                         uValue = Convert.ToUInt16(m_strBitInputNo[iCh], 16);
-                        iValue[m_iRowWordNumber] = uValue;
+                        iValue[13] = uValue;
                     }
                     catch
                     {
@@ -924,11 +920,11 @@ namespace SWL90_UT3
             {
                 case "D":
                 case "M":
-                    iValue[m_iRowBitInputAddress] = 10;
+                    iValue[14] = 10;
                     try
                     {
                         uValue = Convert.ToUInt16(m_strBitOutputNo[iCh], 10);
-                        iValue[m_iRowBitOutputAddress] = uValue;
+                        iValue[15] = uValue;
                     }
                     catch
                     {
@@ -936,11 +932,11 @@ namespace SWL90_UT3
                     }
                     break;
                 default:
-                    iValue[m_iRowBitInputAddress] = 0;
+                    iValue[14] = 0;
                     try
                     {
                         uValue = Convert.ToUInt16(m_strBitOutputNo[iCh], 16);
-                        iValue[m_iRowBitOutputAddress] = uValue;
+                        iValue[15] = uValue;
                     }
                     catch
                     {
@@ -954,7 +950,7 @@ namespace SWL90_UT3
                 // fails to parse.
                 iValue[16] = 10;
                 uValue = Convert.ToUInt16(m_strWordInputNo[iCh], 10);
-                iValue[m_iRowWordOutputAddress] = uValue;
+                iValue[17] = uValue;
             }
             catch
             {
@@ -962,9 +958,9 @@ namespace SWL90_UT3
             }
             try
             {
-                iValue[m_iRowOutputErec] = 10;
+                iValue[18] = 10;
                 uValue = Convert.ToUInt16(m_strWordOutputNo[iCh], 10);
-                iValue[m_iRowErrorData] = uValue;
+                iValue[19] = uValue;
             }
             catch
             {
@@ -972,9 +968,9 @@ namespace SWL90_UT3
             }
             try
             {
-                iValue[m_iRowEtherNet] = 10;
+                iValue[23] = 10;
                 uValue = Convert.ToUInt16(m_strRouteOutputNo[iCh], 10);
-                iValue[m_iRowRootSet] = uValue;
+                iValue[24] = uValue;
             }
             catch
             {
@@ -982,9 +978,9 @@ namespace SWL90_UT3
             }
             try
             {
-                iValue[m_iRowGPS_Set] = 10;
+                iValue[27] = 10;
                 uValue = Convert.ToUInt16(m_strSystemRegionOutputNo[iCh], 10);
-                iValue[m_iRowIncNumber] = uValue;
+                iValue[28] = uValue;
             }
             catch
             {
@@ -992,9 +988,9 @@ namespace SWL90_UT3
             }
             try
             {
-                iValue[m_iRowPurseCount] = 10;
+                iValue[25] = 10;
                 uValue = Convert.ToUInt16(m_strSystemRegionInputNo[iCh], 10);
-                iValue[m_iRowDeviceLayout] = uValue;
+                iValue[26] = uValue;
             }
             catch
             {
@@ -1004,7 +1000,7 @@ namespace SWL90_UT3
             {
                 //定周期通信周期
                 uValue = (ushort)m_dCommunicationPeriod[iCh];
-                iValue[m_iRowSendInterval] = uValue;
+                iValue[29] = uValue;
             }
             catch
             {
@@ -1017,7 +1013,7 @@ namespace SWL90_UT3
                 //定周期通信設定周期(秒)
                 ushort usSecond = (ushort)m_dCommunicationIntervalSecond[iCh];
                 // Stored in total seconds, e.g. 2 min 5 s gives 125.
-                iValue[m_iRowTempOffset] = (ushort)(uValue * 60 + usSecond);
+                iValue[30] = (ushort)(uValue * 60 + usSecond);
             }
             catch
             {
@@ -1028,60 +1024,60 @@ namespace SWL90_UT3
 
         private ushort[] usGetUtilityP500(int iColumn)
         {
-            // The P500 block holds 8 extension slots of stride m_iRowErrorData, with the used-slot
+            // The P500 block holds 8 extension slots of stride 19, with the used-slot
             // count at word 152.
             ushort[] iValue = new ushort[153];
             int iCh;
             iCh = tabControl1.SelectedIndex;
             // Slots from the extension count on are marked unused (0), and every other slot is
-            // counted in byUseCount.
-            int byIndex = Convert.ToInt32(m_strIncreaseNumber[iCh, iColumn]);
-            ushort byUseCount = 0;
+            // counted in usUseCount.
+            int iNum = Convert.ToInt32(m_strIncreaseNumber[iCh, iColumn]);
+            ushort usUseCount = 0;
             for (int i = 0; i < 8; i++)
             {
-                if (i >= byIndex)
+                if (i >= iNum)
                 {
-                    iValue[i * m_iRowErrorData] = 0;
+                    iValue[i * 19] = 0;
                 }
                 else
                 {
-                    byUseCount++;
+                    usUseCount++;
 
                     if (m_strIncreaseDetail[iCh, iColumn, i, 0] == ResourcesDat.Instance.GetResource("AD4_POINT_UNIT"))
                     {
-                        // AD 4-point units are coded with the value of m_iRowOperation; every
+                        // AD 4-point units are coded as 11; every
                         // other unit type is coded as 1.
-                        iValue[i * m_iRowErrorData] = m_iRowOperation;
+                        iValue[i * 19] = 11;
                     }
                     else
                     {
-                        iValue[i * m_iRowErrorData] = 1;
+                        iValue[i * 19] = 1;
                     }
                 }
                 //収録条件
                 if (m_strIncreaseDetail[iCh, iColumn, i, 1] == ResourcesDat.Instance.GetResource("RESERVED_STATION"))
                 {
-                    iValue[i * m_iRowErrorData + 1] = 1;
+                    iValue[i * 19 + 1] = 1;
                 }
                 else
                 {
-                    iValue[i * m_iRowErrorData + 1] = 0;
+                    iValue[i * 19 + 1] = 0;
                 }
 
                 // Reads detail index 2, while the layout arrays elsewhere keep only 2 entries per
                 // slot.
                 if (m_strIncreaseDetail[iCh, iColumn, i, 2] == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE"))
                 {
-                    iValue[i * m_iRowErrorData + 2] = 0;
+                    iValue[i * 19 + 2] = 0;
                 }
                 else if (m_strIncreaseDetail[iCh, iColumn, i, 2] == ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE"))
                 {
-                    iValue[i * m_iRowErrorData + 2] = 1;
+                    iValue[i * 19 + 2] = 1;
                 }
                 else
                 {
                     // Anything other than clear or hold, including an empty value, is coded as 2.
-                    iValue[i * m_iRowErrorData + 2] = 2;
+                    iValue[i * 19 + 2] = 2;
                 }
 
                 //アナログ設定
@@ -1092,66 +1088,66 @@ namespace SWL90_UT3
                         case "ON":
                             // Each of the 4 analog channels takes 4 words: enable, range,
                             // averaging mode, value.
-                            iValue[i * m_iRowErrorData + 3 + iloop * 4] = 1;
+                            iValue[i * 19 + 3 + iloop * 4] = 1;
                             break;
                         default:
-                            iValue[i * m_iRowErrorData + 3 + iloop * 4] = 0;
+                            iValue[i * 19 + 3 + iloop * 4] = 0;
                             break;
                     }
                     if (m_strADSetting[iCh, iColumn, i, iloop, 1] == "0-5V")
                     {
-                        iValue[i * m_iRowErrorData + 3 + iloop * 4 + 1] = 1;
+                        iValue[i * 19 + 3 + iloop * 4 + 1] = 1;
                     }
                     else if (m_strADSetting[iCh, iColumn, i, iloop, 1] == "1-5V")
                     {
-                        iValue[i * m_iRowErrorData + 3 + iloop * 4 + 1] = 2;
+                        iValue[i * 19 + 3 + iloop * 4 + 1] = 2;
                     }
                     else if (m_strADSetting[iCh, iColumn, i, iloop, 1] == "0-20mA")
                     {
-                        iValue[i * m_iRowErrorData + 3 + iloop * 4 + 1] = 3;
+                        iValue[i * 19 + 3 + iloop * 4 + 1] = 3;
                     }
                     else if (m_strADSetting[iCh, iColumn, i, iloop, 1] == "4-20mA")
                     {
-                        iValue[i * m_iRowErrorData + 3 + iloop * 4 + 1] = 4;
+                        iValue[i * 19 + 3 + iloop * 4 + 1] = 4;
                     }
                     else if (m_strADSetting[iCh, iColumn, i, iloop, 1] == ResourcesDat.Instance.GetResource("USER_RANGE1"))
                     {
-                        iValue[i * m_iRowErrorData + 3 + iloop * 4 + 1] = 5;
+                        iValue[i * 19 + 3 + iloop * 4 + 1] = 5;
                     }
                     else if (m_strADSetting[iCh, iColumn, i, iloop, 1] == ResourcesDat.Instance.GetResource("USER_RANGE2"))
                     {
-                        iValue[i * m_iRowErrorData + 3 + iloop * 4 + 1] = 6;
+                        iValue[i * 19 + 3 + iloop * 4 + 1] = 6;
                     }
                     else
                     {
                         // An unknown range or averaging mode is coded as 0.
-                        iValue[i * m_iRowErrorData + 3 + iloop * 4 + 1] = 0;
+                        iValue[i * 19 + 3 + iloop * 4 + 1] = 0;
                     }
                     if (m_strADSetting[iCh, iColumn, i, iloop, 2] == ResourcesDat.Instance.GetResource("NUMBER_OF_TIMES_AVERAGE"))
                     {
-                        iValue[i * m_iRowErrorData + 3 + iloop * 4 + 2] = 1;
+                        iValue[i * 19 + 3 + iloop * 4 + 2] = 1;
                     }
                     else if (m_strADSetting[iCh, iColumn, i, iloop, 2] == ResourcesDat.Instance.GetResource("TIME_AVERAGE"))
                     {
-                        iValue[i * m_iRowErrorData + 3 + iloop * 4 + 2] = 2;
+                        iValue[i * 19 + 3 + iloop * 4 + 2] = 2;
                     }
                     else if (m_strADSetting[iCh, iColumn, i, iloop, 2] == ResourcesDat.Instance.GetResource("MOVING_AVERAGE"))
                     {
-                        iValue[i * m_iRowErrorData + 3 + iloop * 4 + 2] = 3;
+                        iValue[i * 19 + 3 + iloop * 4 + 2] = 3;
                     }
                     else
                     {
-                        iValue[i * m_iRowErrorData + 3 + iloop * 4 + 2] = 0;
+                        iValue[i * 19 + 3 + iloop * 4 + 2] = 0;
                     }
                     ushort usSetValue;
                     // There is no try here, so an empty or non-numeric setting throws out of the
                     // method.
                     usSetValue = Convert.ToUInt16(m_strADSetting[iCh, iColumn, i, iloop, 3]);
-                    iValue[i * m_iRowErrorData + 3 + iloop * 4 + 3] = usSetValue;
+                    iValue[i * 19 + 3 + iloop * 4 + 3] = usSetValue;
                 }
             }
             //使用数
-            iValue[152] = byUseCount;
+            iValue[152] = usUseCount;
             return iValue;
         }
 

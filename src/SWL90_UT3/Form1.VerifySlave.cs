@@ -19,32 +19,27 @@ namespace SWL90_UT3
 
             uint uiS = System.Convert.ToUInt32(m_strInitialValue[iTab, iColumn]);
             bReturistrS[0] = (byte)((uiS >> 0) & 0xff);
-            bReturistrS[1] = (byte)((uiS >> (int)8) & 0xff);
+            bReturistrS[1] = (byte)((uiS >> 8) & 0xff);
             bReturistrS[2] = (byte)((uiS >> (16)) & 0xff);
-            bReturistrS[3] = (byte)((uiS >>  m_iRowRootSet ) & 0xff);
+            bReturistrS[3] = (byte)((uiS >> 24) & 0xff);
 
             uiS = System.Convert.ToUInt32(m_strInitialValue2[iTab, iColumn]);
             bReturistrS[4] = (byte)((uiS >> 0) & 0xff);
-            bReturistrS[5] = (byte)((uiS >> (int)8) & 0xff);
+            bReturistrS[5] = (byte)((uiS >> 8) & 0xff);
             bReturistrS[6] = (byte)((uiS >> (16)) & 0xff);
-            bReturistrS[7] = (byte)((uiS >>  m_iRowRootSet ) & 0xff);
+            bReturistrS[7] = (byte)((uiS >> 24) & 0xff);
 
             uiS = System.Convert.ToUInt32(m_strInitialValue3[iTab, iColumn]);
             bReturistrS[8] = (byte)((uiS >> 0) & 0xff);
-            bReturistrS[9] = (byte)((uiS >> (int)8) & 0xff);
-            // Byte positions 10 and 11 of the third value come from m_iRowIndividualSet and
-            // m_iRowOperation rather than literals, so changing those row constants moves these
-            // bytes.
-            bReturistrS[ m_iRowIndividualSet ] = (byte)((uiS >> (16)) & 0xff);
-            bReturistrS[ m_iRowOperation ] = (byte)((uiS >>  m_iRowRootSet ) & 0xff);
+            bReturistrS[9] = (byte)((uiS >> 8) & 0xff);
+            bReturistrS[10] = (byte)((uiS >> (16)) & 0xff);
+            bReturistrS[11] = (byte)((uiS >> 24) & 0xff);
 
             return( bReturistrS );
         }
 
         /// <summary>
-        /// Builds the 39-word child parameter block for grid column iChild on the current tab. Many
-        /// slots are addressed by grid row constants, so a write later in the method overwrites an
-        /// earlier one whenever two constants share a value.
+        /// Builds the 39-word child parameter block for grid column iChild on the current tab.
         /// </summary>
         private ushort[] usGetUtilityP100Child(int iChild)
         {
@@ -66,21 +61,21 @@ namespace SWL90_UT3
             usReturistrS[4] = us_string2ushort( m_ComboBoxGroupNumber[iTab].Text );
             usReturistrS[7] = (ushort)m_ComboBoxMode[iTab].SelectedIndex;
             // All three slots take the same frequency text from the first used-frequency box.
-            usReturistrS[m_iRowIndividualSet] = us_string2ushort( m_ComboBoxUsedFreq[iTab, 0].Text );
-            usReturistrS[m_iRowOperation] = us_string2ushort( m_ComboBoxUsedFreq[iTab, 0].Text );
-            usReturistrS[m_iRowBitNumber] = us_string2ushort( m_ComboBoxUsedFreq[iTab, 0].Text );
-            usReturistrS[m_iRowError2Timeout] = m_usP199[iTab, iChild];
-            usReturistrS[m_iRowDeviceLayout] = m_usP198[iTab];
+            usReturistrS[10] = us_string2ushort( m_ComboBoxUsedFreq[iTab, 0].Text );
+            usReturistrS[11] = us_string2ushort( m_ComboBoxUsedFreq[iTab, 0].Text );
+            usReturistrS[12] = us_string2ushort( m_ComboBoxUsedFreq[iTab, 0].Text );
+            usReturistrS[22] = m_usP199[iTab, iChild];
+            usReturistrS[26] = m_usP198[iTab];
 
             // A power text other than the three listed leaves the slot at 0, the same code as 1mW.
             if( m_DataGridView[iTab][iChild, m_iRowOutputErec].Value.ToString() == "1mW"){
-                usReturistrS[m_iRowBitInputAddress] = (ushort)0;
+                usReturistrS[14] = (ushort)0;
             }else if( m_DataGridView[iTab][iChild, m_iRowOutputErec].Value.ToString() == "10mW"){
-                usReturistrS[m_iRowBitInputAddress] = (ushort)1;
+                usReturistrS[14] = (ushort)1;
             }else if( m_DataGridView[iTab][iChild, m_iRowOutputErec].Value.ToString() == "20mW"){
-                usReturistrS[m_iRowBitInputAddress] = (ushort)2;
+                usReturistrS[14] = (ushort)2;
             }
-            usReturistrS[m_iRowBitOutputAddress] =  us_string2ushort( m_ComboBoxMaxRelay[iTab].Text );
+            usReturistrS[15] =  us_string2ushort( m_ComboBoxMaxRelay[iTab].Text );
             if (m_DataGridView[iTab][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE")) {
                 usReturistrS[16] = (ushort)0;
             } else if (m_DataGridView[iTab][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE")) {
@@ -95,7 +90,7 @@ namespace SWL90_UT3
             {
                 // The timeout is stored in tenths and truncated. For example, "2.5" gives 25. Text
                 // that does not parse leaves the slot at 0.
-                usReturistrS[m_iRowWordOutputAddress] = (ushort)( dTimer * 10.0 ) ;
+                usReturistrS[17] = (ushort)( dTimer * 10.0 ) ;
             }
             try
             {
@@ -106,29 +101,29 @@ namespace SWL90_UT3
             }
             if( m_DataGridView[iTab][iChild, m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("LIVE_SIGNAL"))
             {
-                usReturistrS[m_iRowOutputErec] = (ushort)0;
+                usReturistrS[18] = (ushort)0;
             }else if( m_DataGridView[iTab][iChild, m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("A_CONTACT") ){
-                usReturistrS[m_iRowOutputErec] = (ushort)1;
+                usReturistrS[18] = (ushort)1;
             }
             else if( m_DataGridView[iTab][iChild, m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("B_CONTACT") ){
-                usReturistrS[m_iRowOutputErec] = (ushort)2;
+                usReturistrS[18] = (ushort)2;
             }
             if( m_DataGridView[iTab][iChild, m_iRowOperation].Value.ToString() == ResourcesDat.Instance.GetResource("NORMAL_STATION"))
              {
-                 usReturistrS[m_iRowErrorData] = (ushort)0;
+                 usReturistrS[19] = (ushort)0;
              }
              else if( m_DataGridView[iTab][iChild, m_iRowOperation].Value.ToString() == ResourcesDat.Instance.GetResource("RELAY_STATION") )
             {
-                 usReturistrS[m_iRowErrorData] = (ushort)1;
+                 usReturistrS[19] = (ushort)1;
              }
 
             if( m_comboBoxSystemType[iTab].Text == m_strSensorType){
-                 usReturistrS[m_iRowRootSet] = (ushort)2;
+                 usReturistrS[24] = (ushort)2;
              }
              else if( m_comboBoxSystemType[iTab].Text == m_strSensorType2){
-                 usReturistrS[m_iRowRootSet] = (ushort)3;
+                 usReturistrS[24] = (ushort)3;
              }else{
-                 usReturistrS[m_iRowRootSet] = (ushort)0;
+                 usReturistrS[24] = (ushort)0;
              }
 
              try
@@ -143,7 +138,7 @@ namespace SWL90_UT3
                 ushort usSendSpanSUM = (ushort)(usSendSpan0 * 100 + usSendSpan1);
                 if(2 == strSendSpanS.Length)
                 {
-                     usReturistrS[ m_iRowPurseCount ] = usSendSpanSUM ;
+                     usReturistrS[25] = usSendSpanSUM ;
                 }
              }catch{
              }
@@ -158,30 +153,30 @@ namespace SWL90_UT3
                     usRistrTimeM += (ushort)(usRistrTime / 60 * 100);
                 }
 
-                usReturistrS[ m_iRowGPS_Set ] = usRistrTimeM  ;
+                usReturistrS[27] = usRistrTimeM  ;
              } catch {
              }
             switch( m_strConfigPurseCount[iTab,iChild] ){
                 case "1":
-                    usReturistrS[ m_iRowErrorOutput ] = 1;
+                    usReturistrS[20] = 1;
                     break;
                 case "2":
-                    usReturistrS[ m_iRowErrorOutput ] = 2;
+                    usReturistrS[20] = 2;
                     break;
                 default:
-                    usReturistrS[ m_iRowErrorOutput ] = 0;
+                    usReturistrS[20] = 0;
                     break;
             }
 
             // These values are converted without a guard, so text that is not a number within 0 to
             // 65535 throws out of this method.
-            usReturistrS[ m_iRowErrorTimeout ] = System.Convert.ToUInt16(
+            usReturistrS[21] = System.Convert.ToUInt16(
                         m_strCountColumn[iTab,iChild] );
 
-            usReturistrS[ m_iRowEtherNet ] = System.Convert.ToUInt16(
+            usReturistrS[23] = System.Convert.ToUInt16(
                         m_strCountColumn2[iTab,iChild] );
 
-            usReturistrS[ m_iRowIncNumber ] = System.Convert.ToUInt16(
+            usReturistrS[28] = System.Convert.ToUInt16(
                         m_NumericUpDownSendRetry[iTab].Value.ToString() );
 
             // Parent station numbers are filled only in tree mode with one of the two sensor
@@ -204,14 +199,13 @@ namespace SWL90_UT3
                             usStationParentS[i] = 0;
                         }
                     }
-                    // The five parent numbers go into five consecutive slots from
-                    // m_iRowSendInterval, overwriting any value written earlier at those indexes.
+                    // The five parent numbers go into words 29 to 33.
                     for( int i = 0; i < 5; ++i ){
-                        usReturistrS[ i + m_iRowSendInterval ] = usStationParentS[i];
+                        usReturistrS[i + 29] = usStationParentS[i];
                     }
                 }
             }
-            usReturistrS[ m_iRowNumber ] = (ushort)( m_NumericUpDownDelayTimer[iTab].Value );
+            usReturistrS[36] = (ushort)( m_NumericUpDownDelayTimer[iTab].Value );
             try
             {
                 // Pulse widths must be decimal text. Invalid text leaves the slot at 0.
@@ -256,7 +250,7 @@ namespace SWL90_UT3
 
           /// <summary>
           /// Builds the 153-word block for the eight extension units of one column. Each unit takes
-          /// a stride of m_iRowErrorData words: three header words, then four channels of four
+          /// a stride of 19 words: three header words, then four channels of four
           /// words each.
           /// </summary>
           private ushort[] usGetUtilityP500Child( int iColumn )
@@ -271,27 +265,27 @@ namespace SWL90_UT3
               for( int i = 0; i < 8; ++i ){
 
                   if( i >= iNum ){
-                      usReturistrS[i * m_iRowErrorData + 0 ]  = 0;
+                      usReturistrS[i * 19 + 0 ]  = 0;
                    }else if( m_strIncreaseDetail[iTab,iColumn,i,0] == ResourcesDat.Instance.GetResource("AD4_POINT_UNIT") ){
-                      usReturistrS[i * m_iRowErrorData + 0 ]  = (ushort)m_iRowOperation;
+                      usReturistrS[i * 19 + 0 ]  = 11;
                   } else if (m_strIncreaseDetail[iTab, iColumn, i, 0] == ResourcesDat.Instance.GetResource("DIO16_POINT_UNIT")) {
-                      usReturistrS[i * m_iRowErrorData + 0] = (ushort)1;
+                      usReturistrS[i * 19 + 0] = (ushort)1;
                   }else{
-                      usReturistrS[i * m_iRowErrorData + 0 ]  = (ushort)( 1 );
+                      usReturistrS[i * 19 + 0 ]  = (ushort)( 1 );
                    }
 
                    if(  m_strIncreaseDetail[iTab,iColumn,i ,1] == ResourcesDat.Instance.GetResource("RESERVED_STATION") ){
-                       usReturistrS[i * m_iRowErrorData + 1 ]  = (ushort)1 ;
+                       usReturistrS[i * 19 + 1 ]  = (ushort)1 ;
                    }else{
-                       usReturistrS[i * m_iRowErrorData + 1 ]  = (ushort)0 ;
+                       usReturistrS[i * 19 + 1 ]  = (ushort)0 ;
                    }
 
                   if(  m_strIncreaseDetail[iTab,iColumn,i ,2] == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE") ){
-                       usReturistrS[i * m_iRowErrorData + 2] = (ushort)0 ;
+                       usReturistrS[i * 19 + 2] = (ushort)0 ;
                   }else if( m_strIncreaseDetail[iTab,iColumn,i ,2] == ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE")  ){
-                       usReturistrS[i * m_iRowErrorData + 2] = (ushort)1 ;
+                       usReturistrS[i * 19 + 2] = (ushort)1 ;
                   }else{
-                       usReturistrS[i * m_iRowErrorData + 2] = (ushort)2 ;
+                       usReturistrS[i * 19 + 2] = (ushort)2 ;
                    }
 
                   for( int j = 0; j < 4; ++j ){
@@ -299,46 +293,46 @@ namespace SWL90_UT3
                       // A channel enable value other than "ON" is sent as 0.
                       switch( strE ){
                           case "ON":
-                              usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 0] = 1;
+                              usReturistrS[ i * 19 + 3 + j * 4 + 0] = 1;
                               break;
                           case "OFF" :
-                              usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 0] = 0;
+                              usReturistrS[ i * 19 + 3 + j * 4 + 0] = 0;
                               break;
                           default:
-                              usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 0] = 0;
+                              usReturistrS[ i * 19 + 3 + j * 4 + 0] = 0;
                               break;
                       }
 
                       if( m_strADSetting[iTab, iColumn, i, j, 1 ] == "0-5V" ){
-                          usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 1] = 1;
+                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 1;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 1 ] == "1-5V" ){
-                          usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 1] = 2;
+                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 2;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 1 ] == "0-20mA" ){
-                          usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 1] = 3;
+                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 3;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 1 ] == "4-20mA" ){
-                          usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 1] = 4;
+                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 4;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 1 ] == ResourcesDat.Instance.GetResource("USER_RANGE1") ){
-                          usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 1] = 5;
+                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 5;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 1 ] == ResourcesDat.Instance.GetResource("USER_RANGE2") ){
-                          usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 1] = 6;
+                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 6;
                       }else{
-                          usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 1] = 0;
+                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 0;
                       }
 
                       if( m_strADSetting[iTab, iColumn, i, j, 2 ] == ResourcesDat.Instance.GetResource("NUMBER_OF_TIMES_AVERAGE") ){
-                          usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 2] = 1;
+                          usReturistrS[ i * 19 + 3 + j * 4 + 2] = 1;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 2 ] == ResourcesDat.Instance.GetResource("TIME_AVERAGE") ){
-                          usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 2] = 2;
+                          usReturistrS[ i * 19 + 3 + j * 4 + 2] = 2;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 2 ] == ResourcesDat.Instance.GetResource("MOVING_AVERAGE") ){
-                          usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 2] = 3;
+                          usReturistrS[ i * 19 + 3 + j * 4 + 2] = 3;
                       }else{
-                          usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 2] = 0;
+                          usReturistrS[ i * 19 + 3 + j * 4 + 2] = 0;
                       }
 
                       // The fourth channel word is converted without a guard, so non-numeric text
                       // throws out of the method. A null string gives 0.
                       ushort usS = System.Convert.ToUInt16( m_strADSetting[iTab, iColumn, i, j, 3] );
-                      usReturistrS[ i * m_iRowErrorData + 3 + j * 4 + 3] = usS;
+                      usReturistrS[ i * 19 + 3 + j * 4 + 3] = usS;
                   }
 
               }
@@ -347,7 +341,7 @@ namespace SWL90_UT3
 
           /// <summary>
           /// Builds the 41-word child block used by the alternate layout. It shares the mappings of
-          /// the 39-word block but places several fields under different row constants.
+          /// the 39-word block but places several fields at different words.
           /// </summary>
           private ushort[] usGetUtilityP100ChildPL3(int iChild)
         {
@@ -373,19 +367,19 @@ namespace SWL90_UT3
 
             usReturistrS[4] = us_string2ushort(m_ComboBoxGroupNumber[iTab].Text);
             usReturistrS[7] = (ushort)m_ComboBoxMode[iTab].SelectedIndex;
-            usReturistrS[m_iRowIndividualSet] = us_string2ushort(m_ComboBoxUsedFreq[iTab, 0].Text);
-            usReturistrS[m_iRowOperation] = us_string2ushort(m_ComboBoxUsedFreq[iTab, 0].Text);
-            usReturistrS[m_iRowBitNumber] = us_string2ushort(m_ComboBoxUsedFreq[iTab, 0].Text);
+            usReturistrS[10] = us_string2ushort(m_ComboBoxUsedFreq[iTab, 0].Text);
+            usReturistrS[11] = us_string2ushort(m_ComboBoxUsedFreq[iTab, 0].Text);
+            usReturistrS[12] = us_string2ushort(m_ComboBoxUsedFreq[iTab, 0].Text);
             usReturistrS[40] = m_usP199[iTab, iChild];
 
             if (m_DataGridView[iTab][iChild, m_iRowOutputErec].Value.ToString() == "1mW"){
-                usReturistrS[m_iRowBitInputAddress] = (ushort)0;
+                usReturistrS[14] = (ushort)0;
             }else if (m_DataGridView[iTab][iChild, m_iRowOutputErec].Value.ToString() == "10mW"){
-                usReturistrS[m_iRowBitInputAddress] = (ushort)1;
+                usReturistrS[14] = (ushort)1;
             }else if (m_DataGridView[iTab][iChild, m_iRowOutputErec].Value.ToString() == "20mW"){
-                usReturistrS[m_iRowBitInputAddress] = (ushort)2;
+                usReturistrS[14] = (ushort)2;
             }
-            usReturistrS[m_iRowBitOutputAddress] = us_string2ushort(m_ComboBoxMaxRelay[iTab].Text);
+            usReturistrS[15] = us_string2ushort(m_ComboBoxMaxRelay[iTab].Text);
             if (m_DataGridView[iTab][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE")) {
                 usReturistrS[16] = (ushort)0;
             } else if (m_DataGridView[iTab][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE")) {
@@ -397,31 +391,31 @@ namespace SWL90_UT3
             }
             double dTimer = 0.0;
             if (Double.TryParse(m_DataGridView[iTab][iChild,  m_iRowErrorTimeout].Value.ToString(), out dTimer)){
-                usReturistrS[ m_iRowWordOutputAddress ] = (ushort)(dTimer * 10.0);
+                usReturistrS[17] = (ushort)(dTimer * 10.0);
             }
             try{
                 usReturistrS[5] = us_string2ushort(m_DataGridView[iTab][iChild, 8].Value.ToString());
             }catch{
             }
             if (m_DataGridView[iTab][iChild,  m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("LIVE_SIGNAL")){
-                usReturistrS[m_iRowOutputErec] = (ushort)0;
+                usReturistrS[18] = (ushort)0;
             }else if (m_DataGridView[iTab][iChild,  m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("A_CONTACT")){
-                usReturistrS[m_iRowOutputErec] = (ushort)1;
+                usReturistrS[18] = (ushort)1;
             }else if (m_DataGridView[iTab][iChild,  m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("B_CONTACT")){
-                usReturistrS[m_iRowOutputErec] = (ushort)2;
+                usReturistrS[18] = (ushort)2;
             }
             if (m_DataGridView[iTab][iChild,  m_iRowOperation].Value.ToString() == ResourcesDat.Instance.GetResource("NORMAL_STATION")){
-                usReturistrS[m_iRowErrorData] = (ushort)0;
+                usReturistrS[19] = (ushort)0;
             }else if (m_DataGridView[iTab][iChild,  m_iRowOperation].Value.ToString() == ResourcesDat.Instance.GetResource("RELAY_STATION")){
-                usReturistrS[m_iRowErrorData] = (ushort)1;
+                usReturistrS[19] = (ushort)1;
             }
 
             if (m_comboBoxSystemType[iTab].Text == m_strSensorType){
-                usReturistrS[m_iRowErrorOutput] = (ushort)2;
+                usReturistrS[20] = (ushort)2;
             }else if (m_comboBoxSystemType[iTab].Text == m_strSensorType2){
-                usReturistrS[m_iRowErrorOutput] = (ushort)3;
+                usReturistrS[20] = (ushort)3;
             }else{
-                usReturistrS[m_iRowErrorOutput] = (ushort)0;
+                usReturistrS[20] = (ushort)0;
             }
 
             try{
@@ -431,7 +425,7 @@ namespace SWL90_UT3
                 ushort usSendSpan1 = (ushort)(ushort.Parse(strSendSpanS[1])%60);
                 ushort usSendSpanSUM = (ushort)(usSendSpan0 * 100 + usSendSpan1);
                 if (2 == strSendSpanS.Length){
-                    usReturistrS[ m_iRowErrorTimeout ] = usSendSpanSUM;
+                    usReturistrS[21] = usSendSpanSUM;
                 }
             }catch{
             }
@@ -441,35 +435,35 @@ namespace SWL90_UT3
                 if ((usRistrTime / 60) != 0){
                     usRistrTimeM += (ushort)(usRistrTime / 60 * 100);
                 }
-                usReturistrS[ m_iRowEtherNet ] = usRistrTimeM;
+                usReturistrS[23] = usRistrTimeM;
             }catch{
             }
             // This layout also accepts "3". Any other value is sent as 0.
             switch (m_strConfigPurseCount[iTab, iChild]){
                 case "1":
-                    usReturistrS[m_iRowSendInterval] = 1;
+                    usReturistrS[29] = 1;
                     break;
                 case "2":
-                    usReturistrS[m_iRowSendInterval] = 2;
+                    usReturistrS[29] = 2;
                     break;
                 case "3":
-                    usReturistrS[m_iRowSendInterval] = 3;
+                    usReturistrS[29] = 3;
                     break;
                 default:
-                    usReturistrS[m_iRowSendInterval] = 0;
+                    usReturistrS[29] = 0;
                     break;
             }
 
-            usReturistrS[m_iRowTempOffset] = System.Convert.ToUInt16(
+            usReturistrS[30] = System.Convert.ToUInt16(
                         m_strCountColumn[iTab, iChild]);
 
-            usReturistrS[m_iRowHumidOffset] = System.Convert.ToUInt16(
+            usReturistrS[31] = System.Convert.ToUInt16(
                         m_strCountColumn2[iTab, iChild]);
 
-            usReturistrS[m_iRowOffset3] = System.Convert.ToUInt16(
+            usReturistrS[32] = System.Convert.ToUInt16(
                         m_strCountColumn3[iTab, iChild]);
 
-            usReturistrS[m_iRowError2Timeout] = System.Convert.ToUInt16(
+            usReturistrS[22] = System.Convert.ToUInt16(
                         m_NumericUpDownSendRetry[iTab].Value.ToString());
 
             ushort[] usStationParentS = new ushort[5];
@@ -490,7 +484,7 @@ namespace SWL90_UT3
                         }
                     }
                     for (int i = 0; i < 5; ++i){
-                        usReturistrS[i + m_iRowRootSet] = usStationParentS[i];
+                        usReturistrS[i + 24] = usStationParentS[i];
                     }
                 }
             }
@@ -502,13 +496,13 @@ namespace SWL90_UT3
                     m_strPulseWidth[iTab, iChild, 0], 10))
                 {
                     case 30:
-                        usReturistrS[m_iRowOffset4] = 1;
+                        usReturistrS[33] = 1;
                         break;
                     case 50:
-                        usReturistrS[m_iRowOffset4] = 1;
+                        usReturistrS[33] = 1;
                         break;
                     default:
-                        usReturistrS[m_iRowOffset4] = 1;
+                        usReturistrS[33] = 1;
                         break;
                 }
             }catch{
@@ -518,13 +512,13 @@ namespace SWL90_UT3
                 switch (System.Convert.ToUInt16(
                     m_strPulseWidth[iTab, iChild, 1], 10)){
                     case 30:
-                        usReturistrS[ m_iRowIODelay ] = 1;
+                        usReturistrS[34] = 1;
                         break;
                     case 50:
-                        usReturistrS[m_iRowIODelay] = 1;
+                        usReturistrS[34] = 1;
                         break;
                     default:
-                        usReturistrS[m_iRowIODelay] = 1;
+                        usReturistrS[34] = 1;
                         break;
                 }
             }catch{
@@ -533,13 +527,13 @@ namespace SWL90_UT3
                 switch (System.Convert.ToUInt16(
                     m_strPulseWidth[iTab, iChild, 2], 10)){
                     case 30:
-                        usReturistrS[ m_iRowWrittenTimer ] = 1;
+                        usReturistrS[35] = 1;
                         break;
                     case 50:
-                        usReturistrS[m_iRowWrittenTimer] = 1;
+                        usReturistrS[35] = 1;
                         break;
                     default:
-                        usReturistrS[m_iRowWrittenTimer] = 1;
+                        usReturistrS[35] = 1;
                         break;
                 }
             }catch{
@@ -563,7 +557,7 @@ namespace SWL90_UT3
             }
 
             try{
-                usReturistrS[m_iRowNumber] = (ushort)lstBatteryDriveMeshSystem[iTab][iChild];         
+                usReturistrS[36] = (ushort)lstBatteryDriveMeshSystem[iTab][iChild];         
             }catch{
             }
 
@@ -679,7 +673,7 @@ namespace SWL90_UT3
               // without showing an error.
               if( 0 < iLen )
                   {
-                      bDataS = vConvertTobyte4(bResponseS, iLen );
+                      bDataS = byConvertTobyte4(bResponseS, iLen );
                   }
                   serialPort1.Close();
               }
@@ -733,7 +727,7 @@ namespace SWL90_UT3
                 iLen = iLen / 4;
                 if( 0 < iLen )
                 {
-                    usDataS = vConvertToUShort3( bResponseS, iLen );
+                    usDataS = usConvertToUShort3( bResponseS, iLen );
                  }
 
                  serialPort1.Close();

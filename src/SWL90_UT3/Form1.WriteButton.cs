@@ -101,10 +101,10 @@ namespace SWL90_UT3
                             // the frequency group count.
                             for (int i1 = 0; i1 < m_NumericUpDownFreqGroup[tabControl1.SelectedIndex].Value; i1++)
                             {
-                                string strValue1 = m_DataGridView[tabControl1.SelectedIndex][i1 + 1, 8].Value != null ? m_DataGridView[tabControl1.SelectedIndex][i1 + 1, 8].Value.ToString() : "";
-                                string strValue2 = m_DataGridView[tabControl1.SelectedIndex][i1 + 1, 6].Value != null ? m_DataGridView[tabControl1.SelectedIndex][i1 + 1, 6].Value.ToString() : "";
+                                string strFreqNo = m_DataGridView[tabControl1.SelectedIndex][i1 + 1, 8].Value != null ? m_DataGridView[tabControl1.SelectedIndex][i1 + 1, 8].Value.ToString() : "";
+                                string strRoute = m_DataGridView[tabControl1.SelectedIndex][i1 + 1, 6].Value != null ? m_DataGridView[tabControl1.SelectedIndex][i1 + 1, 6].Value.ToString() : "";
 
-                                if (strValue1.Length == 0)
+                                if (strFreqNo.Length == 0)
                                 {
                                     // bMapRouteWrittenWarned is set once the auto-fill question
                                     // has been answered Yes, so later rows are filled without
@@ -122,15 +122,15 @@ namespace SWL90_UT3
 
                                         }
                                         /* 周波数番号の自動決定 */
-                                        if (strValue2.Length > 0)
+                                        if (strRoute.Length > 0)
                                         {
-                                            int iValue2 = 0;
-                                            if (int.TryParse(strValue2, out iValue2))
+                                            int iRoute = 0;
+                                            if (int.TryParse(strRoute, out iRoute))
                                             {
                                                 // The route value is divided by 100000 to get a
                                                 // frequency number, so 12300000 gives 123; results
                                                 // of 0 or above 254 fall back to 1.
-                                                int iFreqNoByRoute = iValue2 / 100000;
+                                                int iFreqNoByRoute = iRoute / 100000;
                                                 if ((iFreqNoByRoute == 0) || (iFreqNoByRoute > 254))
                                                 {
                                                     iFreqNoByRoute = 1;
@@ -154,12 +154,12 @@ namespace SWL90_UT3
                                             bMapRouteWrittenWarned = true;
                                         }
                                     }
-                                    else if (strValue2.Length > 0)
+                                    else if (strRoute.Length > 0)
                                     {
-                                        int iValue2 = 0;
-                                        if (int.TryParse(strValue2, out iValue2))
+                                        int iRoute = 0;
+                                        if (int.TryParse(strRoute, out iRoute))
                                         {
-                                            int iFreqNoByRoute = iValue2 / 100000;
+                                            int iFreqNoByRoute = iRoute / 100000;
                                             if ((iFreqNoByRoute == 0) || (iFreqNoByRoute > 254))
                                             {
                                                 iFreqNoByRoute = 1;
@@ -391,7 +391,7 @@ namespace SWL90_UT3
                         m_bPatchFlag = false;
                         // Column 9 picks the command type: the PL3 router and end-device types use
                         // the PL3 write.
-                        if ((m_strPL3_Router == m_DataGridView[tabControl1.SelectedIndex][iSelectedRowIndex, 9].Value.ToString()) || (m_strPL3_EndDevice == m_DataGridView[tabControl1.SelectedIndex][iSelectedRowIndex, 9].Value.ToString()))
+                        if ((m_strPL3_Router == m_DataGridView[tabControl1.SelectedIndex][iSelectedRowIndex, m_iRowServiceType].Value.ToString()) || (m_strPL3_EndDevice == m_DataGridView[tabControl1.SelectedIndex][iSelectedRowIndex, m_iRowServiceType].Value.ToString()))
                         {
                             bWritePass = bWriteCommandChildPL3(tabControl1.SelectedIndex, iSelectedRowIndex);
                         }
@@ -435,7 +435,7 @@ namespace SWL90_UT3
 
         void vMeasurementOffset(int iTab, int iChild, byte[] bParentCommandP2, int iRow, ushort uiIndex)
         {
-            bool bFalse = false;
+            bool bInvalid = false;
 
             if (m_DataGridView[iTab][iChild + 1, iRow].Value != null)
             {
@@ -460,17 +460,17 @@ namespace SWL90_UT3
                 }
                 else
                 {
-                    bFalse = true;
+                    bInvalid = true;
                 }
             }
             else
             {
-                bFalse = true;
+                bInvalid = true;
             }
 
             // When the cell is empty or not a number, the cell is refilled from the value already
             // held in the command buffer, so the grid keeps showing what will be sent.
-            if (bFalse)
+            if (bInvalid)
             {
                 ushort uiOffset = uiConvertToUShort(bParentCommandP2, 1490 + iChild * 5 + uiIndex);
                 // Decodes the stored value as it was written: 1000 and above is a negative

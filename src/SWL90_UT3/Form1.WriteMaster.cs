@@ -182,31 +182,31 @@ namespace SWL90_UT3
 				vConvertTobyte(rbuf1, 3, 16);
 			}
 			//エラー時タイムアウト
-			double dTemp;
-			if (double.TryParse(m_DataGridView[iTab][0, m_iRowErrorTimeout].Value.ToString(), out dTemp))
+			double dTimeout;
+			if (double.TryParse(m_DataGridView[iTab][0, m_iRowErrorTimeout].Value.ToString(), out dTimeout))
 			{
 				// The timeout is entered in seconds and stored in tenths. 2.5 becomes 25, and
 				// values above 999.9 are not written. The cast truncates.
-				dTemp = dTemp * 10;
+				dTimeout = dTimeout * 10;
 
-				ushort usTemp3 = (ushort)dTemp;
-				if (usTemp3 <= 9999 && dTemp < 10000)
+				ushort usTimeout = (ushort)dTimeout;
+				if (usTimeout <= 9999 && dTimeout < 10000)
 				{
-					vConvertTobyte(rbuf1, usTemp3, 17);
+					vConvertTobyte(rbuf1, usTimeout, 17);
 				}
 			}
 			//ＩＰアドレス
-			ushort[] usNumTemp = new ushort[4];
+			ushort[] usIPAddress = new ushort[4];
 			bool bTemp = true;
 			// The loop stops at the first invalid octet, and all four octets are written only if
 			// every one is 0 to 255.
-			for (int i = 0; (i < usNumTemp.Length) && (bTemp != false); i++)
+			for (int i = 0; (i < usIPAddress.Length) && (bTemp != false); i++)
 			{
 				//有効かチェック
-				if (ushort.TryParse(m_strSelfIPAddress[iTab, i], out usNumTemp[i]))
+				if (ushort.TryParse(m_strSelfIPAddress[iTab, i], out usIPAddress[i]))
 				{
 					//ＯＫ
-					if (255 < usNumTemp[i])
+					if (255 < usIPAddress[i])
 					{
 						bTemp = false;
 					}
@@ -219,10 +219,10 @@ namespace SWL90_UT3
 			if (bTemp)
 			{
 				//有効な４バイトすべてレベルシフト
-				vConvertTobyte(rbuf1, usNumTemp[0], 21);
-				vConvertTobyte(rbuf1, usNumTemp[1], 22);
-				vConvertTobyte(rbuf1, usNumTemp[2], 23);
-				vConvertTobyte(rbuf1, usNumTemp[3], 24);
+				vConvertTobyte(rbuf1, usIPAddress[0], 21);
+				vConvertTobyte(rbuf1, usIPAddress[1], 22);
+				vConvertTobyte(rbuf1, usIPAddress[2], 23);
+				vConvertTobyte(rbuf1, usIPAddress[3], 24);
 			}
 			//ポート番号
 			ushort usPort = System.Convert.ToUInt16(m_strSelfPortNumber[iTab], 10);
@@ -230,15 +230,15 @@ namespace SWL90_UT3
 			// fields, it is not caught.
 			vConvertTobyte(rbuf1, usPort, 30);
 			//サブネットマスク
-			ushort[] usNetTemp = new ushort[4];
+			ushort[] usSubnetMask = new ushort[4];
 			bTemp = true;
-			for (int i = 0; (i < usNetTemp.Length) && (bTemp != false); i++)
+			for (int i = 0; (i < usSubnetMask.Length) && (bTemp != false); i++)
 			{
 				//有効かチェック
-				if (ushort.TryParse(m_strSubnetMask[iTab, i], out usNetTemp[i]))
+				if (ushort.TryParse(m_strSubnetMask[iTab, i], out usSubnetMask[i]))
 				{
 					//ＯＫ
-					if (255 < usNetTemp[i])
+					if (255 < usSubnetMask[i])
 					{
 						bTemp = false;
 					}
@@ -247,13 +247,13 @@ namespace SWL90_UT3
 						// The mask is accepted only with a first octet of at least 128 and a last
 						// octet of at most 254.
 						case 0:
-							if (usNetTemp[i] < 128)
+							if (usSubnetMask[i] < 128)
 							{
 								bTemp = false;
 							}
 							break;
 						case 3:
-							if (254 < usNetTemp[i])
+							if (254 < usSubnetMask[i])
 							{
 								bTemp = false;
 							}
@@ -268,10 +268,10 @@ namespace SWL90_UT3
 			if (bTemp)
 			{
 				//有効な４バイトすべてレベルシフト
-				vConvertTobyte(rbuf1, usNetTemp[0], 25);
-				vConvertTobyte(rbuf1, usNetTemp[1], 26);
-				vConvertTobyte(rbuf1, usNetTemp[2], 27);
-				vConvertTobyte(rbuf1, usNetTemp[3], 28);
+				vConvertTobyte(rbuf1, usSubnetMask[0], 25);
+				vConvertTobyte(rbuf1, usSubnetMask[1], 26);
+				vConvertTobyte(rbuf1, usSubnetMask[2], 27);
+				vConvertTobyte(rbuf1, usSubnetMask[3], 28);
 			}
 			//系統切替え設定
 			if (m_comboBoxSystemType[iTab].Text == m_strLegacyType)
@@ -479,52 +479,52 @@ namespace SWL90_UT3
 				//通信間隔
 				if (m_DataGridView[iTab][i + 1, m_iRowSendInterval].Value != null)
 				{
-					string[] sTemp = new string[] { ":" };
-					string[] sMin = m_DataGridView[iTab][i + 1, m_iRowSendInterval].Value.ToString().Split(sTemp, StringSplitOptions.None);
+					string[] strSeparator = new string[] { ":" };
+					string[] strMinSec = m_DataGridView[iTab][i + 1, m_iRowSendInterval].Value.ToString().Split(strSeparator, StringSplitOptions.None);
 					// Text is "min:sec", with seconds taken modulo 60. "2:75" gives 2*60+15 = 135.
 					// A cell without ':' or with non-numeric parts throws here.
-					ushort usMin = ushort.Parse(sMin[0]);
-					ushort usSec = (ushort)(ushort.Parse(sMin[1]) % 60);
+					ushort usMin = ushort.Parse(strMinSec[0]);
+					ushort usSec = (ushort)(ushort.Parse(strMinSec[1]) % 60);
 					ushort usTim = (ushort)((usMin * 60) + usSec);
 					vConvertTobyte(rbuf2, usTim, ((i * 15) + 13));
 				}
 				else
 				{
 					//時刻を表示
-					ushort usTemp1 = uiConvertToUShort(rbuf2, ((i * 15) + 13));
+					ushort usTim = uiConvertToUShort(rbuf2, ((i * 15) + 13));
 					// An empty cell is filled from the unit's value instead, for example 135 is
 					// shown as "2:15".
-					ushort usTemp2 = (ushort)(usTemp1 / 60);
-					ushort usTemp3 = (ushort)(usTemp1 % 60);
+					ushort usMin = (ushort)(usTim / 60);
+					ushort usSec = (ushort)(usTim % 60);
 
-					m_DataGridView[iTab][i + 1, m_iRowSendInterval].Value = usTemp2.ToString() + ":" + usTemp3.ToString();
+					m_DataGridView[iTab][i + 1, m_iRowSendInterval].Value = usMin.ToString() + ":" + usSec.ToString();
 
 				}
 				//機能識別コード
 				ushort usIndex = 90;
-				if (m_DataGridView[iTab][i + 1, 9].Value != null)
+				if (m_DataGridView[iTab][i + 1, m_iRowServiceType].Value != null)
 				{
-					if (m_DataGridView[iTab][i + 1, 9].Value.ToString() == m_strSN001_Router)
+					if (m_DataGridView[iTab][i + 1, m_iRowServiceType].Value.ToString() == m_strSN001_Router)
 					{
 						usIndex = 1;
 					}
-					else if (m_DataGridView[iTab][i + 1, 9].Value.ToString() == m_strSN001_EndDevice)
+					else if (m_DataGridView[iTab][i + 1, m_iRowServiceType].Value.ToString() == m_strSN001_EndDevice)
 					{
 						usIndex = 0;
 					}
-					else if (m_DataGridView[iTab][i + 1, 9].Value.ToString() == m_strSN001_EndDeviceSystem)
+					else if (m_DataGridView[iTab][i + 1, m_iRowServiceType].Value.ToString() == m_strSN001_EndDeviceSystem)
 					{
 						usIndex = 2;
 					}
-					else if (m_DataGridView[iTab][i + 1, 9].Value.ToString() == m_strSN001_RouterSystem)
+					else if (m_DataGridView[iTab][i + 1, m_iRowServiceType].Value.ToString() == m_strSN001_RouterSystem)
 					{
 						usIndex = 3;
 					}
-					else if (m_DataGridView[iTab][i + 1, 9].Value.ToString() == m_strPL3_Router)
+					else if (m_DataGridView[iTab][i + 1, m_iRowServiceType].Value.ToString() == m_strPL3_Router)
 					{
 						usIndex = 11;
 					}
-					else if (m_DataGridView[iTab][i + 1, 9].Value.ToString() == m_strPL3_EndDevice)
+					else if (m_DataGridView[iTab][i + 1, m_iRowServiceType].Value.ToString() == m_strPL3_EndDevice)
 					{
 						usIndex = 10;
 					}
@@ -534,10 +534,10 @@ namespace SWL90_UT3
 				//異常
 				if (m_DataGridView[iTab][i + 1, m_iRowError2Timeout].Value != null)
 				{
-					ushort usTemp4 = 0;
-					if (ushort.TryParse(m_DataGridView[iTab][i + 1, m_iRowError2Timeout].Value.ToString(), out usTemp4))
+					ushort usError2Timeout = 0;
+					if (ushort.TryParse(m_DataGridView[iTab][i + 1, m_iRowError2Timeout].Value.ToString(), out usError2Timeout))
 					{
-						vConvertTobyte(rbuf2, usTemp4, (1985 + i));
+						vConvertTobyte(rbuf2, usError2Timeout, (1985 + i));
 					}
 				}
 				//"温度補正";
@@ -847,9 +847,7 @@ namespace SWL90_UT3
 					// The last four hash bytes go to words 7 to 10 in reverse, so the final byte
 					// goes to word 10. Each byte is stored as two lowercase hex characters. With a
 					// missing or short hash, those words keep the read values.
-					ushort usTemp = 0;
-					usTemp = ui16GetStoreHash(m_bHash[m_bHash.Length - i]);
-					vConvertTobyte(rbuf4, usTemp, (11 - i));
+					vConvertTobyte(rbuf4, ui16GetStoreHash(m_bHash[m_bHash.Length - i]), (11 - i));
 				}
 			}
 

@@ -19,7 +19,7 @@ namespace SWL90_UT3
             // block.
             byte[] abyUtilityPL = bGetUtilityPL3(iColumn);
             byte[] bySC01 = new byte[] { 0x02, 0x52, 0x50, 0x31, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
-            byte[] bySC02 = new byte[] { 0x02, 0x52, 0x53, 0x43, m_iRowOffset3, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
+            byte[] bySC02 = new byte[] { 0x02, 0x52, 0x53, 0x43, 0x20, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
             byte[] byC206 = new byte[] { 0x02, 0x52, 0x45, 0x45, 0x50, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
             byte[] abySC01 = new byte[12 + 41 * 4];   // 書き込みデータバッファ
             byte[] abySC02 = new byte[12 + 8 * 4];
@@ -82,7 +82,7 @@ namespace SWL90_UT3
             // and word counts and the three pulse-width words, which verify takes from the unit,
             // and the words no setting maps (9, 13, 38, 39) stay as the unit has them.
             ushort[] usUtilityP100 = usGetUtilityP100ChildPL3(iColumn);
-            int[] aiKeep = new int[] { 0, 1, 9, 13, m_iRowOffset4, m_iRowIODelay, m_iRowWrittenTimer, 38, 39 };
+            int[] aiKeep = new int[] { 0, 1, 9, 13, 33, 34, 35, 38, 39 };
             for (int i = 0; i < usUtilityP100.Length; i++)
             {
                 if (Array.IndexOf(aiKeep, i) < 0)
@@ -100,7 +100,7 @@ namespace SWL90_UT3
             // Sent in the order of bWriteCommandChild, each only if the one before was
             // acknowledged.
             byte[][] abyFrames = new byte[][] { abySC02, abySC01, abyC206 };
-            int[] aiInterval = new int[] { 500, 500, m_iRowTempOffset };
+            int[] aiInterval = new int[] { 500, 500, 30 };
             for (int i = 0; i < abyFrames.Length && bResult; i++)
             {
                 // 'R' becomes 'W', then the length, ETX and check byte are rewritten.

@@ -82,7 +82,7 @@ namespace SWL90_UT3
 
             // This reads back the value the firmware check relies on. Below 512, the method stops
             // before anything is written.
-            m_usP199[iTab, iColumn] = uiConvertToUShort(YN31_DataWrite, m_iRowError2Timeout);
+            m_usP199[iTab, iColumn] = uiConvertToUShort(YN31_DataWrite, 22);
             if (m_usP199[iTab, iColumn] < 512)
             {
                 throw new Exception(ResourcesDat.Instance.GetResource("MESSAGE_48"));
@@ -100,7 +100,7 @@ namespace SWL90_UT3
             // Otherwise the unit's current value stays.
             if (UInt16.TryParse(m_ComboBoxGroupNumber[iTab].Text, out iGroupNumber))   //selected周波数
             {
-                if (iGroupNumber <= m_iRowBitOutputAddress)
+                if (iGroupNumber <= 15)
                 {
                     vConvertTobyte(YN31_DataWrite, iGroupNumber, 4);
                 }
@@ -112,28 +112,28 @@ namespace SWL90_UT3
                 vConvertTobyte(YN31_DataWrite, (ushort)m_ComboBoxMode[iTab].SelectedIndex, 7);
             }
             UInt16 iRFChannelChange;
-            // The channel is written only inside the range bounded by m_iRowRootSet and 38.
+            // The channel is written only inside the range 24 to 38.
             // Outside that range, the unit's channel words stay unchanged.
             if (UInt16.TryParse(m_ComboBoxUsedFreq[iTab, 0].Text, out iRFChannelChange))
             {
-                if ((m_iRowRootSet <= iRFChannelChange) && (iRFChannelChange <= 38))
+                if ((24 <= iRFChannelChange) && (iRFChannelChange <= 38))
                 {
-                    vConvertTobyte(YN31_DataWrite, iRFChannelChange, m_iRowIndividualSet);
-                    vConvertTobyte(YN31_DataWrite, iRFChannelChange, m_iRowOperation);
-                    vConvertTobyte(YN31_DataWrite, iRFChannelChange, m_iRowBitNumber);
+                    vConvertTobyte(YN31_DataWrite, iRFChannelChange, 10);
+                    vConvertTobyte(YN31_DataWrite, iRFChannelChange, 11);
+                    vConvertTobyte(YN31_DataWrite, iRFChannelChange, 12);
                 }
             }
             // An output level not in this list leaves the current setting unchanged.
             switch (m_DataGridView[iTab][iColumn, m_iRowOutputErec].Value.ToString())  //出力感度  output sensitivity
             {
                 case "1mW":
-                    vConvertTobyte(YN31_DataWrite, 0x00, m_iRowBitInputAddress);
+                    vConvertTobyte(YN31_DataWrite, 0x00, 14);
                     break;
                 case "10mW":
-                    vConvertTobyte(YN31_DataWrite, 1, m_iRowBitInputAddress);
+                    vConvertTobyte(YN31_DataWrite, 1, 14);
                     break;
                 case "20mW":
-                    vConvertTobyte(YN31_DataWrite, 2, m_iRowBitInputAddress);
+                    vConvertTobyte(YN31_DataWrite, 2, 14);
                     break;
             }
             UInt16 iMaxRelay;
@@ -142,7 +142,7 @@ namespace SWL90_UT3
                 // A relay count above 5 is ignored rather than clamped.
                 if (iMaxRelay <= 5)
                 {
-                    vConvertTobyte(YN31_DataWrite, iMaxRelay, m_iRowBitOutputAddress);
+                    vConvertTobyte(YN31_DataWrite, iMaxRelay, 15);
                 }
             }
             // This word is compared against localized resource text, so the grid must show exactly
@@ -165,14 +165,14 @@ namespace SWL90_UT3
             }
             // The grid shows seconds, and the unit stores tenths. For example, 2.5 becomes 25.
             // Values over 9999 after scaling are dropped.
-            if (Double.TryParse(m_DataGridView[iTab][iColumn, m_iRowErrorTimeout].Value.ToString(), out Double iDataTimer))// Data timer
+            if (Double.TryParse(m_DataGridView[iTab][iColumn, m_iRowErrorTimeout].Value.ToString(), out Double dDataTimer))// Data timer
             {
-                iDataTimer *= 10;
+                dDataTimer *= 10;
                 // The cast truncates.
-                UInt16 iDataTimer2 = (UInt16)iDataTimer;
-                if (iDataTimer2 <= 9999 && iDataTimer < 10000)
+                UInt16 iDataTimer2 = (UInt16)dDataTimer;
+                if (iDataTimer2 <= 9999 && dDataTimer < 10000)
                 {
-                    vConvertTobyte(YN31_DataWrite, iDataTimer2, m_iRowWordOutputAddress);
+                    vConvertTobyte(YN31_DataWrite, iDataTimer2, 17);
                 }
             }
             // When the cell is empty, it is filled from the unit's own four hex characters. This
@@ -181,8 +181,8 @@ namespace SWL90_UT3
             {
                 m_DataGridView[iTab][iColumn, 8].Value =            // ADステータスと温湿度コンペンセーション
                     Convert.ToUInt16(
-                    ((Char)YN31_DataWrite[m_iRowTempOffset]).ToString() +
-                    ((Char)YN31_DataWrite[m_iRowHumidOffset]).ToString() +
+                    ((Char)YN31_DataWrite[0x1E]).ToString() +
+                    ((Char)YN31_DataWrite[0x1F]).ToString() +
                     ((Char)YN31_DataWrite[0x20]).ToString() +
                     ((Char)YN31_DataWrite[0x21]).ToString(), 16).ToString();
             }
@@ -194,8 +194,8 @@ namespace SWL90_UT3
             {
                 m_DataGridView[iTab][iColumn, 8].Value =
                     Convert.ToUInt16(
-                    ((Char)YN31_DataWrite[m_iRowTempOffset]).ToString() +
-                    ((Char)YN31_DataWrite[m_iRowHumidOffset]).ToString() +
+                    ((Char)YN31_DataWrite[0x1E]).ToString() +
+                    ((Char)YN31_DataWrite[0x1F]).ToString() +
                     ((Char)YN31_DataWrite[0x20]).ToString() +
                     ((Char)YN31_DataWrite[0x21]).ToString(), 16).ToString();
             }
@@ -203,15 +203,15 @@ namespace SWL90_UT3
             // digits. For example, 0x000C and 0x0022 give "00120034".
             String strProdectNo =
                 Convert.ToUInt16(
-                    ((Char)YN31_DataWrite[m_iRowOutputErec]).ToString() +
-                    ((Char)YN31_DataWrite[m_iRowErrorData]).ToString() +
-                    ((Char)YN31_DataWrite[m_iRowErrorOutput]).ToString() +
-                    ((Char)YN31_DataWrite[m_iRowErrorTimeout]).ToString(), 16).ToString("D4") +
+                    ((Char)YN31_DataWrite[18]).ToString() +
+                    ((Char)YN31_DataWrite[19]).ToString() +
+                    ((Char)YN31_DataWrite[20]).ToString() +
+                    ((Char)YN31_DataWrite[21]).ToString(), 16).ToString("D4") +
                     Convert.ToUInt16(
-                    ((Char)YN31_DataWrite[m_iRowError2Timeout]).ToString() +
-                    ((Char)YN31_DataWrite[m_iRowEtherNet]).ToString() +
-                    ((Char)YN31_DataWrite[m_iRowRootSet]).ToString() +
-                    ((Char)YN31_DataWrite[m_iRowPurseCount]).ToString(), 16).ToString("D4");
+                    ((Char)YN31_DataWrite[22]).ToString() +
+                    ((Char)YN31_DataWrite[23]).ToString() +
+                    ((Char)YN31_DataWrite[24]).ToString() +
+                    ((Char)YN31_DataWrite[25]).ToString(), 16).ToString("D4");
 
             bResult = true;
             // An empty product cell simply takes the unit's value. A mismatch asks the user, and
@@ -241,52 +241,52 @@ namespace SWL90_UT3
             // positions are overwritten here, so the order must stay.
             if (m_DataGridView[iTab][iColumn, m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("LIVE_SIGNAL"))   // エラー時出力
             {
-                vConvertTobyte(YN31_DataWrite, 0, m_iRowOutputErec);
+                vConvertTobyte(YN31_DataWrite, 0, 18);
             }
             else if (m_DataGridView[iTab][iColumn, m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("A_CONTACT"))
             {
-                vConvertTobyte(YN31_DataWrite, 1, m_iRowOutputErec);
+                vConvertTobyte(YN31_DataWrite, 1, 18);
             }
             else if (m_DataGridView[iTab][iColumn, m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("B_CONTACT"))
             {
-                vConvertTobyte(YN31_DataWrite, 2, m_iRowOutputErec);
+                vConvertTobyte(YN31_DataWrite, 2, 18);
             }
             if (m_DataGridView[iTab][iColumn, m_iRowOperation].Value.ToString() == ResourcesDat.Instance.GetResource("NORMAL_STATION"))           // 動作と品番情報
             {
-                vConvertTobyte(YN31_DataWrite, 0, m_iRowErrorData);
+                vConvertTobyte(YN31_DataWrite, 0, 19);
             }
             else if (m_DataGridView[iTab][iColumn, m_iRowOperation].Value.ToString() == ResourcesDat.Instance.GetResource("RELAY_STATION"))
             {
-                vConvertTobyte(YN31_DataWrite, 1, m_iRowErrorData);
+                vConvertTobyte(YN31_DataWrite, 1, 19);
             }
             if (m_comboBoxSystemType[iTab].Text == m_strSensorType2)                                        // センサー型番
             {
-                vConvertTobyte(YN31_DataWrite, 3, m_iRowRootSet);
+                vConvertTobyte(YN31_DataWrite, 3, 24);
             }
             else if (m_comboBoxSystemType[iTab].Text == m_strSensorType)
             {
-                vConvertTobyte(YN31_DataWrite, 2, m_iRowRootSet);
+                vConvertTobyte(YN31_DataWrite, 2, 24);
             }
             else if (m_comboBoxSystemType[iTab].Text == m_strLegacyType2)
             {
-                vConvertTobyte(YN31_DataWrite, 1, m_iRowRootSet);
+                vConvertTobyte(YN31_DataWrite, 1, 24);
             }
             else
             {
-                vConvertTobyte(YN31_DataWrite, 0, m_iRowRootSet);
+                vConvertTobyte(YN31_DataWrite, 0, 24);
             }
             // The interval has the form "h:mm" and is stored as hour*100+min. For example, 1:30
             // becomes 130. Minutes wrap modulo 60.
             try                                                                          // 送信間隔
             {
-                String[] split = { ":" };
-                String[] kankaku = m_DataGridView[iTab][iColumn, m_iRowSendInterval].Value.ToString().Split(split, StringSplitOptions.None);
-                UInt16 hour = UInt16.Parse(kankaku[0]);
-                UInt16 min = (UInt16)(UInt16.Parse(kankaku[1]) % 60);
-                UInt16 kankaku2 = (UInt16)(hour * 100 + min);
-                if (2 == kankaku.Length)
+                String[] strSeparator = { ":" };
+                String[] strHourMin = m_DataGridView[iTab][iColumn, m_iRowSendInterval].Value.ToString().Split(strSeparator, StringSplitOptions.None);
+                UInt16 hour = UInt16.Parse(strHourMin[0]);
+                UInt16 min = (UInt16)(UInt16.Parse(strHourMin[1]) % 60);
+                UInt16 usHourMin = (UInt16)(hour * 100 + min);
+                if (2 == strHourMin.Length)
                 {
-                    vConvertTobyte(YN31_DataWrite, kankaku2, m_iRowPurseCount);
+                    vConvertTobyte(YN31_DataWrite, usHourMin, 25);
                 }
                 else
                 {
@@ -298,26 +298,26 @@ namespace SWL90_UT3
             catch
             {
                 // The stored value is decoded back as hour*100+min, so 130 shows as "1:30".
-                UInt16 usInterval = uiConvertToUShort(YN31_DataWrite, m_iRowPurseCount);
+                UInt16 usInterval = uiConvertToUShort(YN31_DataWrite, 25);
                 UInt16 hour = (UInt16)(usInterval / 100);
                 UInt16 min = (UInt16)(usInterval % 100);
-                m_DataGridView[iTab][iColumn, 0x1d].Value = (hour.ToString() + ":" + min.ToString());
+                m_DataGridView[iTab][iColumn, m_iRowSendInterval].Value = (hour.ToString() + ":" + min.ToString());
             }
             try              // IO遅れ計測時間 min-> 
             {
                 // The grid holds total minutes, and the unit stores hhmm. For example, 90 becomes
                 // 130. On a parse failure the unit's value is shown back in minutes.
-                UInt16 iTimeDelay = Convert.ToUInt16(m_DataGridView[iTab][iColumn, m_iRowIODelay].Value.ToString(), m_iRowIndividualSet);
+                UInt16 iTimeDelay = Convert.ToUInt16(m_DataGridView[iTab][iColumn, m_iRowIODelay].Value.ToString(), 10);
                 UInt16 iTimeDelay2 = (UInt16)(iTimeDelay % 60);
                 if (0 != (iTimeDelay / 60))
                 {
                     iTimeDelay2 += (UInt16)((iTimeDelay / 60) * 100);
                 }
-                vConvertTobyte(YN31_DataWrite, iTimeDelay2, m_iRowGPS_Set);
+                vConvertTobyte(YN31_DataWrite, iTimeDelay2, 27);
             }
             catch
             {
-                UInt16 iTimeDelay = uiConvertToUShort(YN31_DataWrite, m_iRowGPS_Set);
+                UInt16 iTimeDelay = uiConvertToUShort(YN31_DataWrite, 27);
                 UInt16 hour = (UInt16)(iTimeDelay / 100);
                 UInt16 min = (UInt16)(iTimeDelay % 100);
                 m_DataGridView[iTab][iColumn, m_iRowIODelay].Value = (hour * 60 + min).ToString();
@@ -325,18 +325,18 @@ namespace SWL90_UT3
             switch (m_strConfigPurseCount[iTab, iColumn])        // 親機パケット設定
             {
                 case "1":
-                    vConvertTobyte(YN31_DataWrite, 1, m_iRowErrorOutput);
+                    vConvertTobyte(YN31_DataWrite, 1, 20);
                     break;
                 case "2":
-                    vConvertTobyte(YN31_DataWrite, 2, m_iRowErrorOutput);
+                    vConvertTobyte(YN31_DataWrite, 2, 20);
                     break;
                 default:
-                    vConvertTobyte(YN31_DataWrite, 0, m_iRowErrorOutput);
+                    vConvertTobyte(YN31_DataWrite, 0, 20);
                     break;
             }
 
             // Convert.ToUInt16 throws on empty or non-numeric text, and nothing here catches it.
-            vConvertTobyte(YN31_DataWrite, Convert.ToUInt16(m_strCountColumn[iTab, iColumn]), m_iRowErrorTimeout);     // カウント数
+            vConvertTobyte(YN31_DataWrite, Convert.ToUInt16(m_strCountColumn[iTab, iColumn]), 21);     // カウント数
             vConvertTobyte(YN31_DataWrite, Convert.ToUInt16(m_strCountColumn2[iTab, iColumn]), 0x17);
 
             // Each 32-bit initial value is split into a low word and then a high word in the array
@@ -388,11 +388,11 @@ namespace SWL90_UT3
                     }
                 }
             }
-            vConvertTobyte(YN31_DataWrite, (ushort)m_NumericUpDownDelayTimer[iTab].Value, m_iRowNumber);
+            vConvertTobyte(YN31_DataWrite, (ushort)m_NumericUpDownDelayTimer[iTab].Value, 36);
             // A pulse width that does not parse is skipped, and the unit's value stays.
             try                  // Out1パルス幅
             {
-                UInt16 iPulseWidth1 = Convert.ToUInt16(m_strPulseWidth[iTab, iColumn, 0], m_iRowIndividualSet);
+                UInt16 iPulseWidth1 = Convert.ToUInt16(m_strPulseWidth[iTab, iColumn, 0], 10);
                 vConvertTobyte(YN31_DataWrite, iPulseWidth1, 0x25);
             }
             catch
@@ -402,7 +402,7 @@ namespace SWL90_UT3
 
             try                 // Out2パルス幅
             {
-                UInt16 iPulseWidth2 = Convert.ToUInt16(m_strPulseWidth[iTab, iColumn, 1], m_iRowIndividualSet);
+                UInt16 iPulseWidth2 = Convert.ToUInt16(m_strPulseWidth[iTab, iColumn, 1], 10);
                 vConvertTobyte(YN31_DataWrite, iPulseWidth2, 0x26);
             }
             catch
@@ -426,11 +426,11 @@ namespace SWL90_UT3
             {
                 // Each of the 8 extension units takes 19 words: type, reserve flag, hold mode, and
                 // then 4 analog channels of 4 words each.
-                Int32 ii = Convert.ToInt32(m_strIncreaseNumber[iTab, iColumn]);
+                Int32 iIncreaseNumber = Convert.ToInt32(m_strIncreaseNumber[iTab, iColumn]);
                 for (Int32 jj = 0; jj < 8; jj++)
                 {
                     // Slots at or beyond the configured count are marked type 0.
-                    if (ii <= jj)
+                    if (iIncreaseNumber <= jj)
                     {
                         vConvertTobyte(YN31_OutputContact, 0, jj * 19);
                     }
@@ -533,10 +533,10 @@ namespace SWL90_UT3
                 // Changing byte 1 turns the read reply into a write command. The length field and
                 // check byte are recomputed before sending.
                 YN31_OutChannelFreq[1] = 0x57;
-                YN31_OutChannelFreq[6] = (Byte)ASCIIBuffer[(YN31_OutChannelFreqLength >> m_iRowBitNumber) & m_iRowBitOutputAddress];
-                YN31_OutChannelFreq[7] = (Byte)ASCIIBuffer[(YN31_OutChannelFreqLength >> 8) & m_iRowBitOutputAddress];
-                YN31_OutChannelFreq[8] = (Byte)ASCIIBuffer[(YN31_OutChannelFreqLength >> 4) & m_iRowBitOutputAddress];
-                YN31_OutChannelFreq[9] = (Byte)ASCIIBuffer[(YN31_OutChannelFreqLength) & m_iRowBitOutputAddress];
+                YN31_OutChannelFreq[6] = ASCIIBuffer[(YN31_OutChannelFreqLength >> 12) & 0x0F];
+                YN31_OutChannelFreq[7] = ASCIIBuffer[(YN31_OutChannelFreqLength >> 8) & 0x0F];
+                YN31_OutChannelFreq[8] = ASCIIBuffer[(YN31_OutChannelFreqLength >> 4) & 0x0F];
+                YN31_OutChannelFreq[9] = ASCIIBuffer[(YN31_OutChannelFreqLength) & 0x0F];
                 YN31_OutChannelFreq[YN31_OutChannelFreq.Length - 2] = 0x03;
                 // The check byte must be computed last, after the length and ETX are placed.
                 YN31_OutChannelFreq[YN31_OutChannelFreq.Length - 1] = b_crc_cal(YN31_OutChannelFreq.Length, YN31_OutChannelFreq);
@@ -548,10 +548,10 @@ namespace SWL90_UT3
                 }
 
                 YN31_DataWrite[1] = 0x57;
-                YN31_DataWrite[6] = (Byte)ASCIIBuffer[(YN31_iDataWrite >> m_iRowBitNumber) & m_iRowBitOutputAddress];
-                YN31_DataWrite[7] = (Byte)ASCIIBuffer[(YN31_iDataWrite >> 8) & m_iRowBitOutputAddress];
-                YN31_DataWrite[8] = (Byte)ASCIIBuffer[(YN31_iDataWrite >> 4) & m_iRowBitOutputAddress];
-                YN31_DataWrite[9] = (Byte)ASCIIBuffer[(YN31_iDataWrite) & m_iRowBitOutputAddress];
+                YN31_DataWrite[6] = ASCIIBuffer[(YN31_iDataWrite >> 12) & 0x0F];
+                YN31_DataWrite[7] = ASCIIBuffer[(YN31_iDataWrite >> 8) & 0x0F];
+                YN31_DataWrite[8] = ASCIIBuffer[(YN31_iDataWrite >> 4) & 0x0F];
+                YN31_DataWrite[9] = ASCIIBuffer[(YN31_iDataWrite) & 0x0F];
                 YN31_DataWrite[YN31_DataWrite.Length - 2] = 0x03;
                 YN31_DataWrite[YN31_DataWrite.Length - 1] = b_crc_cal(YN31_DataWrite.Length, YN31_DataWrite);
                 if (bResult)
@@ -560,39 +560,39 @@ namespace SWL90_UT3
                 }
 
                 YN31_RFChannel[1] = 0x57;
-                YN31_RFChannel[6] = (Byte)ASCIIBuffer[(YN31_RFChannelLength >> m_iRowBitNumber) & m_iRowBitOutputAddress];
-                YN31_RFChannel[7] = (Byte)ASCIIBuffer[(YN31_RFChannelLength >> 8) & m_iRowBitOutputAddress];
-                YN31_RFChannel[8] = (Byte)ASCIIBuffer[(YN31_RFChannelLength >> 4) & m_iRowBitOutputAddress];
-                YN31_RFChannel[9] = (Byte)ASCIIBuffer[(YN31_RFChannelLength) & m_iRowBitOutputAddress];
+                YN31_RFChannel[6] = ASCIIBuffer[(YN31_RFChannelLength >> 12) & 0x0F];
+                YN31_RFChannel[7] = ASCIIBuffer[(YN31_RFChannelLength >> 8) & 0x0F];
+                YN31_RFChannel[8] = ASCIIBuffer[(YN31_RFChannelLength >> 4) & 0x0F];
+                YN31_RFChannel[9] = ASCIIBuffer[(YN31_RFChannelLength) & 0x0F];
                 YN31_RFChannel[YN31_RFChannel.Length - 2] = 0x03;
                 YN31_RFChannel[YN31_RFChannel.Length - 1] = b_crc_cal(YN31_RFChannel.Length, YN31_RFChannel);
                 if (bResult)
                 {
-                    bResult = bSendAckRecieve(YN31_RFChannel, m_iRowTempOffset);
+                    bResult = bSendAckRecieve(YN31_RFChannel, 30);
                 }
 
                 YN31_OutputContact[1] = 0x57;
-                YN31_OutputContact[6] = (Byte)ASCIIBuffer[(YN31_OutputContactLength >> m_iRowBitNumber) & m_iRowBitOutputAddress];
-                YN31_OutputContact[7] = (Byte)ASCIIBuffer[(YN31_OutputContactLength >> 8) & m_iRowBitOutputAddress];
-                YN31_OutputContact[8] = (Byte)ASCIIBuffer[(YN31_OutputContactLength >> 4) & m_iRowBitOutputAddress];
-                YN31_OutputContact[9] = (Byte)ASCIIBuffer[(YN31_OutputContactLength) & m_iRowBitOutputAddress];
+                YN31_OutputContact[6] = ASCIIBuffer[(YN31_OutputContactLength >> 12) & 0x0F];
+                YN31_OutputContact[7] = ASCIIBuffer[(YN31_OutputContactLength >> 8) & 0x0F];
+                YN31_OutputContact[8] = ASCIIBuffer[(YN31_OutputContactLength >> 4) & 0x0F];
+                YN31_OutputContact[9] = ASCIIBuffer[(YN31_OutputContactLength) & 0x0F];
                 YN31_OutputContact[YN31_OutputContact.Length - 2] = 0x03;
                 YN31_OutputContact[YN31_OutputContact.Length - 1] = b_crc_cal(YN31_OutputContact.Length, YN31_OutputContact);
                 if (bResult)
                 {
-                    bResult = bSendAckRecieve(YN31_OutputContact, m_iRowTempOffset);
+                    bResult = bSendAckRecieve(YN31_OutputContact, 30);
                 }
 
                 YN31_DataWriteArray[1] = 0x57;
-                YN31_DataWriteArray[6] = (Byte)ASCIIBuffer[(YN31_DataWriteArrayLength >> m_iRowBitNumber) & m_iRowBitOutputAddress];
-                YN31_DataWriteArray[7] = (Byte)ASCIIBuffer[(YN31_DataWriteArrayLength >> 8) & m_iRowBitOutputAddress];
-                YN31_DataWriteArray[8] = (Byte)ASCIIBuffer[(YN31_DataWriteArrayLength >> 4) & m_iRowBitOutputAddress];
-                YN31_DataWriteArray[9] = (Byte)ASCIIBuffer[(YN31_DataWriteArrayLength) & m_iRowBitOutputAddress];
+                YN31_DataWriteArray[6] = ASCIIBuffer[(YN31_DataWriteArrayLength >> 12) & 0x0F];
+                YN31_DataWriteArray[7] = ASCIIBuffer[(YN31_DataWriteArrayLength >> 8) & 0x0F];
+                YN31_DataWriteArray[8] = ASCIIBuffer[(YN31_DataWriteArrayLength >> 4) & 0x0F];
+                YN31_DataWriteArray[9] = ASCIIBuffer[(YN31_DataWriteArrayLength) & 0x0F];
                 YN31_DataWriteArray[YN31_DataWriteArray.Length - 2] = 0x03;
                 YN31_DataWriteArray[YN31_DataWriteArray.Length - 1] = b_crc_cal(YN31_DataWriteArray.Length, YN31_DataWriteArray);
                 if (bResult)
                 {
-                    bResult = bSendAckRecieve(YN31_DataWriteArray, m_iRowTempOffset);
+                    bResult = bSendAckRecieve(YN31_DataWriteArray, 30);
                 }
             }
             // The port is closed on both the success path and the refusal path, but not when an

@@ -1594,14 +1594,14 @@ namespace SWL90_UT3
             };
 
             // ラジオボタンの準備
-            m_radioButtonArray = new RadioButton[1, m_iRowBitNumber];
+            m_radioButtonArray = new RadioButton[1, 12];
             // This is the common dialog title, loaded from resources like the other texts above.
             m_DialogCommonTitle = SWL31_UT.ResourcesDat.Instance.GetResource("SWL90_UTILITY");
 
             // One flag per child slot, for the single kind.
             m_bSelectedDevice = new bool[1, m_iMaxChildNumber];
 
-            m_radioButtonIndex = new int[1, m_iRowBitNumber];
+            m_radioButtonIndex = new int[1, 12];
 
             // ここで、通信グループごとの設定情報の数を初期化する。
             m_strSelfIPAddress = new string[,]{
@@ -1797,10 +1797,8 @@ namespace SWL90_UT3
             m_radioButtonArray[0, 7] = radioButton8;
             m_radioButtonArray[0, 8] = radioButton9;
             m_radioButtonArray[0, 9] = radioButton10;
-            // These two slots use named row constants instead of literals, so they follow any
-            // change to those constants.
-            m_radioButtonArray[0, m_iRowIndividualSet] = radioButton11;
-            m_radioButtonArray[0, m_iRowOperation] = radioButton12;
+            m_radioButtonArray[0, 10] = radioButton11;
+            m_radioButtonArray[0, 11] = radioButton12;
 
             // V2.0.1.1 通信深度、RSSI強度、使用チャンネルの表示/非表示
             m_labelCommToporogy[0] = label9;
@@ -1838,9 +1836,8 @@ namespace SWL90_UT3
             UtilFunction.SetDoubleBuffering(dataGridView4, true);
             UtilFunction.SetDoubleBuffering(dataGridView5, true);
 
-            // This loop runs over every cell of the two-dimensional array. Slots 0 to 9,
-            // m_iRowIndividualSet and m_iRowOperation must cover all m_iRowBitNumber positions. An
-            // unfilled slot is null and would throw here.
+            // This loop runs over every cell of the two-dimensional array. Slots 0 to 11 must
+            // all be filled above. An unfilled slot is null and would throw here.
             foreach (RadioButton radio in m_radioButtonArray)
             {
                 radio.Visible = false;

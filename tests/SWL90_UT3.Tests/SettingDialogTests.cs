@@ -6,7 +6,7 @@ using Xunit;
 namespace SWL90_UT3.Tests
 {
     /// <summary>
-    /// The station setting dialogs opened by the grid buttons (issue 9).
+    /// The station setting dialogs opened by the grid buttons.
     /// </summary>
     [Collection("UI")]
     public class SettingDialogTests
