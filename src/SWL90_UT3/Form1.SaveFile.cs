@@ -738,10 +738,10 @@ namespace SWL90_UT3
                                                         break;
                                                     default:
                                                         // The register-device range runs from
-                                                        // ENUM_1361_INCNO1 to ENUM_1545_ADYMAX_4 +
+                                                        // ENUM_INCNO1 to ENUM_ADYMAX_4 +
                                                         // 23.
-                                                        if (((int)(Form1.ENUM_PARAMETER.ENUM_1361_INCNO1) <= (int)iRow) &&
-                                                             ((int)iRow <= ((int)(Form1.ENUM_PARAMETER.ENUM_1545_ADYMAX_4) +
+                                                        if (((int)(Form1.ENUM_PARAMETER.ENUM_INCNO1) <= (int)iRow) &&
+                                                             ((int)iRow <= ((int)(Form1.ENUM_PARAMETER.ENUM_ADYMAX_4) +
                                                                               23)))
                                                         {
                                                             // iRegisterDevice is the block number within the
@@ -749,7 +749,7 @@ namespace SWL90_UT3
                                                             // 23 rows. For example, with
                                                             // iRow = INCNO1 + 48,
                                                             // iRegisterDevice = 2.
-                                                            int iRegisterDevice = ((int)iRow - (int)(Form1.ENUM_PARAMETER.ENUM_1361_INCNO1)) /
+                                                            int iRegisterDevice = ((int)iRow - (int)(Form1.ENUM_PARAMETER.ENUM_INCNO1)) /
                                                                                    23;
                                                             // This subtracts whole blocks so that iRec matches
                                                             // the first block's enum values. In the same
@@ -757,7 +757,7 @@ namespace SWL90_UT3
                                                             int iRec = ((int)iRow - (iRegisterDevice * 23));
                                                             switch (iRec)
                                                             {
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1361_INCNO1):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_INCNO1):
                                                                     // A null count converts to 0, so every device is
                                                                     // written as unregistered. Non-numeric text throws,
                                                                     // and the catch below ends the save.
@@ -775,70 +775,70 @@ namespace SWL90_UT3
                                                                         vNullCheckAndWrite(ResourcesDat.Instance.GetResource("UNREGISTERED"), sw);
                                                                     }
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1361_INCNO2):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_INCNO2):
                                                                     vNullCheckAndWrite(m_strIncreaseDetail[iTabNo, iGroupCnt, iRegisterDevice, 1], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1361_INCNO3):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_INCNO3):
                                                                     vNullCheckAndWrite(m_strIncreaseDetail[iTabNo, iGroupCnt, iRegisterDevice, 2], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1362_ADTYPE_1):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADTYPE_1):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 0, 0], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1363_ADNUM_1):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADNUM_1):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 0, 1], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1364_ADXMIN_1):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADXMIN_1):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 0, 2], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1365_ADXMAX_1):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADXMAX_1):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 0, 3], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1367_ADTYPE_2):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADTYPE_2):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 1, 0], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1368_ADNUM_2):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADNUM_2):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 1, 1], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1369_ADXMIN_2):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADXMIN_2):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 1, 2], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1370_ADXMAX_2):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADXMAX_2):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 1, 3], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1372_ADTYPE_3):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADTYPE_3):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 2, 0], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1373_ADNUM_3):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADNUM_3):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 2, 1], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1374_ADXMIN_3):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADXMIN_3):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 2, 2], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1375_ADXMAX_3):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADXMAX_3):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 2, 3], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1377_ADTYPE_4):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADTYPE_4):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 3, 0], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1378_ADNUM_4):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADNUM_4):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 3, 1], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1379_ADXMIN_4):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADXMIN_4):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 3, 2], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1380_ADXMAX_4):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADXMAX_4):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 3, 3], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1366_ADYMIN_1):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADYMIN_1):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 0, 4], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1371_ADYMIN_2):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADYMIN_2):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 1, 4], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1376_ADYMIN_3):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADYMIN_3):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 2, 4], sw);
                                                                     break;
-                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_1381_ADYMIN_4):
+                                                                case (int)(Form1.ENUM_PARAMETER.ENUM_ADYMIN_4):
                                                                     vNullCheckAndWrite(m_strADSetting[iTabNo, iGroupCnt, iRegisterDevice, 3, 4], sw);
                                                                     break;
                                                                 // An offset with no matching case writes nothing for

@@ -27,17 +27,17 @@ namespace SWL90_UT3
                 0x03, 0x5D
             };
 
-            byte[]  bTestComandEchIk = {
+            byte[]  bTestComandChild = {
                 0x02, 0x54, 0x45, 0x53, 0x54, 0x43, 0x30, 0x30, 0x30, 0x30,
                 0x03, 0x5D
             };
             byte[] bRecieveBuffer = new byte[12];
 
-            bool    b_E_EC = false;
+            bool    bRet = false;
 
             // Return EC
             bTestComandSend[bTestComandSend.Length - 1] = b_crc_cal(bTestComandSend.Length, bTestComandSend);
-            bTestComandEchIk[bTestComandEchIk.Length - 1]= b_crc_cal(bTestComandEchIk.Length, bTestComandEchIk);
+            bTestComandChild[bTestComandChild.Length - 1]= b_crc_cal(bTestComandChild.Length, bTestComandChild);
 
             // With 10-second timeouts, a silent unit blocks the UI thread for up to that long on
             // each read.
@@ -55,7 +55,7 @@ namespace SWL90_UT3
             }
             else
             {
-                serialPort1.Write(bTestComandEchIk, 0, bTestComandEchIk.Length);
+                serialPort1.Write(bTestComandChild, 0, bTestComandChild.Length);
             }
 
             // Drops the leading start byte, so the reply body lands at index 0 of the buffer.
@@ -70,9 +70,9 @@ namespace SWL90_UT3
             if (10 == iLen &&
                 0x41 == bRecieveBuffer[1] && 0x43 == bRecieveBuffer[2] && 0x4b == bRecieveBuffer[3])
             {
-                b_E_EC = true;
+                bRet = true;
             }
-            return (b_E_EC);
+            return (bRet);
         }
 
         // CRC Calculation

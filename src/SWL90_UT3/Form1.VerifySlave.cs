@@ -14,28 +14,28 @@ namespace SWL90_UT3
         /// </summary>
         private byte[] bGetUtilityPL3(int iColumn)
         {
-            byte[] bReturistrS = new byte[m_iMaxWordNumber];
+            byte[] bReturnS = new byte[m_iMaxWordNumber];
             int iTab = tabControl1.SelectedIndex;
 
             uint uiS = System.Convert.ToUInt32(m_strInitialValue[iTab, iColumn]);
-            bReturistrS[0] = (byte)((uiS >> 0) & 0xff);
-            bReturistrS[1] = (byte)((uiS >> 8) & 0xff);
-            bReturistrS[2] = (byte)((uiS >> (16)) & 0xff);
-            bReturistrS[3] = (byte)((uiS >> 24) & 0xff);
+            bReturnS[0] = (byte)((uiS >> 0) & 0xff);
+            bReturnS[1] = (byte)((uiS >> 8) & 0xff);
+            bReturnS[2] = (byte)((uiS >> (16)) & 0xff);
+            bReturnS[3] = (byte)((uiS >> 24) & 0xff);
 
             uiS = System.Convert.ToUInt32(m_strInitialValue2[iTab, iColumn]);
-            bReturistrS[4] = (byte)((uiS >> 0) & 0xff);
-            bReturistrS[5] = (byte)((uiS >> 8) & 0xff);
-            bReturistrS[6] = (byte)((uiS >> (16)) & 0xff);
-            bReturistrS[7] = (byte)((uiS >> 24) & 0xff);
+            bReturnS[4] = (byte)((uiS >> 0) & 0xff);
+            bReturnS[5] = (byte)((uiS >> 8) & 0xff);
+            bReturnS[6] = (byte)((uiS >> (16)) & 0xff);
+            bReturnS[7] = (byte)((uiS >> 24) & 0xff);
 
             uiS = System.Convert.ToUInt32(m_strInitialValue3[iTab, iColumn]);
-            bReturistrS[8] = (byte)((uiS >> 0) & 0xff);
-            bReturistrS[9] = (byte)((uiS >> 8) & 0xff);
-            bReturistrS[10] = (byte)((uiS >> (16)) & 0xff);
-            bReturistrS[11] = (byte)((uiS >> 24) & 0xff);
+            bReturnS[8] = (byte)((uiS >> 0) & 0xff);
+            bReturnS[9] = (byte)((uiS >> 8) & 0xff);
+            bReturnS[10] = (byte)((uiS >> (16)) & 0xff);
+            bReturnS[11] = (byte)((uiS >> 24) & 0xff);
 
-            return( bReturistrS );
+            return( bReturnS );
         }
 
         /// <summary>
@@ -43,87 +43,87 @@ namespace SWL90_UT3
         /// </summary>
         private ushort[] usGetUtilityP100Child(int iChild)
         {
-            ushort[] usReturistrS = new ushort[39];
+            ushort[] usReturnS = new ushort[39];
             int iTab = tabControl1.SelectedIndex;
 
-            for( int i = 0; i < usReturistrS.Length; ++i ){
-                usReturistrS[i] = 0;
+            for( int i = 0; i < usReturnS.Length; ++i ){
+                usReturnS[i] = 0;
             }
 
-            usReturistrS[0] = us_string2ushort( m_DataGridView[iTab][iChild, m_iRowBitNumber].Value.ToString() );
-            usReturistrS[1] = us_string2ushort( m_DataGridView[iTab][iChild, m_iRowWordNumber].Value.ToString() );
+            usReturnS[0] = us_string2ushort( m_DataGridView[iTab][iChild, m_iRowBitNumber].Value.ToString() );
+            usReturnS[1] = us_string2ushort( m_DataGridView[iTab][iChild, m_iRowWordNumber].Value.ToString() );
             if ((m_DataGridView[iTab][iChild, 6].Value != null)&&(""!=m_DataGridView[iTab][iChild, 6].Value.ToString()))
             {
-                usReturistrS[2] = us_string2ushort(m_DataGridView[iTab][iChild, 6].Value.ToString().Substring(0,4));
-                usReturistrS[3] = us_string2ushort(m_DataGridView[iTab][iChild, 6].Value.ToString().Substring(4,4));
+                usReturnS[2] = us_string2ushort(m_DataGridView[iTab][iChild, 6].Value.ToString().Substring(0,4));
+                usReturnS[3] = us_string2ushort(m_DataGridView[iTab][iChild, 6].Value.ToString().Substring(4,4));
             }
 
-            usReturistrS[4] = us_string2ushort( m_ComboBoxGroupNumber[iTab].Text );
-            usReturistrS[7] = (ushort)m_ComboBoxMode[iTab].SelectedIndex;
+            usReturnS[4] = us_string2ushort( m_ComboBoxGroupNumber[iTab].Text );
+            usReturnS[7] = (ushort)m_ComboBoxMode[iTab].SelectedIndex;
             // All three slots take the same frequency text from the first used-frequency box.
-            usReturistrS[10] = us_string2ushort( m_ComboBoxUsedFreq[iTab, 0].Text );
-            usReturistrS[11] = us_string2ushort( m_ComboBoxUsedFreq[iTab, 0].Text );
-            usReturistrS[12] = us_string2ushort( m_ComboBoxUsedFreq[iTab, 0].Text );
-            usReturistrS[22] = m_usP199[iTab, iChild];
-            usReturistrS[26] = m_usP198[iTab];
+            usReturnS[10] = us_string2ushort( m_ComboBoxUsedFreq[iTab, 0].Text );
+            usReturnS[11] = us_string2ushort( m_ComboBoxUsedFreq[iTab, 0].Text );
+            usReturnS[12] = us_string2ushort( m_ComboBoxUsedFreq[iTab, 0].Text );
+            usReturnS[22] = m_usP199[iTab, iChild];
+            usReturnS[26] = m_usP198[iTab];
 
             // A power text other than the three listed leaves the slot at 0, the same code as 1mW.
             if( m_DataGridView[iTab][iChild, m_iRowOutputErec].Value.ToString() == "1mW"){
-                usReturistrS[14] = (ushort)0;
+                usReturnS[14] = (ushort)0;
             }else if( m_DataGridView[iTab][iChild, m_iRowOutputErec].Value.ToString() == "10mW"){
-                usReturistrS[14] = (ushort)1;
+                usReturnS[14] = (ushort)1;
             }else if( m_DataGridView[iTab][iChild, m_iRowOutputErec].Value.ToString() == "20mW"){
-                usReturistrS[14] = (ushort)2;
+                usReturnS[14] = (ushort)2;
             }
-            usReturistrS[15] =  us_string2ushort( m_ComboBoxMaxRelay[iTab].Text );
+            usReturnS[15] =  us_string2ushort( m_ComboBoxMaxRelay[iTab].Text );
             if (m_DataGridView[iTab][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE")) {
-                usReturistrS[16] = (ushort)0;
+                usReturnS[16] = (ushort)0;
             } else if (m_DataGridView[iTab][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE")) {
-                usReturistrS[16] = (ushort)1;
+                usReturnS[16] = (ushort)1;
             } else if (m_DataGridView[iTab][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("BIT_CLEAR_WORD_HOLD")) {
-                usReturistrS[16] = (ushort)2;
+                usReturnS[16] = (ushort)2;
             } else if (m_DataGridView[iTab][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("WORD_CLEAR_BIT_HOLD")) {
-                usReturistrS[16] = (ushort)3;
+                usReturnS[16] = (ushort)3;
             }
             double dTimer = 0.0;
             if (Double.TryParse( m_DataGridView[iTab][iChild, m_iRowErrorTimeout].Value.ToString(), out dTimer ) )
             {
                 // The timeout is stored in tenths and truncated. For example, "2.5" gives 25. Text
                 // that does not parse leaves the slot at 0.
-                usReturistrS[17] = (ushort)( dTimer * 10.0 ) ;
+                usReturnS[17] = (ushort)( dTimer * 10.0 ) ;
             }
             try
             {
                 // Column 8 holds the station number. A missing or unparsable value is ignored and
                 // leaves 0.
-                usReturistrS[5] =  us_string2ushort( m_DataGridView[iTab][iChild, 8].Value.ToString() ) ;
+                usReturnS[5] =  us_string2ushort( m_DataGridView[iTab][iChild, 8].Value.ToString() ) ;
             } catch {
             }
             if( m_DataGridView[iTab][iChild, m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("LIVE_SIGNAL"))
             {
-                usReturistrS[18] = (ushort)0;
+                usReturnS[18] = (ushort)0;
             }else if( m_DataGridView[iTab][iChild, m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("A_CONTACT") ){
-                usReturistrS[18] = (ushort)1;
+                usReturnS[18] = (ushort)1;
             }
             else if( m_DataGridView[iTab][iChild, m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("B_CONTACT") ){
-                usReturistrS[18] = (ushort)2;
+                usReturnS[18] = (ushort)2;
             }
             if( m_DataGridView[iTab][iChild, m_iRowOperation].Value.ToString() == ResourcesDat.Instance.GetResource("NORMAL_STATION"))
              {
-                 usReturistrS[19] = (ushort)0;
+                 usReturnS[19] = (ushort)0;
              }
              else if( m_DataGridView[iTab][iChild, m_iRowOperation].Value.ToString() == ResourcesDat.Instance.GetResource("RELAY_STATION") )
             {
-                 usReturistrS[19] = (ushort)1;
+                 usReturnS[19] = (ushort)1;
              }
 
             if( m_comboBoxSystemType[iTab].Text == m_strSensorType){
-                 usReturistrS[24] = (ushort)2;
+                 usReturnS[24] = (ushort)2;
              }
              else if( m_comboBoxSystemType[iTab].Text == m_strSensorType2){
-                 usReturistrS[24] = (ushort)3;
+                 usReturnS[24] = (ushort)3;
              }else{
-                 usReturistrS[24] = (ushort)0;
+                 usReturnS[24] = (ushort)0;
              }
 
              try
@@ -138,7 +138,7 @@ namespace SWL90_UT3
                 ushort usSendSpanSUM = (ushort)(usSendSpan0 * 100 + usSendSpan1);
                 if(2 == strSendSpanS.Length)
                 {
-                     usReturistrS[25] = usSendSpanSUM ;
+                     usReturnS[25] = usSendSpanSUM ;
                 }
              }catch{
              }
@@ -147,36 +147,36 @@ namespace SWL90_UT3
                 // A delay in whole units is split at 60 into a hundreds part and a remainder. For
                 // example, 125 gives 2 * 100 + 5 = 205, and 45 stays 45. Anything that is not a
                 // decimal number up to 65535 leaves 0.
-                ushort usRistrTime = Convert.ToUInt16( m_DataGridView[iTab][iChild, m_iRowIODelay].Value.ToString(), 10 );
-                ushort usRistrTimeM = (ushort)(usRistrTime % 60);
-                if( ( usRistrTime / 60 ) != 0 ){
-                    usRistrTimeM += (ushort)(usRistrTime / 60 * 100);
+                ushort usDelayTime = Convert.ToUInt16( m_DataGridView[iTab][iChild, m_iRowIODelay].Value.ToString(), 10 );
+                ushort usDelayMinSec = (ushort)(usDelayTime % 60);
+                if( ( usDelayTime / 60 ) != 0 ){
+                    usDelayMinSec += (ushort)(usDelayTime / 60 * 100);
                 }
 
-                usReturistrS[27] = usRistrTimeM  ;
+                usReturnS[27] = usDelayMinSec  ;
              } catch {
              }
             switch( m_strConfigPurseCount[iTab,iChild] ){
                 case "1":
-                    usReturistrS[20] = 1;
+                    usReturnS[20] = 1;
                     break;
                 case "2":
-                    usReturistrS[20] = 2;
+                    usReturnS[20] = 2;
                     break;
                 default:
-                    usReturistrS[20] = 0;
+                    usReturnS[20] = 0;
                     break;
             }
 
             // These values are converted without a guard, so text that is not a number within 0 to
             // 65535 throws out of this method.
-            usReturistrS[21] = System.Convert.ToUInt16(
+            usReturnS[21] = System.Convert.ToUInt16(
                         m_strCountColumn[iTab,iChild] );
 
-            usReturistrS[23] = System.Convert.ToUInt16(
+            usReturnS[23] = System.Convert.ToUInt16(
                         m_strCountColumn2[iTab,iChild] );
 
-            usReturistrS[28] = System.Convert.ToUInt16(
+            usReturnS[28] = System.Convert.ToUInt16(
                         m_NumericUpDownSendRetry[iTab].Value.ToString() );
 
             // Parent station numbers are filled only in tree mode with one of the two sensor
@@ -201,26 +201,26 @@ namespace SWL90_UT3
                     }
                     // The five parent numbers go into words 29 to 33.
                     for( int i = 0; i < 5; ++i ){
-                        usReturistrS[i + 29] = usStationParentS[i];
+                        usReturnS[i + 29] = usStationParentS[i];
                     }
                 }
             }
-            usReturistrS[36] = (ushort)( m_NumericUpDownDelayTimer[iTab].Value );
+            usReturnS[36] = (ushort)( m_NumericUpDownDelayTimer[iTab].Value );
             try
             {
                 // Pulse widths must be decimal text. Invalid text leaves the slot at 0.
-                usReturistrS[37] = System.Convert.ToUInt16(
+                usReturnS[37] = System.Convert.ToUInt16(
                     m_strPulseWidth[iTab, iChild,0],10 );
             }catch{
             }
             try
             {
-                usReturistrS[38] = System.Convert.ToUInt16(
+                usReturnS[38] = System.Convert.ToUInt16(
                     m_strPulseWidth[iTab, iChild,1], 10 );
                 }catch{
               }
 
-              return( usReturistrS );
+              return( usReturnS );
           }
 
         /// <summary>
@@ -230,22 +230,22 @@ namespace SWL90_UT3
         /// </summary>
         private ushort[] usGetUtilityP200Child( int iDammy )
         {
-            ushort[] usReturistrS = new ushort[4];
-            uint UIS;
+            ushort[] usReturnS = new ushort[4];
+            uint uiS;
             int iTab = tabControl1.SelectedIndex;
 
             if(( m_DataGridView[iTab][0, 6].Value != null )
                         && (0 < m_DataGridView[iTab][0, 6].Value.ToString().Length)){
-                UIS = 0;
+                uiS = 0;
                 if (uint.TryParse(m_DataGridView[iTab][0, 6].Value.ToString(),
                                    System.Globalization.NumberStyles.HexNumber,
-                                   System.Globalization.CultureInfo.InvariantCulture, out UIS))
+                                   System.Globalization.CultureInfo.InvariantCulture, out uiS))
                 {
-                    usReturistrS[0] = (ushort)((UIS >> (int)16) & 0xffff);
-                    usReturistrS[1] = (ushort)((UIS >> 0) & 0xffff);
+                    usReturnS[0] = (ushort)((uiS >> 16) & 0xffff);
+                    usReturnS[1] = (ushort)((uiS >> 0) & 0xffff);
                  }
             }
-            return( usReturistrS );
+            return( usReturnS );
         }
 
           /// <summary>
@@ -255,7 +255,7 @@ namespace SWL90_UT3
           /// </summary>
           private ushort[] usGetUtilityP500Child( int iColumn )
           {
-              ushort[] usReturistrS = new ushort[153];
+              ushort[] usReturnS = new ushort[153];
 
               int iTab = tabControl1.SelectedIndex;
 
@@ -265,27 +265,27 @@ namespace SWL90_UT3
               for( int i = 0; i < 8; ++i ){
 
                   if( i >= iNum ){
-                      usReturistrS[i * 19 + 0 ]  = 0;
+                      usReturnS[i * 19 + 0 ]  = 0;
                    }else if( m_strIncreaseDetail[iTab,iColumn,i,0] == ResourcesDat.Instance.GetResource("AD4_POINT_UNIT") ){
-                      usReturistrS[i * 19 + 0 ]  = 11;
+                      usReturnS[i * 19 + 0 ]  = 11;
                   } else if (m_strIncreaseDetail[iTab, iColumn, i, 0] == ResourcesDat.Instance.GetResource("DIO16_POINT_UNIT")) {
-                      usReturistrS[i * 19 + 0] = (ushort)1;
+                      usReturnS[i * 19 + 0] = (ushort)1;
                   }else{
-                      usReturistrS[i * 19 + 0 ]  = (ushort)( 1 );
+                      usReturnS[i * 19 + 0 ]  = (ushort)( 1 );
                    }
 
                    if(  m_strIncreaseDetail[iTab,iColumn,i ,1] == ResourcesDat.Instance.GetResource("RESERVED_STATION") ){
-                       usReturistrS[i * 19 + 1 ]  = (ushort)1 ;
+                       usReturnS[i * 19 + 1 ]  = (ushort)1 ;
                    }else{
-                       usReturistrS[i * 19 + 1 ]  = (ushort)0 ;
+                       usReturnS[i * 19 + 1 ]  = (ushort)0 ;
                    }
 
                   if(  m_strIncreaseDetail[iTab,iColumn,i ,2] == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE") ){
-                       usReturistrS[i * 19 + 2] = (ushort)0 ;
+                       usReturnS[i * 19 + 2] = (ushort)0 ;
                   }else if( m_strIncreaseDetail[iTab,iColumn,i ,2] == ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE")  ){
-                       usReturistrS[i * 19 + 2] = (ushort)1 ;
+                       usReturnS[i * 19 + 2] = (ushort)1 ;
                   }else{
-                       usReturistrS[i * 19 + 2] = (ushort)2 ;
+                       usReturnS[i * 19 + 2] = (ushort)2 ;
                    }
 
                   for( int j = 0; j < 4; ++j ){
@@ -293,50 +293,50 @@ namespace SWL90_UT3
                       // A channel enable value other than "ON" is sent as 0.
                       switch( strE ){
                           case "ON":
-                              usReturistrS[ i * 19 + 3 + j * 4 + 0] = 1;
+                              usReturnS[ i * 19 + 3 + j * 4 + 0] = 1;
                               break;
                           case "OFF" :
-                              usReturistrS[ i * 19 + 3 + j * 4 + 0] = 0;
+                              usReturnS[ i * 19 + 3 + j * 4 + 0] = 0;
                               break;
                           default:
-                              usReturistrS[ i * 19 + 3 + j * 4 + 0] = 0;
+                              usReturnS[ i * 19 + 3 + j * 4 + 0] = 0;
                               break;
                       }
 
                       if( m_strADSetting[iTab, iColumn, i, j, 1 ] == "0-5V" ){
-                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 1;
+                          usReturnS[ i * 19 + 3 + j * 4 + 1] = 1;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 1 ] == "1-5V" ){
-                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 2;
+                          usReturnS[ i * 19 + 3 + j * 4 + 1] = 2;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 1 ] == "0-20mA" ){
-                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 3;
+                          usReturnS[ i * 19 + 3 + j * 4 + 1] = 3;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 1 ] == "4-20mA" ){
-                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 4;
+                          usReturnS[ i * 19 + 3 + j * 4 + 1] = 4;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 1 ] == ResourcesDat.Instance.GetResource("USER_RANGE1") ){
-                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 5;
+                          usReturnS[ i * 19 + 3 + j * 4 + 1] = 5;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 1 ] == ResourcesDat.Instance.GetResource("USER_RANGE2") ){
-                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 6;
+                          usReturnS[ i * 19 + 3 + j * 4 + 1] = 6;
                       }else{
-                          usReturistrS[ i * 19 + 3 + j * 4 + 1] = 0;
+                          usReturnS[ i * 19 + 3 + j * 4 + 1] = 0;
                       }
 
                       if( m_strADSetting[iTab, iColumn, i, j, 2 ] == ResourcesDat.Instance.GetResource("NUMBER_OF_TIMES_AVERAGE") ){
-                          usReturistrS[ i * 19 + 3 + j * 4 + 2] = 1;
+                          usReturnS[ i * 19 + 3 + j * 4 + 2] = 1;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 2 ] == ResourcesDat.Instance.GetResource("TIME_AVERAGE") ){
-                          usReturistrS[ i * 19 + 3 + j * 4 + 2] = 2;
+                          usReturnS[ i * 19 + 3 + j * 4 + 2] = 2;
                       }else if( m_strADSetting[iTab, iColumn, i, j, 2 ] == ResourcesDat.Instance.GetResource("MOVING_AVERAGE") ){
-                          usReturistrS[ i * 19 + 3 + j * 4 + 2] = 3;
+                          usReturnS[ i * 19 + 3 + j * 4 + 2] = 3;
                       }else{
-                          usReturistrS[ i * 19 + 3 + j * 4 + 2] = 0;
+                          usReturnS[ i * 19 + 3 + j * 4 + 2] = 0;
                       }
 
                       // The fourth channel word is converted without a guard, so non-numeric text
                       // throws out of the method. A null string gives 0.
                       ushort usS = System.Convert.ToUInt16( m_strADSetting[iTab, iColumn, i, j, 3] );
-                      usReturistrS[ i * 19 + 3 + j * 4 + 3] = usS;
+                      usReturnS[ i * 19 + 3 + j * 4 + 3] = usS;
                   }
 
               }
-              return( usReturistrS );
+              return( usReturnS );
           }
 
           /// <summary>
@@ -345,77 +345,77 @@ namespace SWL90_UT3
           /// </summary>
           private ushort[] usGetUtilityP100ChildPL3(int iChild)
         {
-            ushort[] usReturistrS = new ushort[41];
+            ushort[] usReturnS = new ushort[41];
             int iTab = tabControl1.SelectedIndex;
 
-            for (int i = 0; i < usReturistrS.Length; ++i)
+            for (int i = 0; i < usReturnS.Length; ++i)
             {
-                usReturistrS[i] = 0;
+                usReturnS[i] = 0;
             }
 
-            usReturistrS[0] = us_string2ushort(m_DataGridView[iTab][iChild,  m_iRowBitNumber].Value.ToString());
-            usReturistrS[1] = us_string2ushort(m_DataGridView[iTab][iChild,  m_iRowWordNumber].Value.ToString());
+            usReturnS[0] = us_string2ushort(m_DataGridView[iTab][iChild,  m_iRowBitNumber].Value.ToString());
+            usReturnS[1] = us_string2ushort(m_DataGridView[iTab][iChild,  m_iRowWordNumber].Value.ToString());
 
             // The row 6 text must hold at least eight characters when it is not empty. Its two
             // four-character halves go to words 2 and 3, and a shorter value throws out of the
             // method.
             if ((m_DataGridView[iTab][iChild, 6].Value != null)&&(""!=m_DataGridView[iTab][iChild, 6].Value.ToString()))
             {
-                usReturistrS[2] = us_string2ushort(m_DataGridView[iTab][iChild, 6].Value.ToString().Substring(0,4));
-                usReturistrS[3] = us_string2ushort(m_DataGridView[iTab][iChild, 6].Value.ToString().Substring(4,4));
+                usReturnS[2] = us_string2ushort(m_DataGridView[iTab][iChild, 6].Value.ToString().Substring(0,4));
+                usReturnS[3] = us_string2ushort(m_DataGridView[iTab][iChild, 6].Value.ToString().Substring(4,4));
             }
 
-            usReturistrS[4] = us_string2ushort(m_ComboBoxGroupNumber[iTab].Text);
-            usReturistrS[7] = (ushort)m_ComboBoxMode[iTab].SelectedIndex;
-            usReturistrS[10] = us_string2ushort(m_ComboBoxUsedFreq[iTab, 0].Text);
-            usReturistrS[11] = us_string2ushort(m_ComboBoxUsedFreq[iTab, 0].Text);
-            usReturistrS[12] = us_string2ushort(m_ComboBoxUsedFreq[iTab, 0].Text);
-            usReturistrS[40] = m_usP199[iTab, iChild];
+            usReturnS[4] = us_string2ushort(m_ComboBoxGroupNumber[iTab].Text);
+            usReturnS[7] = (ushort)m_ComboBoxMode[iTab].SelectedIndex;
+            usReturnS[10] = us_string2ushort(m_ComboBoxUsedFreq[iTab, 0].Text);
+            usReturnS[11] = us_string2ushort(m_ComboBoxUsedFreq[iTab, 0].Text);
+            usReturnS[12] = us_string2ushort(m_ComboBoxUsedFreq[iTab, 0].Text);
+            usReturnS[40] = m_usP199[iTab, iChild];
 
             if (m_DataGridView[iTab][iChild, m_iRowOutputErec].Value.ToString() == "1mW"){
-                usReturistrS[14] = (ushort)0;
+                usReturnS[14] = (ushort)0;
             }else if (m_DataGridView[iTab][iChild, m_iRowOutputErec].Value.ToString() == "10mW"){
-                usReturistrS[14] = (ushort)1;
+                usReturnS[14] = (ushort)1;
             }else if (m_DataGridView[iTab][iChild, m_iRowOutputErec].Value.ToString() == "20mW"){
-                usReturistrS[14] = (ushort)2;
+                usReturnS[14] = (ushort)2;
             }
-            usReturistrS[15] = us_string2ushort(m_ComboBoxMaxRelay[iTab].Text);
+            usReturnS[15] = us_string2ushort(m_ComboBoxMaxRelay[iTab].Text);
             if (m_DataGridView[iTab][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE")) {
-                usReturistrS[16] = (ushort)0;
+                usReturnS[16] = (ushort)0;
             } else if (m_DataGridView[iTab][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE")) {
-                usReturistrS[16] = (ushort)1;
+                usReturnS[16] = (ushort)1;
             } else if (m_DataGridView[iTab][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("BIT_CLEAR_WORD_HOLD")) {
-                usReturistrS[16] = (ushort)2;
+                usReturnS[16] = (ushort)2;
             } else if (m_DataGridView[iTab][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("WORD_CLEAR_BIT_HOLD")) {
-                usReturistrS[16] = (ushort)3;
+                usReturnS[16] = (ushort)3;
             }
             double dTimer = 0.0;
             if (Double.TryParse(m_DataGridView[iTab][iChild,  m_iRowErrorTimeout].Value.ToString(), out dTimer)){
-                usReturistrS[17] = (ushort)(dTimer * 10.0);
+                usReturnS[17] = (ushort)(dTimer * 10.0);
             }
             try{
-                usReturistrS[5] = us_string2ushort(m_DataGridView[iTab][iChild, 8].Value.ToString());
+                usReturnS[5] = us_string2ushort(m_DataGridView[iTab][iChild, 8].Value.ToString());
             }catch{
             }
             if (m_DataGridView[iTab][iChild,  m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("LIVE_SIGNAL")){
-                usReturistrS[18] = (ushort)0;
+                usReturnS[18] = (ushort)0;
             }else if (m_DataGridView[iTab][iChild,  m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("A_CONTACT")){
-                usReturistrS[18] = (ushort)1;
+                usReturnS[18] = (ushort)1;
             }else if (m_DataGridView[iTab][iChild,  m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("B_CONTACT")){
-                usReturistrS[18] = (ushort)2;
+                usReturnS[18] = (ushort)2;
             }
             if (m_DataGridView[iTab][iChild,  m_iRowOperation].Value.ToString() == ResourcesDat.Instance.GetResource("NORMAL_STATION")){
-                usReturistrS[19] = (ushort)0;
+                usReturnS[19] = (ushort)0;
             }else if (m_DataGridView[iTab][iChild,  m_iRowOperation].Value.ToString() == ResourcesDat.Instance.GetResource("RELAY_STATION")){
-                usReturistrS[19] = (ushort)1;
+                usReturnS[19] = (ushort)1;
             }
 
             if (m_comboBoxSystemType[iTab].Text == m_strSensorType){
-                usReturistrS[20] = (ushort)2;
+                usReturnS[20] = (ushort)2;
             }else if (m_comboBoxSystemType[iTab].Text == m_strSensorType2){
-                usReturistrS[20] = (ushort)3;
+                usReturnS[20] = (ushort)3;
             }else{
-                usReturistrS[20] = (ushort)0;
+                usReturnS[20] = (ushort)0;
             }
 
             try{
@@ -425,45 +425,45 @@ namespace SWL90_UT3
                 ushort usSendSpan1 = (ushort)(ushort.Parse(strSendSpanS[1])%60);
                 ushort usSendSpanSUM = (ushort)(usSendSpan0 * 100 + usSendSpan1);
                 if (2 == strSendSpanS.Length){
-                    usReturistrS[21] = usSendSpanSUM;
+                    usReturnS[21] = usSendSpanSUM;
                 }
             }catch{
             }
             try{
-                ushort usRistrTime = Convert.ToUInt16(m_DataGridView[iTab][iChild,  m_iRowIODelay].Value.ToString(), 10);
-                ushort usRistrTimeM = (ushort)(usRistrTime % 60);
-                if ((usRistrTime / 60) != 0){
-                    usRistrTimeM += (ushort)(usRistrTime / 60 * 100);
+                ushort usDelayTime = Convert.ToUInt16(m_DataGridView[iTab][iChild,  m_iRowIODelay].Value.ToString(), 10);
+                ushort usDelayMinSec = (ushort)(usDelayTime % 60);
+                if ((usDelayTime / 60) != 0){
+                    usDelayMinSec += (ushort)(usDelayTime / 60 * 100);
                 }
-                usReturistrS[23] = usRistrTimeM;
+                usReturnS[23] = usDelayMinSec;
             }catch{
             }
             // This layout also accepts "3". Any other value is sent as 0.
             switch (m_strConfigPurseCount[iTab, iChild]){
                 case "1":
-                    usReturistrS[29] = 1;
+                    usReturnS[29] = 1;
                     break;
                 case "2":
-                    usReturistrS[29] = 2;
+                    usReturnS[29] = 2;
                     break;
                 case "3":
-                    usReturistrS[29] = 3;
+                    usReturnS[29] = 3;
                     break;
                 default:
-                    usReturistrS[29] = 0;
+                    usReturnS[29] = 0;
                     break;
             }
 
-            usReturistrS[30] = System.Convert.ToUInt16(
+            usReturnS[30] = System.Convert.ToUInt16(
                         m_strCountColumn[iTab, iChild]);
 
-            usReturistrS[31] = System.Convert.ToUInt16(
+            usReturnS[31] = System.Convert.ToUInt16(
                         m_strCountColumn2[iTab, iChild]);
 
-            usReturistrS[32] = System.Convert.ToUInt16(
+            usReturnS[32] = System.Convert.ToUInt16(
                         m_strCountColumn3[iTab, iChild]);
 
-            usReturistrS[22] = System.Convert.ToUInt16(
+            usReturnS[22] = System.Convert.ToUInt16(
                         m_NumericUpDownSendRetry[iTab].Value.ToString());
 
             ushort[] usStationParentS = new ushort[5];
@@ -484,7 +484,7 @@ namespace SWL90_UT3
                         }
                     }
                     for (int i = 0; i < 5; ++i){
-                        usReturistrS[i + 24] = usStationParentS[i];
+                        usReturnS[i + 24] = usStationParentS[i];
                     }
                 }
             }
@@ -496,13 +496,13 @@ namespace SWL90_UT3
                     m_strPulseWidth[iTab, iChild, 0], 10))
                 {
                     case 30:
-                        usReturistrS[33] = 1;
+                        usReturnS[33] = 1;
                         break;
                     case 50:
-                        usReturistrS[33] = 1;
+                        usReturnS[33] = 1;
                         break;
                     default:
-                        usReturistrS[33] = 1;
+                        usReturnS[33] = 1;
                         break;
                 }
             }catch{
@@ -512,13 +512,13 @@ namespace SWL90_UT3
                 switch (System.Convert.ToUInt16(
                     m_strPulseWidth[iTab, iChild, 1], 10)){
                     case 30:
-                        usReturistrS[34] = 1;
+                        usReturnS[34] = 1;
                         break;
                     case 50:
-                        usReturistrS[34] = 1;
+                        usReturnS[34] = 1;
                         break;
                     default:
-                        usReturistrS[34] = 1;
+                        usReturnS[34] = 1;
                         break;
                 }
             }catch{
@@ -527,13 +527,13 @@ namespace SWL90_UT3
                 switch (System.Convert.ToUInt16(
                     m_strPulseWidth[iTab, iChild, 2], 10)){
                     case 30:
-                        usReturistrS[35] = 1;
+                        usReturnS[35] = 1;
                         break;
                     case 50:
-                        usReturistrS[35] = 1;
+                        usReturnS[35] = 1;
                         break;
                     default:
-                        usReturistrS[35] = 1;
+                        usReturnS[35] = 1;
                         break;
                 }
             }catch{
@@ -542,7 +542,7 @@ namespace SWL90_UT3
             try{
                 // Per-unit lists may be shorter than the column count. A missing entry or missing
                 // list is ignored and leaves 0.
-                usReturistrS[6] = (ushort)lstUnitOperateSet[iTab][iChild];         
+                usReturnS[6] = (ushort)lstUnitOperateSet[iTab][iChild];         
             }catch{
             }
 
@@ -550,23 +550,23 @@ namespace SWL90_UT3
             {
                 // The channel must be decimal text. Otherwise word 8 stays 0.
                 ushort usChannel = Convert.ToUInt16(m_ComboBoxUsedFreqCh[iTab].Text, 10);
-                usReturistrS[8] = usChannel;
+                usReturnS[8] = usChannel;
             }
             catch
             {
             }
 
             try{
-                usReturistrS[36] = (ushort)lstBatteryDriveMeshSystem[iTab][iChild];         
+                usReturnS[36] = (ushort)lstBatteryDriveMeshSystem[iTab][iChild];         
             }catch{
             }
 
             try{
-                usReturistrS[37] = (ushort)lstOutputFunctionSwich[iTab][iChild];         
+                usReturnS[37] = (ushort)lstOutputFunctionSwich[iTab][iChild];         
             }catch{
             }
 
-            return (usReturistrS);
+            return (usReturnS);
         }
 
           /// <summary>
@@ -575,57 +575,57 @@ namespace SWL90_UT3
           /// </summary>
           private ushort[] usGetTargetP100Parent( int iChild )
           {
-              ushort[] usReturistrS = null;
+              ushort[] usReturnS = null;
               byte[] bCommandS = new byte[] { 0x02 ,0x52 ,0x50 ,0x31 ,0x30 ,0x50 ,0x30 ,0x30 ,0x30 ,0x30 ,0x03, 0x00};
-              usReturistrS = usGetParameter(bCommandS);
-              return( usReturistrS );
+              usReturnS = usGetParameter(bCommandS);
+              return( usReturnS );
           }
 
           private ushort[] usGetTargetP200Parent( int iChild )
           {
-              ushort[] usReturistrS = null;
+              ushort[] usReturnS = null;
               byte[] bCommandS = new byte[] { 0x02 ,0x52 ,0x50 ,0x32 ,0x30 ,0x50 ,0x30 ,0x30 ,0x30 ,0x30 ,0x03, 0x00};
-              usReturistrS = usGetParameter( bCommandS );
-              return( usReturistrS );
+              usReturnS = usGetParameter( bCommandS );
+              return( usReturnS );
           }
 
           private ushort[] usGetTargetP400Parent( int iChild )
           {
-              ushort[] usReturistrS = null;
+              ushort[] usReturnS = null;
               byte[] bCommandS = new byte[] { 0x02 ,0x52 ,0x50 ,0x34 ,0x30 ,0x50 ,0x30 ,0x30 ,0x30 ,0x30 ,0x03, 0x00};
-              usReturistrS = usGetParameter(bCommandS);
-              return( usReturistrS );
+              usReturnS = usGetParameter(bCommandS);
+              return( usReturnS );
           }
           private ushort[] usGetTargetScParent(int iChild)
           {
-              ushort[] usReturistrS = null;
+              ushort[] usReturnS = null;
               byte[] bCommandS = new byte[] { 0x02, 0x52, 0x53, 0x43, 0x20, 0x50, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
-              usReturistrS = usGetParameter(bCommandS);
-              return (usReturistrS);
+              usReturnS = usGetParameter(bCommandS);
+              return (usReturnS);
           }
 
           private ushort[] usGetTargetP100Child( int iChild )
           {
-              ushort[] usReturistrS = null;
+              ushort[] usReturnS = null;
               byte[] bCommandS = new byte[] { 0x02 ,0x52 ,0x50 ,0x31 ,0x30 ,0x43 ,0x30 ,0x30 ,0x30 ,0x30 ,0x03, 0x00};
-              usReturistrS = usGetParameter( bCommandS );
-              return( usReturistrS );
+              usReturnS = usGetParameter( bCommandS );
+              return( usReturnS );
           }
 
           private ushort[] usGetTargetP200Child( int iChild )
           {
-              ushort[] usReturistrS = null;
+              ushort[] usReturnS = null;
               byte[] bCommandS = new byte[] { 0x02 ,0x52 ,0x50 ,0x32 ,0x30 ,0x43 ,0x30 ,0x30 ,0x30 ,0x30 ,0x03, 0x00};
-              usReturistrS = usGetParameter( bCommandS );
-              return( usReturistrS );
+              usReturnS = usGetParameter( bCommandS );
+              return( usReturnS );
           }
 
           private ushort[] usGetTargetP500Child( int iChild )
           {
-              ushort[] usReturistrS = null;
+              ushort[] usReturnS = null;
               byte[] bCommandS = new byte[] { 0x02 ,0x52 ,0x50 ,0x35 ,0x30 ,0x43 ,0x30 ,0x30 ,0x30 ,0x30 ,0x03, 0x00};
-              usReturistrS = usGetParameter( bCommandS );
-              return( usReturistrS );
+              usReturnS = usGetParameter( bCommandS );
+              return( usReturnS );
           }
 
           /// <summary>
@@ -758,22 +758,22 @@ namespace SWL90_UT3
         /// </summary>
         private void vMeasurementOffset2(int iTab, int iChild, ushort[] usParentCommandP2, int iRow, ushort uiIndex)
         {
-            double dec;
+            double dValue;
             if( (m_DataGridView[iTab][iChild + 1, iRow].Value != null) &&
-                    Double.TryParse(m_DataGridView[iTab][iChild + 1, iRow].Value.ToString(), out dec))
+                    Double.TryParse(m_DataGridView[iTab][iChild + 1, iRow].Value.ToString(), out dValue))
             {
-                ushort pvData;
+                ushort usValue;
                 // The value is stored in tenths. A negative value is stored as its magnitude plus
                 // 1000. For example, 1.5 gives 15 and -2.3 gives 23 + 1000 = 1023. Fractions finer
                 // than a tenth are truncated toward zero.
-                short iiii = (short)(dec * 10);
-                if (iiii < 0)
+                short sValue = (short)(dValue * 10);
+                if (sValue < 0)
                 {
-                    iiii = (short)(-iiii);
-                    iiii += 1000;
+                    sValue = (short)(-sValue);
+                    sValue += 1000;
                 }
-                pvData = (ushort)iiii;
-                usParentCommandP2[1490 + iChild * 5 + uiIndex] = pvData;
+                usValue = (ushort)sValue;
+                usParentCommandP2[1490 + iChild * 5 + uiIndex] = usValue;
             }
         }
 
