@@ -177,7 +177,7 @@ namespace SWL90_UT3
         /// <summary>未保存の変更あり</summary>
         private bool m_bAppCommited;
         /// <summary>書込みエラーを表示済み</summary>
-        private bool m_bPatchFlag;
+        private bool m_bWriteCancelled;
         /// <summary>最後に保存したファイルのMD5値</summary>
         private byte[] m_bHash;
 

@@ -427,11 +427,11 @@ namespace SWL90_UT3
                 {
                     if (usIndividualSetting[i * 15 + 14] == 11)
                     {
-                        this.m_DataGridView[iTab][i + 1, 9].Value = this.m_strPL3_Router;
+                        this.m_DataGridView[iTab][i + 1, m_iRowServiceType].Value = this.m_strPL3_Router;
                     }
                     else
                     {
-                        this.m_DataGridView[iTab][i + 1, 9].Value = this.m_strR4ML;
+                        this.m_DataGridView[iTab][i + 1, m_iRowServiceType].Value = this.m_strR4ML;
                     }
                 }
                 else
@@ -439,31 +439,31 @@ namespace SWL90_UT3
                     switch (usIndividualSetting[i * 15 + 14])
                     {
                         case 0:
-                            this.m_DataGridView[iTab][i + 1, 9].Value = this.m_strSN001_EndDevice;
+                            this.m_DataGridView[iTab][i + 1, m_iRowServiceType].Value = this.m_strSN001_EndDevice;
                             break;
                         case 1:
-                            this.m_DataGridView[iTab][i + 1, 9].Value = this.m_strSN001_Router;
+                            this.m_DataGridView[iTab][i + 1, m_iRowServiceType].Value = this.m_strSN001_Router;
                             break;
                         case 2:
-                            this.m_DataGridView[iTab][i + 1, 9].Value = this.m_strSN001_EndDeviceSystem;
+                            this.m_DataGridView[iTab][i + 1, m_iRowServiceType].Value = this.m_strSN001_EndDeviceSystem;
                             break;
                         case 3:
-                            this.m_DataGridView[iTab][i + 1, 9].Value = this.m_strSN001_RouterSystem;
+                            this.m_DataGridView[iTab][i + 1, m_iRowServiceType].Value = this.m_strSN001_RouterSystem;
                             break;
                         case 10:
-                            this.m_DataGridView[iTab][i + 1, 9].Value = this.m_strPL3_EndDevice;
+                            this.m_DataGridView[iTab][i + 1, m_iRowServiceType].Value = this.m_strPL3_EndDevice;
                             break;
                         case 11:
-                            this.m_DataGridView[iTab][i + 1, 9].Value = this.m_strPL3_Router;
+                            this.m_DataGridView[iTab][i + 1, m_iRowServiceType].Value = this.m_strPL3_Router;
                             break;
                         default:
-                            this.m_DataGridView[iTab][i + 1, 9].Value = this.m_strR4ML;
+                            this.m_DataGridView[iTab][i + 1, m_iRowServiceType].Value = this.m_strR4ML;
                             break;
                     }
                 }
                 // Offsets are only shown for children whose type is not m_strR4ML; R4ML rows keep
                 // whatever the grid already held.
-                if (this.m_strR4ML != this.m_DataGridView[iTab][i + 1, 9].Value.ToString())
+                if (this.m_strR4ML != this.m_DataGridView[iTab][i + 1, m_iRowServiceType].Value.ToString())
                 {
                     // Offsets for child i start at word 1490 + i*5, a separate block from the
                     // 15-word child records. Raw values of 1000 or more are read as negative after
@@ -498,7 +498,7 @@ namespace SWL90_UT3
                 }
                 // vSetDatagrid runs after the type cell is set because it is keyed on that type
                 // text.
-                this.vSetDatagrid(this.m_DataGridView[iTab][i + 1, 9].Value.ToString(), iTab, i + 1);
+                this.vSetDatagrid(this.m_DataGridView[iTab][i + 1, m_iRowServiceType].Value.ToString(), iTab, i + 1);
             }
             // This pass runs after all 64 rows have their IDs in column 8, since relay IDs are
             // matched against every row's ID.

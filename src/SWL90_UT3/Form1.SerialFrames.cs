@@ -108,14 +108,14 @@ namespace SWL90_UT3
             // If the count does not parse, it stays 0 and the expansion loop is skipped.
             int.TryParse(m_strIncreaseNumber[iSelectedPage,iChildNum],out iMaxNumberOfPoint);
 
-            if (m_DataGridView[iSelectedPage][iChildNum, 9].Value != null)
+            if (m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value != null)
             {
-                if (m_strSN001_Router == m_DataGridView[iSelectedPage][iChildNum, 9].Value.ToString() ||
-                    m_strSN001_EndDevice == m_DataGridView[iSelectedPage][iChildNum, 9].Value.ToString() ||
-                    m_strSN001_EndDeviceSystem == m_DataGridView[iSelectedPage][iChildNum, 9].Value.ToString() ||
-                    m_strSN001_RouterSystem == m_DataGridView[iSelectedPage][iChildNum, 9].Value.ToString() ||
-                    m_strPL3_EndDevice == m_DataGridView[iSelectedPage][iChildNum, 9].Value.ToString() ||
-                    m_strPL3_Router == m_DataGridView[iSelectedPage][iChildNum, 9].Value.ToString())
+                if (m_strSN001_Router == m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value.ToString() ||
+                    m_strSN001_EndDevice == m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value.ToString() ||
+                    m_strSN001_EndDeviceSystem == m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value.ToString() ||
+                    m_strSN001_RouterSystem == m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value.ToString() ||
+                    m_strPL3_EndDevice == m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value.ToString() ||
+                    m_strPL3_Router == m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value.ToString())
                 {
                     iBitNum = 0;
                 }
@@ -152,20 +152,20 @@ namespace SWL90_UT3
 
             int.TryParse(m_strIncreaseNumber[iSelectedPage,iChildNum],out iMaxNumberOfPoint);
 
-            if (m_DataGridView[iSelectedPage][iChildNum, 9].Value != null)
+            if (m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value != null)
             {
-                if (m_strSN001_Router == m_DataGridView[iSelectedPage][iChildNum, 9].Value.ToString() ||
-                    m_strSN001_EndDevice == m_DataGridView[iSelectedPage][iChildNum, 9].Value.ToString())
+                if (m_strSN001_Router == m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value.ToString() ||
+                    m_strSN001_EndDevice == m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value.ToString())
                 {
                     iWordNum = 2;
                 }
-                else if (m_strSN001_RouterSystem == m_DataGridView[iSelectedPage][iChildNum, 9].Value.ToString() ||
-                         m_strSN001_EndDeviceSystem == m_DataGridView[iSelectedPage][iChildNum, 9].Value.ToString())
+                else if (m_strSN001_RouterSystem == m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value.ToString() ||
+                         m_strSN001_EndDeviceSystem == m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value.ToString())
                 {
                     iWordNum = 4;
                 }
-                else if (m_strPL3_Router == m_DataGridView[iSelectedPage][iChildNum, 9].Value.ToString() ||
-                         m_strPL3_EndDevice == m_DataGridView[iSelectedPage][iChildNum, 9].Value.ToString())
+                else if (m_strPL3_Router == m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value.ToString() ||
+                         m_strPL3_EndDevice == m_DataGridView[iSelectedPage][iChildNum, m_iRowServiceType].Value.ToString())
                 {
                     // This default covers PL3 pulse counts other than "1", "2" and "3".
                     iWordNum = 4;

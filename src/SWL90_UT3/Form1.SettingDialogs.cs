@@ -170,7 +170,7 @@ namespace SWL90_UT3
         /// </summary>
         private void vPulseCountSetting(int iTab, int iColumn)
         {
-            string strType = Convert.ToString(m_DataGridView[iTab][iColumn, 9].Value);
+            string strType = Convert.ToString(m_DataGridView[iTab][iColumn, m_iRowServiceType].Value);
             // PL3は3チャンネル、それ以外（R4ML）は2チャンネル
             PulseCountSetting dlg = new PulseCountSetting((m_strPL3_Router == strType || m_strPL3_EndDevice == strType) ? 3 : 2);
             dlg.cmbConfigPurseCount.Text = m_strConfigPurseCount[iTab, iColumn];

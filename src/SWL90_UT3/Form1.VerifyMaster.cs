@@ -50,7 +50,7 @@ namespace SWL90_UT3
                 nWordNumber[ichild] = Convert.ToInt16(m_DataGridView[iIndex][ichild + 1, Form1.m_iRowWordNumber].Value);
                 nBitNumber[ichild] = Convert.ToInt16(m_DataGridView[iIndex][ichild + 1, Form1.m_iRowBitNumber].Value);
                 strPurseCount[ichild] = m_strConfigPurseCount[iIndex, ichild + 1];
-                strChildType[ichild] = m_DataGridView[iIndex][ichild + 1, 9].Value.ToString();
+                strChildType[ichild] = m_DataGridView[iIndex][ichild + 1, m_iRowServiceType].Value.ToString();
                 // Extension connection count for each child, taken from m_strIncreaseNumber rather
                 // than from the grid.
                 intIov[ichild] = Convert.ToInt16(m_strIncreaseNumber[iIndex, ichild + 1]);
@@ -208,8 +208,8 @@ namespace SWL90_UT3
                 usUtilityP200 = usGetUtilityP200(iChild);
                 usUtilityP400 = usGetUtilityP400(iChild);
             }
-            else if (m_DataGridView[tabControl1.SelectedIndex][iChild, 9].Value.ToString() == m_strPL3_Router ||
-                m_DataGridView[tabControl1.SelectedIndex][iChild, 9].Value.ToString() == m_strPL3_EndDevice)
+            else if (m_DataGridView[tabControl1.SelectedIndex][iChild, m_iRowServiceType].Value.ToString() == m_strPL3_Router ||
+                m_DataGridView[tabControl1.SelectedIndex][iChild, m_iRowServiceType].Value.ToString() == m_strPL3_EndDevice)
             {
                 //子機(PL3)
                 bChild = true;
@@ -743,29 +743,29 @@ namespace SWL90_UT3
                 ushort usPhisicalType;
                 // 0x5a is the default when the type cell is empty or matches no known type.
                 usPhisicalType = 0x5a;
-                if (m_DataGridView[iCh][i + 1, 9].Value != null)
+                if (m_DataGridView[iCh][i + 1, m_iRowServiceType].Value != null)
                 {
-                    if (m_DataGridView[iCh][i + 1, 9].Value.ToString() == m_strSN001_Router)
+                    if (m_DataGridView[iCh][i + 1, m_iRowServiceType].Value.ToString() == m_strSN001_Router)
                     {
                         usPhisicalType = 0x01;
                     }
-                    else if (m_DataGridView[iCh][i + 1, 9].Value.ToString() == m_strSN001_EndDevice)
+                    else if (m_DataGridView[iCh][i + 1, m_iRowServiceType].Value.ToString() == m_strSN001_EndDevice)
                     {
                         usPhisicalType = 0x00;
                     }
-                    else if (m_DataGridView[iCh][i + 1, 9].Value.ToString() == m_strSN001_EndDeviceSystem)
+                    else if (m_DataGridView[iCh][i + 1, m_iRowServiceType].Value.ToString() == m_strSN001_EndDeviceSystem)
                     {
                         usPhisicalType = 0x02;
                     }
-                    else if (m_DataGridView[iCh][i + 1, 9].Value.ToString() == m_strSN001_RouterSystem)
+                    else if (m_DataGridView[iCh][i + 1, m_iRowServiceType].Value.ToString() == m_strSN001_RouterSystem)
                     {
                         usPhisicalType = 0x03;
                     }
-                    else if (m_DataGridView[iCh][i + 1, 9].Value.ToString() == m_strPL3_Router)
+                    else if (m_DataGridView[iCh][i + 1, m_iRowServiceType].Value.ToString() == m_strPL3_Router)
                     {
                         usPhisicalType = 11;
                     }
-                    else if (m_DataGridView[iCh][i + 1, 9].Value.ToString() == m_strPL3_EndDevice)
+                    else if (m_DataGridView[iCh][i + 1, m_iRowServiceType].Value.ToString() == m_strPL3_EndDevice)
                     {
                         usPhisicalType = 10;
                     }

@@ -388,9 +388,9 @@ namespace SWL90_UT3
                     }
                     else
                     {
-                        m_bPatchFlag = false;
-                        // Column 9 picks the command type: the PL3 router and end-device types use
-                        // the PL3 write.
+                        m_bWriteCancelled = false;
+                        // The unit-type row picks the command type: the PL3 router and end-device
+                        // types use the PL3 write.
                         if ((m_strPL3_Router == m_DataGridView[tabControl1.SelectedIndex][iSelectedRowIndex, m_iRowServiceType].Value.ToString()) || (m_strPL3_EndDevice == m_DataGridView[tabControl1.SelectedIndex][iSelectedRowIndex, m_iRowServiceType].Value.ToString()))
                         {
                             bWritePass = bWriteCommandChildPL3(tabControl1.SelectedIndex, iSelectedRowIndex);
@@ -419,9 +419,9 @@ namespace SWL90_UT3
                         serialPort1.Close();
                     }
                     Cursor.Current = Cursors.Default;
-                    // m_bPatchFlag is reset before a child write, so the error message is
+                    // m_bWriteCancelled is reset before a child write, so the error message is
                     // suppressed only when the write code sets it again.
-                    if (!m_bPatchFlag)
+                    if (!m_bWriteCancelled)
                     {
                         MessageBox.Show(SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_38") + e1.Message.ToString(), m_DialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }

@@ -233,7 +233,7 @@ namespace SWL90_UT3
                 }
                 else
                 {
-                    m_bPatchFlag = true;
+                    m_bWriteCancelled = true;
                     bResult = false;
                 }
             }
