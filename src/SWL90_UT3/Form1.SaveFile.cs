@@ -973,7 +973,7 @@ namespace SWL90_UT3
                     // read-only message.
                     if (false == bMsgMask)
                     {
-                        MessageBox.Show(ex.Message.ToString(),
+                        MessageBox.Show(ex.Message,
                                         m_DialogCommonTitle,
                                         MessageBoxButtons.OK,
                                         MessageBoxIcon.Error);

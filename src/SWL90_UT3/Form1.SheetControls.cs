@@ -324,7 +324,7 @@ namespace SWL90_UT3
                 catch (Exception ex)
                 {
                     serialPort1.Close();
-                    MessageBox.Show(SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_38") + ex.Message.ToString(), m_DialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_38") + ex.Message, m_DialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
         }

@@ -223,7 +223,7 @@ namespace SWL90_UT3
                     }
                     catch (Exception e)
                     {
-                        MessageBox.Show(e.Message.ToString());
+                        MessageBox.Show(e.Message);
                     }
                 }
             }
@@ -423,7 +423,7 @@ namespace SWL90_UT3
                     // suppressed only when the write code sets it again.
                     if (!m_bWriteCancelled)
                     {
-                        MessageBox.Show(SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_38") + e1.Message.ToString(), m_DialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(SWL31_UT.ResourcesDat.Instance.GetResource("MESSAGE_38") + e1.Message, m_DialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
 
                     m_DataGridView[tabControl1.SelectedIndex][iSelectedRowIndex, m_iRowWrittenTimer].Value = strLastWrittenTime;/* 親子機設定「更新時間」 */
