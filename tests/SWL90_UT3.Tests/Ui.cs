@@ -29,10 +29,22 @@ namespace SWL90_UT3.Tests
                 throw new InvalidOperationException("Util.rci did not load");
             }
             ManualResetEvent ready = new ManualResetEvent(false);
+            Exception failure = null;
             Thread thread = new Thread(() =>
             {
-                s_marshal = new Control();
-                IntPtr handle = s_marshal.Handle;
+                try
+                {
+                    s_marshal = new Control();
+                    IntPtr handle = s_marshal.Handle;
+                }
+                catch (Exception ex)
+                {
+                    // Without a display the thread ends here; the test fails with the cause instead of waiting.
+                    failure = ex;
+                    s_marshal = null;
+                    ready.Set();
+                    return;
+                }
                 System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
                 closer.Tick += (s, e) => AnswerDialogs();
                 closer.Start();
@@ -43,6 +55,7 @@ namespace SWL90_UT3.Tests
             thread.IsBackground = true;
             thread.Start();
             ready.WaitOne();
+            if (failure != null) throw new InvalidOperationException("the UI thread did not start", failure);
         }
 
         /// <summary>Runs an action on the UI thread and waits for it.</summary>
